@@ -14,3 +14,5 @@ using System.Runtime.InteropServices;
 
 [assembly: AssemblyVersion("1.0.2.82")]
 [assembly: AssemblyFileVersion("1.0.2.82")]
+
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Veltano.Floppy.Tests")]

@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Veltano.CommonLibrary;
 using Veltano.DataTypes;
-using Veltano.DataTypes.Enums;
-using Veltano.DataTypes.Enums.FiscalCore;
+using static Veltano.DataTypes.Enums;
 using Veltano.GMP;
-using Veltano.EFT;
-using Veltano.DataTypes.Enums.EFT;
-using Veltano.FiscalCore;
 using Veltano.Floppy.DataModel;
 
 namespace Veltano.FiscalBoard

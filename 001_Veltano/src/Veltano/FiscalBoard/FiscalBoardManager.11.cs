@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Veltano.Floppy.DataModel;
-using Veltano.Floppy.Revize;
-using Veltano.Floppy.Optimum;
 
 using Veltano.CommonLibrary;
 
-using Veltano.FiscalBoard.Helpers;
 
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 using Veltano.DataTypes;
 
 using Veltano.GMP;

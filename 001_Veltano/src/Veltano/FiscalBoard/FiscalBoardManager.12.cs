@@ -1,14 +1,12 @@
 using Veltano.CommonLibrary;
 using Veltano.DataTypes;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 using Veltano.Floppy.DataModel;
 using Veltano.GMP;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Veltano.LoggingLibrary;
 using System.Management;
-using Veltano.CommunicationLibrary;
 using System.Data;
 using Microsoft.Win32;
 

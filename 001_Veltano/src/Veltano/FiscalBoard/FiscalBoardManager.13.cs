@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Veltano.GMP;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 using Veltano.DataTypes;
 using Veltano.Floppy.DataModel;
-using Veltano.Floppy.DataAccessLayer;
-using Veltano.Common;
 using Veltano.CommonLibrary;
 
 namespace Veltano.FiscalBoard

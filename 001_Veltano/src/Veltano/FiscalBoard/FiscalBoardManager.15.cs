@@ -2,7 +2,7 @@ namespace Veltano.FiscalBoard
 {
     using Veltano.CommonLibrary;
     using Veltano.DataTypes;
-    using Veltano.DataTypes.Enums;
+    using static Veltano.DataTypes.Enums;
     using Veltano.Floppy.DataModel;
     using Veltano.GMP;
     using System;

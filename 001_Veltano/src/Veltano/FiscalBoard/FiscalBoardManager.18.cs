@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Veltano.CommonLibrary;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 using Veltano.Floppy.DataModel;
 using Veltano.GMP;
 

@@ -5,7 +5,7 @@ namespace Veltano.FiscalBoard
     using System.Linq;
     using Veltano.CommonLibrary;
     using Veltano.DataTypes;
-    using Veltano.DataTypes.Enums;
+    using static Veltano.DataTypes.Enums;
     using Veltano.Floppy.DataModel;
     using Veltano.GMP;
 

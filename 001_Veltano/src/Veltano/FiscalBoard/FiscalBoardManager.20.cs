@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Veltano.Floppy.Utility;
 using Veltano.DataTypes;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 using Veltano.Floppy.DataModel;
 using Veltano.CommonLibrary;
 using Veltano.GMP;

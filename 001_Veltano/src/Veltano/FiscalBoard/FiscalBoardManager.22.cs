@@ -4,12 +4,10 @@ using System.Data.SqlClient;
 using System.IO.Ports;
 using System.Linq;
 using Veltano.CommonLibrary;
-using Veltano.CaseMaintenance;
 using Veltano.DataTypes;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 using Veltano.Floppy.DataModel;
 using Veltano.GMP;
-using Veltano.Greek.Language;
 
 namespace Veltano.FiscalBoard
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using Veltano.CommonLibrary;
 using Veltano.Floppy.DataModel;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 using Veltano.GMP;
 
 /// ---------------------------------------------------------------------

@@ -5,6 +5,7 @@ namespace Veltano.FiscalBoard
     using Veltano.GMP;
     using Veltano.CommonLibrary;
     using Veltano.DataTypes;
+    using static Veltano.DataTypes.Enums;
     using System.Linq;
     using Veltano.Floppy.DataModel;
 

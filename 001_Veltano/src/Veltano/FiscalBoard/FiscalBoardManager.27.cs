@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Management;
-using Veltano.Common;
 using Veltano.Floppy;
 using Veltano.Floppy.DataModel;
 using Veltano.GMP;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 
 namespace Veltano.FiscalBoard
 {

@@ -4,7 +4,6 @@ namespace Veltano.FiscalBoard
     using System.Threading;
     using System.IO.Ports;
     using System.Collections.Generic;
-    using Veltano.DataTable;
     using Veltano.DataTypes;
 
     internal partial class FiscalBoardManager : IDisposable

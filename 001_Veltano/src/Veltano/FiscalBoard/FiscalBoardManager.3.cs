@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Veltano.GMP;
 using Veltano.CommonLibrary;
 using Veltano.DataTypes;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 using Veltano.FiscalBoard;
 using Veltano.Floppy.DataModel;
 using System.Linq;

@@ -7,7 +7,7 @@ using Veltano.GMP;
 using Veltano.Floppy.DataModel;
 using Veltano.CommonLibrary;
 using Veltano.DataTypes;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 
 namespace Veltano.FiscalBoard
 {

@@ -5,10 +5,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Veltano.CommonLibrary;
 using Veltano.DataTypes;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 using Veltano.Floppy.DataModel;
 using Veltano.GMP;
-using Veltano.GMP.TLVParserV2;
+using static Veltano.GMP.TLVParserV2;
 
 #endregion
 

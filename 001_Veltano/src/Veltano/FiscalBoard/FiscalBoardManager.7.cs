@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 using Veltano.CommonLibrary;
-using Veltano.GMP.TLVParserV2;
+using static Veltano.GMP.TLVParserV2;
 using Veltano.Floppy.DataModel;
 
 namespace Veltano.FiscalBoard

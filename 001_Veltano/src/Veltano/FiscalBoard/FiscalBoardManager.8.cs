@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 using Veltano.CommonLibrary;
 using Veltano.GMP;
 using Veltano.Floppy.DataModel;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Veltano.CommonLibrary;
 using Veltano.DataTypes;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 using Veltano.Floppy;
 using Veltano.Floppy.DataModel;
 using Veltano.GMP;

@@ -4,14 +4,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection.Emit;
 using Veltano.CommonLibrary;
-using Veltano.CommonLibrary.DomainModels.ItemsDomainModel;
 using Veltano.DataTypes;
 using Veltano.Floppy.DataModel;
 using Veltano.GMP;
-using Veltano.PersistentManagement.Manager;
-using log4net;
-using Veltano.Floppy.DataModel.RequestMessages;
-using DeviceMenuItem = Veltano.CommonLibrary.DomainModels.ItemsDomainModel.DeviceMenuItem;
 
 namespace Veltano.FiscalBoard
 {
@@ -25,7 +20,7 @@ namespace Veltano.FiscalBoard
         private const int m_iHundredMultiple = 100;
         private const int m_iThousandMultiple = 1000;
         private IFloppyCommunication m_iFloppyCommunication;
-        private EventHandler m_xEventHandler;
+        private EventHandler gs;
 
         public bool bPosListOfBanks(out List<PosBankApplicationNameEntry> prm_out_ListApplication)
         {

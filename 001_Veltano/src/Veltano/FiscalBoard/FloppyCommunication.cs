@@ -22,7 +22,7 @@ namespace Veltano.FiscalBoard
         #region Membervars and DataCreator
         private FiscalDataManager m_xFiscalDataManager = null;
         private bool m_bUseEncryption = false;
-        private int m_iGMP3Version = (int)FloppyKeys.GMP_VERSION.GMP2_UYGUN;//2 ise GMP2 , 3 ise GMP3 KULLANILACAK.
+        private int m_iGMP3Version = (int)ENUM_GMP3_VERSION.VERSION2;//2 ise GMP2 , 3 ise GMP3 KULLANILACAK.
 
         private byte[] m_baKeyEnc = null;
         private byte[] m_baKeyHMAC = null;
@@ -73,7 +73,7 @@ namespace Veltano.FiscalBoard
                     // The coupling and authentication exchanges are always sent unencrypted. This
                     // also means the key check further down never stops them.
                     m_bUseEncryption = false;
-                    if (m_iGMP3Version == (int)FloppyKeys.GMP_VERSION.GMP2_UYGUN)
+                    if (m_iGMP3Version == (int)ENUM_GMP3_VERSION.VERSION2)
                     {
                         // Each call to iProcessNumberNextWithoutFile takes a new process number,
                         // and exactly one is taken per request on every path through the switch.
@@ -85,7 +85,7 @@ namespace Veltano.FiscalBoard
                         xFloppyRequestRequests.AddTLVData(prm_enumMessageType, FLOPPY_REQUEST_FIELDS_AUTHENTICATE_FOR_COUPLING.PROCESS_DATE, string.Format("{0}", DateTime.Now.ToString("yyMMdd")));
                         xFloppyRequestRequests.AddTLVData(prm_enumMessageType, FLOPPY_REQUEST_FIELDS_AUTHENTICATE_FOR_COUPLING.PROCESS_TIME, string.Format("{0}", DateTime.Now.ToString("HHmmss")));
                     }
-                    else if (m_iGMP3Version == (int)FloppyKeys.GMP_VERSION.GMP3_UYGUN)
+                    else if (m_iGMP3Version == (int)ENUM_GMP3_VERSION.VERSION3)
                     {
                         // In GMP3 the number, date and time are wrapped in a process group. The
                         // caller's fields follow the group as siblings, not inside it.
@@ -98,7 +98,7 @@ namespace Veltano.FiscalBoard
                     xFloppyRequestRequests.AddRange(prm_xDictionaryRequestFields);
                     break;
                 default:
-                    if (m_iGMP3Version == (int)FloppyKeys.GMP_VERSION.GMP3_UYGUN)
+                    if (m_iGMP3Version == (int)ENUM_GMP3_VERSION.VERSION3)
                     {
                         xFloppyRequestRequests.AddTLVData(prm_enumMessageType, FLOPPY_REQUEST_FIELDS_EXIT_MODE.PROCESS_GROUP, "");
                         xFloppyRequestRequests.Last().xChildren = new List<TLVDataObject>();
@@ -271,9 +271,9 @@ namespace Veltano.FiscalBoard
                     // In GMP2 the parsed top-level list is handed back as it is. In GMP3 the
                     // fields are taken from inside the envelope. If neither branch applies, the
                     // call fails even though the reply was acknowledged.
-                    if (m_iGMP3Version == (int)FloppyKeys.GMP_VERSION.GMP2_UYGUN && xParserType.m_xResult.Count()>0)
+                    if (m_iGMP3Version == (int)ENUM_GMP3_VERSION.VERSION2 && xParserType.m_xResult.Count()>0)
                         prm_xTLVResponseFields = xParserType.m_xResult;
-                    else if (m_iGMP3Version == (int)FloppyKeys.GMP_VERSION.GMP3_UYGUN && xParserType.m_xResult.Count() > 0 && xParserType.m_xResult.First().xChildren.Count() > 0)
+                    else if (m_iGMP3Version == (int)ENUM_GMP3_VERSION.VERSION3 && xParserType.m_xResult.Count() > 0 && xParserType.m_xResult.First().xChildren.Count() > 0)
                     {
                         // When a GMP3 reply carries both a process group and a data group, the
                         // children of the data group are appended to the list of process-group
@@ -297,7 +297,7 @@ namespace Veltano.FiscalBoard
                     {
                         // The status field sits one level deeper in GMP3, under the "DF7F" group.
                         // In GMP2 it is a direct child of the first envelope.
-                        if (FloppyKeys.xGetInstance().iGMP3Version == (int)FloppyKeys.GMP_VERSION.GMP3_UYGUN)
+                        if (FloppyKeys.xGetInstance().iGMP3Version == (int)ENUM_GMP3_VERSION.VERSION3)
                         {
                             if (xParserType.m_xResult.First().xChildren.Find(d => d.strTag == "DF7F") != null &&
                                 xParserType.m_xResult.First().xChildren.Find(d => d.strTag == "DF7F").xChildren != null)

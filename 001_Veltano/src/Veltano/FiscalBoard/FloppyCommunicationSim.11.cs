@@ -1,6 +1,4 @@
 using System;
-using Veltano.PeripheralBoard;
-using Veltano.Infrastructure;
 
 namespace Veltano.FiscalBoard
 {

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Management;
 
 using Veltano.DataTypes;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 using Veltano.Floppy.DataModel;
 
 namespace Veltano.FiscalBoard

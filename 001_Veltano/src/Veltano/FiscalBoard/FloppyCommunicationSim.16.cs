@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 using System.Management;
 using Veltano.DataTypes;
-using Veltano.DataTypes.Utils;
 using Veltano.Floppy.DataModel;
 
 namespace Veltano.FiscalBoard

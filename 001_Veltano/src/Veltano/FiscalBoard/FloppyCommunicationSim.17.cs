@@ -1,7 +1,7 @@
 #region Using Directives
 using System;
 using System.Collections.Generic;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 #endregion
 
 namespace Veltano.FiscalBoard

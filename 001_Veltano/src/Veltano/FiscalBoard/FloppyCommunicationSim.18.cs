@@ -2,9 +2,7 @@
 
 using System;
 using System.Collections.Generic;
-using Veltano.Common;
-using Veltano.DataTypes.Enums;
-using Veltano.Common.Enums;
+using static Veltano.DataTypes.Enums;
 using Veltano.DataTypes;
 
 #endregion // #region Using Statements

@@ -13,7 +13,7 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 //                              SQL
 using System.Data.OleDb;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 
 namespace Veltano.FiscalBoard
 {

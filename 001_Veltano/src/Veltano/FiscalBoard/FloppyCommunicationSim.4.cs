@@ -1,6 +1,4 @@
 using Enums = Veltano.DataTypes.Enums;
-using Veltano.DataTypes.Struct;
-using Veltano.Log;
 using System;
 using System.IO.Ports;
 using System.Collections.Generic;

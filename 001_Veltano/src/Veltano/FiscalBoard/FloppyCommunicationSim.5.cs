@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 
 /// <summary>
 /// namespace

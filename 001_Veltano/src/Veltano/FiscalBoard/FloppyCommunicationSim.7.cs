@@ -1,4 +1,3 @@
-using Veltano.Core.Tools;
 using System;
 
 namespace Veltano.FiscalBoard

@@ -1,9 +1,7 @@
-using Veltano.OSD;
 using System;
 using System.Collections.Generic;
 using Veltano.Floppy;
-using Veltano.DataTypes.Enums;
-using Veltano.Commmon.Location;
+using static Veltano.DataTypes.Enums;
 using Veltano.GMP;
 using Veltano.Floppy.DataModel;
 

@@ -1,6 +1,4 @@
-using Veltano.Core.Communication.Floppy;
 using Veltano.DataTypes;
-using Veltano.DataTypes.Floppy;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;

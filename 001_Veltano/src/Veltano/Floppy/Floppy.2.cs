@@ -13,8 +13,6 @@ using Org.BouncyCastle.Math;
 using Veltano.CommonLibrary;
 using Veltano.Floppy.DataModel;
 using Veltano.FiscalBoard;
-using Veltano.FiscalBoard.DataModel;
-using Veltano.FiscalBoard.RestFiscalService;
 
 using Microsoft.Win32;
 

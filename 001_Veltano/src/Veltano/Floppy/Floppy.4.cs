@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 
@@ -7,7 +6,6 @@ using Veltano.CommonLibrary;
 using System.Security.Cryptography.X509Certificates;
 
 using Veltano.FiscalBoard;
-using Veltano.FiscalBoard.Drivers;
 
 namespace Veltano.Floppy
 {

@@ -10,15 +10,12 @@ using System.Management;
 using System.Reflection.Emit;
 
 using Microsoft.Win32;
-using System.ServiceProcess;
 
 
 
 
 
 
-using BIGLIBRARY = Veltano.Floppy.DataModel.Library;
-using ResourceMessage = Veltano.Floppy.ResourceMessage;
 using Veltano.FiscalBoard;
 
 

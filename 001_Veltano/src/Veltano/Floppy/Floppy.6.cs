@@ -47,7 +47,7 @@ namespace Veltano.Floppy
 
             // Sale operations run only while the sale screen is active. After bEnterServiceScreen
             // succeeds they are refused.
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SALE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SALES)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SALES_SCREEN_MODE;
                 return false;
@@ -156,7 +156,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SALE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SALES)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SALES_SCREEN_MODE;
                 return false;
@@ -226,7 +226,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SALE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SALES)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SALES_SCREEN_MODE;
                 return false;
@@ -285,7 +285,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SALE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SALES)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SALES_SCREEN_MODE;
                 return false;
@@ -311,7 +311,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SALE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SALES)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SALES_SCREEN_MODE;
                 return false;
@@ -371,7 +371,7 @@ namespace Veltano.Floppy
             {
                 // From here on, every sale-screen method returns
                 // NEED_TO_ACTIVATE_SALES_SCREEN_MODE. Every service-screen method is now allowed.
-                FloppyKeys.xGetInstance().iScreenMode = (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN;
+                FloppyKeys.xGetInstance().iScreenMode = (int)ENUM_SCREEN.SERVICE;
                 return true;
             }
 
@@ -392,7 +392,7 @@ namespace Veltano.Floppy
 
             // Company data may change only in service mode. None of the five strings is validated
             // before the board call.
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;
@@ -423,7 +423,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;
@@ -453,7 +453,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;
@@ -480,7 +480,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;
@@ -507,7 +507,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;
@@ -527,7 +527,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;
@@ -547,7 +547,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;
@@ -567,7 +567,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;
@@ -589,7 +589,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;
@@ -614,7 +614,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;
@@ -634,7 +634,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;
@@ -657,7 +657,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;
@@ -681,7 +681,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;
@@ -701,7 +701,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;
@@ -724,7 +724,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;
@@ -746,7 +746,7 @@ namespace Veltano.Floppy
                 return false;
             }
 
-            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_FLOPPY_MODE.SERVICE_SCREEN)
+            if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SERVICE)
             {
                 ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SERVICE_SCREEN_MODE;
                 return false;

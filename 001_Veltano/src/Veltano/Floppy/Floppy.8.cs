@@ -5,9 +5,7 @@ using System.Management;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Veltano.Floppy.DataModel;
-using Veltano.Floppy.Interfaces;
 using Veltano.FiscalBoard;
-using Veltano.FloppylessSales;
 using Veltano.CommonLibrary;
 
 namespace Veltano.Floppy

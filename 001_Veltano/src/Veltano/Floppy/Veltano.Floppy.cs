@@ -5,7 +5,6 @@ using Veltano.FiscalBoard;
 using System.Data.SqlClient; 
 using System.Runtime.InteropServices; 
 using Veltano.Floppy.DataModel; 
-using Veltano.Floppy.Dal; 
 
 
 namespace Veltano.Floppy {
@@ -602,7 +601,7 @@ namespace Veltano.Floppy {
 			// leaves the previous mode unchanged.
 			if (this.m_xFiscalBoardManager.bEnterSalesScreen(prm_iCashierId, prm_strCashierPassword) == true) {
 
-				FloppyKeys.xGetInstance().iScreenMode = (int) FloppyKeys.enumScreenMode.SalesScreen;
+				FloppyKeys.xGetInstance().iScreenMode = (int) ENUM_SCREEN.SALES;
 				return true;
 
 			} else {
@@ -641,7 +640,7 @@ namespace Veltano.Floppy {
 
 			// Sales require the screen mode that bEnterSalesScreen sets on success. Without that
 			// earlier call every sale is refused.
-			if (FloppyKeys.xGetInstance().iScreenMode != (int)FloppyKeys.enumScreenMode.SalesScreen) {
+			if (FloppyKeys.xGetInstance().iScreenMode != (int)ENUM_SCREEN.SALES) {
 				ResponseMessage.enumResponse = ResponseMessage.RESPONSE_CODE.NEED_TO_ACTIVATE_SALES_SCREEN_MODE;
 				return false;
 			}

@@ -1,6 +1,6 @@
 using Veltano.CommonLibrary;
 using Veltano.DataTypes;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 using Veltano.DataValidity;
 using System;
 using System.Collections.Generic;

@@ -41,7 +41,7 @@ namespace Veltano.GMP
             // A new parser is returned on every call. If the frame structure does not parse, it
             // comes back without Parse having run.
             TLVParserV2 clsGmpParser = new TLVParserV2();
-            GMPPacketStructureParser clsGmpPacketStructureParser = new GMPPacketStructureParser(prm_baIncomingMessage, prm_iIncomingMessageLength);
+            GMPAuthenticationPacketStructureParser clsGmpPacketStructureParser = new GMPAuthenticationPacketStructureParser(prm_baIncomingMessage, prm_iIncomingMessageLength);
             int iGMPPacketLength = 0;
             Byte[] baSerialNumber = new Byte[12];
             Byte[] baGMPMessageData = new Byte[1];

@@ -1,6 +1,6 @@
 using Veltano.CommonLibrary;
 using Veltano.DataTypes;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -342,11 +342,11 @@ namespace Veltano.GMP
             string strTag = StringEnum.GetStringValue(prm_eTag);
             // The third argument tells the attribute lookup whether the tag belongs to a request
             // enum, based on its full type name.
-            bool strAttr = StringEnum.bHasEnumTextValueAttribute(prm_eMessageType, StringEnum.GetStringValue(prm_eTag), prm_eTag.GetFullName().Contains("FLOPPY_REQUEST"));
-            bool byteAttr = StringEnum.bHasEnumByteValueAttribute(prm_eMessageType, StringEnum.GetStringValue(prm_eTag), prm_eTag.GetFullName().Contains("FLOPPY_REQUEST"));
+            bool strAttr = FiscalBoard.FloppyCommunication.bHasEnumTextValueAttribute(prm_eMessageType, StringEnum.GetStringValue(prm_eTag), prm_eTag.GetFullName().Contains("FLOPPY_REQUEST"));
+            bool byteAttr = FiscalBoard.FloppyCommunication.bHasEnumByteValueAttribute(prm_eMessageType, StringEnum.GetStringValue(prm_eTag), prm_eTag.GetFullName().Contains("FLOPPY_REQUEST"));
 
             tmpTLV.baTag = new byte[strTag.Length / 2];
-            tmpTLV.baTag = strTag.GetByteArray();
+            tmpTLV.baTag = Converter.HexToByteArray(strTag);
 
             if (strAttr)
             {
@@ -373,7 +373,7 @@ namespace Veltano.GMP
                 if (prm_strValue.Length % 2 != 0)
                     prm_strValue = "0" + prm_strValue;
 
-                tmpTLV.baValue = prm_strValue.GetByteArray();
+                tmpTLV.baValue = Converter.HexToByteArray(prm_strValue);
                 if (tmpTLV.baValue != null && tmpTLV.baValue.Length > 0)
                     tmpTLV.iLength = prm_strValue.Length / 2;
                 else

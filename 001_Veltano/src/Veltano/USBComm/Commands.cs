@@ -4,7 +4,7 @@ using System.Net.Sockets;
 using System.Threading;
 
 using Veltano.CommonLibrary;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 
 namespace Veltano.USBComm
 {

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 
 using Veltano.CommonLibrary;
-using Veltano.DataTypes.Enums;
+using static Veltano.DataTypes.Enums;
 
 namespace Veltano.USBComm
 {

@@ -4,7 +4,7 @@ namespace Veltano.USBComm
 {
     [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
     [System.ComponentModel.Browsable(false)]
-    class EthernetCommunication : IDisposable
+    class SerialCommunication : IDisposable
     {
         //#####################################################################
         // CONSTANTS
@@ -38,77 +38,40 @@ namespace Veltano.USBComm
         }
 
         private System.IO.Ports.SerialPort m_xSerialPort;
-        private System.Net.Sockets.TcpClient m_TcpClient;
-        private string m_strTcpIP;
-        private int m_iTcpPort;
-        
-        public EthernetCommunication(string prm_strTcpIP, int prm_iTcpPort)
+
+        /// <summary>Opens the board's serial port (the ini's FiscalModuleComPort), 8N1 at the port's default speed.</summary>
+        public SerialCommunication(string prm_strPortName)
         {
-            m_strTcpIP = prm_strTcpIP;
-            m_iTcpPort = prm_iTcpPort;
-
-            m_TcpClient = new System.Net.Sockets.TcpClient();
-
-            m_TcpClient.ReceiveTimeout = 20000;
-            m_TcpClient.SendTimeout = 10000;
-
-            m_TcpClient.SendBufferSize = 4096;
-            m_TcpClient.ReceiveBufferSize = 4096;
-
-            try
-            {
-                m_TcpClient.Connect(m_strTcpIP, prm_iTcpPort);
-            }
-            catch (Exception)
-            {
-                this.Dispose();
-
-                m_TcpClient = new System.Net.Sockets.TcpClient();
-
-                m_TcpClient.ReceiveTimeout = 20000;
-                m_TcpClient.SendTimeout = 10000;
-
-                m_TcpClient.SendBufferSize = 4096;
-                m_TcpClient.ReceiveBufferSize = 4096;
-
-                m_TcpClient.Connect(prm_strTcpIP, prm_iTcpPort);
-            }
+            m_xSerialPort = new System.IO.Ports.SerialPort(prm_strPortName);
+            m_xSerialPort.ReadTimeout = m_iTimeOutMilliseconds;
+            m_xSerialPort.WriteTimeout = m_iTimeOutMilliseconds;
+            m_xSerialPort.Open();
         }
 
         public void Open()
         {
-            if (m_TcpClient.Connected == false)
-            {                
-                m_TcpClient.Close();
-
-                m_TcpClient = new System.Net.Sockets.TcpClient();
-
-                m_TcpClient.ReceiveTimeout = 20000;
-                m_TcpClient.SendTimeout = 10000;
-
-                m_TcpClient.SendBufferSize = 4096;
-                m_TcpClient.ReceiveBufferSize = 4096;
-
-                m_TcpClient.Connect(m_strTcpIP, m_iTcpPort);
-            }        
+            if (m_xSerialPort.IsOpen == false)
+                m_xSerialPort.Open();
         }
 
         #region IDisposable Members
 
+        /// <summary>Closes the port; the next Open, or any send or receive, opens it again.</summary>
         public void Dispose()
         {
+            Dispose(true);
         }
 
         protected virtual void Dispose(bool disposing)
         {
             if (disposing)
             {
-                if (m_TcpClient != null)
+                if (m_xSerialPort != null)
                 {
                     try
                     {
-                        if (m_TcpClient.Connected == true)
-                            m_TcpClient.Close();
+                        if (m_xSerialPort.IsOpen == true)
+                            m_xSerialPort.Close();
                     }
                     catch {}
                 }
@@ -122,11 +85,11 @@ namespace Veltano.USBComm
 
             do
             {
-                System.Net.Sockets.NetworkStream networkStreamReader = m_TcpClient.GetStream();
-                if (networkStreamReader.CanRead == true)
+                if (m_xSerialPort.BytesToRead > 0)
                 {
-                    return (byte)networkStreamReader.ReadByte();
+                    return (byte)m_xSerialPort.ReadByte();
                 }
+                System.Threading.Thread.Sleep(10);
 
             } while (DateTime.Now < timeoutTimeMaximum);
 
@@ -251,9 +214,9 @@ namespace Veltano.USBComm
                     {
                         int packet_length = ret_data_no_ACK_CTRL_1[2] * 256 + ret_data_no_ACK_CTRL_1[3];
                         int total_packet_length = packet_length; 
-                        if (Veltano.CommonLibrary.FloppyKeys.xGetInstance().iGetGMP3Version == (int)Veltano.CommonLibrary.GMP3_Versions.GMP3_HTML)
+                        if (Veltano.CommonLibrary.FloppyKeys.xGetInstance().iGetGMP3Version == (int)Veltano.Floppy.DataModel.ENUM_GMP3_VERSION.VERSION2)
                             total_packet_length += 7;
-                        else if (Veltano.CommonLibrary.FloppyKeys.xGetInstance().iGetGMP3Version == (int)Veltano.CommonLibrary.GMP3_Versions.GMP3_INTERFACE_v_1_0)
+                        else if (Veltano.CommonLibrary.FloppyKeys.xGetInstance().iGetGMP3Version == (int)Veltano.Floppy.DataModel.ENUM_GMP3_VERSION.VERSION3)
                             total_packet_length += 6; 
                         
 
@@ -351,9 +314,9 @@ namespace Veltano.USBComm
                         {
                             int packet_length = ret_data_no_ACK_CTRL_1[2] * 256 + ret_data_no_ACK_CTRL_1[3];
                             int total_packet_length = packet_length; 
-                            if (Veltano.CommonLibrary.FloppyKeys.xGetInstance().iGetGMP3Version == (int)Veltano.CommonLibrary.GMP3_Versions.GMP3_HTML)
+                            if (Veltano.CommonLibrary.FloppyKeys.xGetInstance().iGetGMP3Version == (int)Veltano.Floppy.DataModel.ENUM_GMP3_VERSION.VERSION2)
                                 total_packet_length += 7; 
-                            else if (Veltano.CommonLibrary.FloppyKeys.xGetInstance().iGetGMP3Version == (int)Veltano.CommonLibrary.GMP3_Versions.GMP3_INTERFACE_v_1_0)
+                            else if (Veltano.CommonLibrary.FloppyKeys.xGetInstance().iGetGMP3Version == (int)Veltano.Floppy.DataModel.ENUM_GMP3_VERSION.VERSION3)
                                 total_packet_length += 6; 
                             
  
@@ -379,9 +342,9 @@ namespace Veltano.USBComm
                         {
                             int packet_length = ret_data_no_ACK_CTRL_1[1] * 256 + ret_data_no_ACK_CTRL_1[2];
                             int total_packet_length = packet_length; 
-                            if (Veltano.CommonLibrary.FloppyKeys.xGetInstance().iGetGMP3Version == (int)Veltano.CommonLibrary.GMP3_Versions.GMP3_HTML)
+                            if (Veltano.CommonLibrary.FloppyKeys.xGetInstance().iGetGMP3Version == (int)Veltano.Floppy.DataModel.ENUM_GMP3_VERSION.VERSION2)
                                 total_packet_length += 6; 
-                            else if (Veltano.CommonLibrary.FloppyKeys.xGetInstance().iGetGMP3Version == (int)Veltano.CommonLibrary.GMP3_Versions.GMP3_INTERFACE_v_1_0)
+                            else if (Veltano.CommonLibrary.FloppyKeys.xGetInstance().iGetGMP3Version == (int)Veltano.Floppy.DataModel.ENUM_GMP3_VERSION.VERSION3)
                                 total_packet_length += 5; 
 
                             if (ret_data_no_ACK_CTRL_1[0] == 0x02 && ret_data_no_ACK_CTRL_1[ret_data_no_ACK_CTRL_1.Length - 1] == 0x03 && ret_data_no_ACK_CTRL_1.Length == total_packet_length)
