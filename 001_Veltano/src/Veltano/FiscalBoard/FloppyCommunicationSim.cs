@@ -1,5 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Veltano.CommonLibrary;
+using Veltano.DataTypes;
 using Veltano.Floppy;
 using static Veltano.DataTypes.Enums;
 using Veltano.GMP;
@@ -75,9 +80,12 @@ namespace Veltano.FiscalBoard
         }
 
         /// <summary>
-        /// Flattens the TLV request into a tag-to-value map and passes it on to
-        /// bSendRequestAndReceiveResponse. Two request objects with the same strTag make
-        /// Dictionary.Add throw ArgumentException before anything is sent.
+        /// Flattens the TLV request into a map keyed by the field names the DICT path uses (the
+        /// members of FLOPPY_REQUEST_FIELDS_&lt;type&gt;, found by their tags), passes it to
+        /// bSendRequestAndReceiveResponse and hands the answer back as TLVs tagged from
+        /// FLOPPY_RESPONSE_FIELDS_&lt;type&gt;, shaped as FloppyCommunication returns them: inside one
+        /// envelope for GMP version 2, as a flat list for version 3. Unknown tags and names are
+        /// skipped; a repeated tag keeps its first value.
         /// </summary>
         public bool bSendRequestAndReceiveResponseTLV(FLOPPY_MESSAGE_TYPES prm_enumMessageType, List<TLVDataObject> prm_xDictionaryRequestFields, out List<TLVDataObject> prm_xTLVResponseFields, out ResponseMessage.RESPONSE_CODE prm_outResponse,
                                                                     TLVParserV2.PARSER_TYPE prm_xParserType = TLVParserV2.PARSER_TYPE.PARSE_FLOPPY)
@@ -89,17 +97,69 @@ namespace Veltano.FiscalBoard
             prm_xTLVResponseFields = new List<TLVDataObject>();
             Dictionary<string, string> a_xResponseFields = new Dictionary<string, string>();
             Dictionary<string, string> a_xRequestFields = new Dictionary<string, string>();
-            foreach (var a_xData in prm_xDictionaryRequestFields)
-            {
-                a_xRequestFields.Add(a_xData.strTag, a_xData.strValue);
-            }
+            vAddRequestTLVToDictionary(prm_enumMessageType, a_xRequestFields, prm_xDictionaryRequestFields);
 
-            // The answer map built here is thrown away: prm_xTLVResponseFields is always handed
-            // back as a new empty list. prm_xParserType is not passed on either; PARSE_FLOPPY is
-            // used every time.
+            // prm_xParserType is not passed on; PARSE_FLOPPY is used every time.
             a_bStatus = bSendRequestAndReceiveResponse(prm_enumMessageType, a_xRequestFields, out a_xResponseFields, out prm_outResponse, TLVParserV2.PARSER_TYPE.PARSE_FLOPPY);
 
+            Type xResponseFields = xGetFieldsEnum(prm_enumMessageType, false);
+            List<TLVDataObject> a_xFields = new List<TLVDataObject>();
+            foreach (var a_xField in a_xResponseFields)
+            {
+                FieldInfo xMember = xResponseFields == null ? null : xResponseFields.GetField(a_xField.Key);
+                StringValueAttribute xTag = xMember == null ? null : xMember.GetCustomAttribute<StringValueAttribute>();
+                if (xTag != null)
+                    a_xFields.Add(xCreateTLV(xTag.strValue, a_xField.Value, xMember.IsDefined(typeof(TextValueAttribute), false)));
+            }
+
+            if (FloppyKeys.xGetInstance().iGMP3Version == (int)ENUM_GMP3_VERSION.VERSION3)
+                prm_xTLVResponseFields = a_xFields;
+            else
+            {
+                prm_xTLVResponseFields.Add(xCreateTLV(prm_enumMessageType.GetStringValue(), "", false));
+                prm_xTLVResponseFields[0].xChildren = a_xFields;
+            }
+
             return a_bStatus;
+        }
+
+        private static Type xGetFieldsEnum(FLOPPY_MESSAGE_TYPES prm_enumMessageType, bool prm_bIsRequest)
+        {
+            return typeof(Enums).GetNestedType(String.Format("FLOPPY_{1}_FIELDS_{0}", prm_enumMessageType, prm_bIsRequest ? "REQUEST" : "RESPONSE"), BindingFlags.Public | BindingFlags.NonPublic);
+        }
+
+        /// <summary>
+        /// Adds each request TLV, children included, under its field name. Text fields are decoded
+        /// to their text; the others keep their hex digits, which is how the DICT path passes numbers.
+        /// </summary>
+        private void vAddRequestTLVToDictionary(FLOPPY_MESSAGE_TYPES prm_enumMessageType, Dictionary<string, string> prm_xDictionary, List<TLVDataObject> prm_xTLVList)
+        {
+            Type xRequestFields = xGetFieldsEnum(prm_enumMessageType, true);
+            foreach (TLVDataObject a_xData in prm_xTLVList)
+            {
+                FieldInfo xMember = xRequestFields == null ? null : xRequestFields.GetFields().FirstOrDefault(x => x.GetCustomAttribute<StringValueAttribute>() != null && x.GetCustomAttribute<StringValueAttribute>().strValue == a_xData.strTag);
+                if (xMember != null && !prm_xDictionary.ContainsKey(xMember.Name))
+                    prm_xDictionary.Add(xMember.Name, xMember.IsDefined(typeof(TextValueAttribute), false) ? Encoding.Default.GetString(a_xData.baValue) : a_xData.strValue);
+                if (a_xData.xChildren != null)
+                    vAddRequestTLVToDictionary(prm_enumMessageType, prm_xDictionary, a_xData.xChildren);
+            }
+        }
+
+        /// <summary>
+        /// Text fields, and values that are not hex digits, go as text bytes; the others as the
+        /// bytes their hex digits spell (odd length gets a leading 0), as the board sends them.
+        /// </summary>
+        private static TLVDataObject xCreateTLV(string prm_strTag, string prm_strValue, bool prm_bIsText)
+        {
+            string strValue = prm_strValue ?? string.Empty;
+            bool bIsHex = strValue.All(Uri.IsHexDigit);
+            if (!prm_bIsText && bIsHex && strValue.Length % 2 != 0)
+                strValue = "0" + strValue;
+            TLVDataObject xTLV = new TLVDataObject();
+            xTLV.baTag = Converter.HexToByteArray(prm_strTag);
+            xTLV.baValue = (prm_bIsText || !bIsHex) ? Encoding.Default.GetBytes(strValue) : Converter.HexToByteArray(strValue);
+            xTLV.iLength = xTLV.baValue.Length;
+            return xTLV;
         }
 
         /// <summary>
