@@ -22,7 +22,7 @@ namespace Veltano.FiscalBoard
         {
             bool bResult = true;
             prm_xDictionaryResponseFields = new Dictionary<string, string>();
-            DateTime dtMode = DateTime.MinValue;
+            int iMode = 0;
             DateTime dtDate = DateTime.MinValue;
             string strNoOfProcesses = string.Empty;
             // Dictionary keys are unique, so each field is seen at most once. Unknown keys are
@@ -36,10 +36,10 @@ namespace Veltano.FiscalBoard
                 }
                 else if (prmKeyValuePair.Key == (FLOPPY_REQUEST_FIELDS_SERVICE_EVENT_LOG_LIST.MODE).ToString())
                 {
-                    // DateTime.Parse is unguarded, so a malformed date or time value throws out of
-                    // the method before any reply field is added. Parsing uses the current
-                    // culture.
-                    dtMode = DateTime.Parse(prmKeyValuePair.Value);
+                    // The mode is a number ("00", "01", ...), as FiscalBoardManager sends it. The
+                    // date and time below use an unguarded DateTime.Parse, so a malformed value
+                    // throws out of the method before any reply field is added.
+                    int.TryParse(prmKeyValuePair.Value, out iMode);
                 }
                 else if (prmKeyValuePair.Key == (FLOPPY_REQUEST_FIELDS_SERVICE_EVENT_LOG_LIST.PROCESS_DATE).ToString())
                 {

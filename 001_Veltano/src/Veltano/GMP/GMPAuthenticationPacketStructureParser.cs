@@ -115,7 +115,7 @@ namespace Veltano.GMP
                         , "Calculated CRC: {0}"
                         , BitConverter.ToString(_calculated_crc).Replace("-", " "));
 
-                    if (_incoming_crc[0] != _calculated_crc[0] && _incoming_crc[1] != _calculated_crc[1])
+                    if (_incoming_crc[0] != _calculated_crc[0] || _incoming_crc[1] != _calculated_crc[1])
                     {
                         m_strErrorMessage = "PARSE_CRC_ERROR";
                         TraceLog.vInsertTraceLog(enumTraceLevel.LowLevel
