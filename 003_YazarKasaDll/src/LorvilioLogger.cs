@@ -1,7 +1,5 @@
 using System;
 using System.Text;
-using System.IO;
-using System.Diagnostics;
 using log4net;
 using log4net.Config;
 using log4net.Repository.Hierarchy;

@@ -34,3 +34,35 @@ public class gmpTagList:System.Collections.IEnumerable
         return new gmpTagListEnum(_gmpTagList);
     }
 }
+public class gmpTagListEnum : System.Collections.IEnumerator
+{
+    private gmpTag[] _gmpTagList;
+    // Starts before the first element; MoveNext must be called before Current is read.
+    private int position = -1;
+    public gmpTagListEnum(gmpTag[] list)
+    {
+        _gmpTagList = list;
+    }
+    public bool MoveNext()
+    {
+        position++;
+        return (position < _gmpTagList.Length);
+    }
+    public void Reset()
+    {
+        position = -1;
+    }
+    object System.Collections.IEnumerator.Current
+    {
+        get { return Current; }
+    }
+    public gmpTag Current
+    {
+        get
+        {
+            if (position < 0 || position >= _gmpTagList.Length)
+                throw new System.InvalidOperationException();
+            return _gmpTagList[position];
+        }
+    }
+}

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text;
-using System.Windows.Forms;
-using FP300Service;
-using System.Configuration;
 using System.Reflection;
 using console;
 using Newtonsoft.Json;

@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using GmpSampleSim;
 using System.Management;
 using System.Windows.Forms;
 using System.Text;
 using System.Globalization;
 using System.Text.RegularExpressions;
-using YazarKasa;
+using static YazarKasaDll.YazarKasa;
 
 namespace YazarKasaDll
 {

@@ -1074,8 +1074,8 @@ namespace YazarKasaDll
                 TranPrms.rspMem = new PCPOSOKC.Members();
                 // "A7" is the cancel transaction.
                 TranPrms.reqMem.ProcessType = "A7";
-                if (RunWorkAsync() != 0)
-                    return TranPrms.reqMem.ReceiptNum;
+                if (RunWorkAsync() == 0)
+                    return BelgeFisNo;
                 Log("Satış iptal edilemedi: ");
                 return "-1";
             }

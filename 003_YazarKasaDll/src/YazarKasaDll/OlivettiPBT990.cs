@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using Veltano.Floppy;
 using PBTFrontOfficeProject;
 
 namespace YazarKasaDll
@@ -638,15 +637,15 @@ namespace YazarKasaDll
             }
         }
         /// <summary>
-        /// A non-zero error code returns the number of the last opened receipt. Zero is logged as a
-        /// failure and returns "-1".
+        /// Error code 0 returns the number of the last opened receipt. Any other code is logged as
+        /// a failure and returns "-1".
         /// </summary>
         public string YazarKasaBelgeIptal()
         {
             try
             {
                fr = FPUFuctions.Instance.CancelFiscalReceipt();
-                if (fr.ErrorCode != 0)
+                if (fr.ErrorCode == 0)
                     return BelgeFisNo;
                 else
                 {

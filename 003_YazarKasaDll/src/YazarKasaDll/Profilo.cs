@@ -2,10 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations;
-using Veltano.Floppy;
 using System.Globalization;
-using System.Linq;
 #endregion
 namespace YazarKasaDll
 {
@@ -332,22 +329,22 @@ namespace YazarKasaDll
                     Log("Yazıcıda Kağıt Yok!");
                     return "-10";
                 }
-                Veltano.Floppy.DataModel.ENUM_DOCUMENT_TYPE enumDocumentType = Veltano.Floppy.DataModel.ENUM_DOCUMENT_TYPE.RECEIPT;
-                Veltano.Floppy.DataModel.ENUM_SUB_DOCUMENT_TYPE enumSubDocumentType = Veltano.Floppy.DataModel.ENUM_SUB_DOCUMENT_TYPE.NONE;
+                Veltano.Floppy.DataModel.ENUM_DOCUMENT_TYPE enumDocumentType = Veltano.Floppy.DataModel.ENUM_DOCUMENT_TYPE.FISCAL_RECEIPT;
+                Veltano.Floppy.DataModel.ENUM_SUB_DOCUMENT_TYPE enumSubDocumentType = Veltano.Floppy.DataModel.ENUM_SUB_DOCUMENT_TYPE.NOT_RELATED;
 
                 // Any type other than Fis is opened as an invoice. The E_INVOICE or E_ARCHIVE
                 // subtype is set only for eFatura or eArsiv, and other types keep NONE.
                 if (BT == YazarKasa.BelgeTipi.Fis)
                 {
-                    enumDocumentType = Veltano.Floppy.DataModel.ENUM_DOCUMENT_TYPE.RECEIPT;
+                    enumDocumentType = Veltano.Floppy.DataModel.ENUM_DOCUMENT_TYPE.FISCAL_RECEIPT;
                 }
                 else
                 {
-                    enumDocumentType = Veltano.Floppy.DataModel.ENUM_DOCUMENT_TYPE.INVOICE;
+                    enumDocumentType = Veltano.Floppy.DataModel.ENUM_DOCUMENT_TYPE.NONE_FISCAL_INVOICE;
                     if (BT == YazarKasa.BelgeTipi.eFatura)
                         enumSubDocumentType = Veltano.Floppy.DataModel.ENUM_SUB_DOCUMENT_TYPE.E_INVOICE;
                     else if (BT == YazarKasa.BelgeTipi.eArsiv)
-                        enumSubDocumentType = Veltano.Floppy.DataModel.ENUM_SUB_DOCUMENT_TYPE.E_ARCHIVE;
+                        enumSubDocumentType = Veltano.Floppy.DataModel.ENUM_SUB_DOCUMENT_TYPE.E_ARCHIVE_INVOICE;
                 }
 
                 string strReceiptNumber = string.Empty;
@@ -569,7 +566,7 @@ namespace YazarKasaDll
                     // the full Tutar.
                     if (YKTP.KrediKartiNo == 0)
                     {
-                        if (m_xFloppy.bPayment(YKTP.GUID, Veltano.Floppy.DataModel.ENUM_PAYMENT_TYPE.CREDIT_CARD_MANUAL, (double)YKTP.Tutar, -1, 0, lOrders, out iZNumber, out iReceiptNumber, out iEJNo,
+                        if (m_xFloppy.bPayment(YKTP.GUID, Veltano.Floppy.DataModel.ENUM_PAYMENT_TYPE.CREDIT_CARD_2, (double)YKTP.Tutar, -1, 0, lOrders, out iZNumber, out iReceiptNumber, out iEJNo,
                                out dGeneralTotal, out dVatTotal, out dSubTotal))
                             return dGeneralTotal.ToString();
 

@@ -1,7 +1,5 @@
-using Hugin.POS.CompactPrinter;
 using System;
 using System.Collections;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace YazarKasaDll
@@ -718,7 +716,7 @@ namespace YazarKasaDll
 
 
         /// <summary>
-        /// The member order fixes the numeric values (0 to 5) that COM clients pass in. Inserting a
+        /// The member order fixes the numeric values (0 to 10) that COM clients pass in. Inserting a
         /// member in the middle changes the meaning of stored or hard-coded numbers.
         /// </summary>
         public enum YazarKasaModel
@@ -728,7 +726,14 @@ namespace YazarKasaDll
             OlivettiPBT990,
             OlivettiMx975,
             Profilo,
-            IngenicoIDE280
+            IngenicoIDE280,
+            Ingenico = IngenicoIDE280,
+            // Models the program names that have no driver here: SetKasa leaves them unselected.
+            YK_MGI_HugenV2,
+            YK_MGI_UsbSelf,
+            YK_GPS,
+            YK_AKIS_OtomatikOdeme,
+            EFT_VFD
         }
         #endregion
         /// <summary>
@@ -769,7 +774,14 @@ namespace YazarKasaDll
             eArsiv = 4,
             GPS = 5,
             YemeKCeki = 6,
-            Irsaliye = 7
+            Irsaliye = 7,
+            PerakendeSatis = Fis,
+            FaturaSatis = Fatura,
+            eFaturaSatis = eFatura,
+            Iade = GPS,
+            YemekceEslestirme = YemeKCeki,
+            YemekceIade = 8,
+            eAdisyon = 9
         }
         /// <summary>
         /// Value 5 matches AcikHesap in OdemeTipi. The gap from 3 to 4 is deliberate and must not
@@ -779,7 +791,9 @@ namespace YazarKasaDll
         {
             Cash = 1,     // iGpsPaymentTypeCash
             Card = 2,     // iGpsPaymentTypeCard
-            OpenAccount = 5
+            OpenAccount = 5,
+            TahsilatZarfi = 6,
+            CekTahsilat = 7
         }
         public class BankPayReturn
         {
@@ -875,7 +889,10 @@ namespace YazarKasaDll
             Döviz = 3,
             YemekCeki = 4,
             AcikHesap = 5,
-            Odemesiz = 6
+            Odemesiz = 6,
+            KrediKarti = Kredi,
+            ODEME_TIPI_NAKIT = Nakit,
+            EslesmeTahsilat = YemekCeki
         }
     }
 }
