@@ -215,7 +215,7 @@ namespace GmpSampleSim
             if (r != Register.NO_ERROR) return r;
             var t = Register.Ticket;
             if (!Register.Voided && t.TotalReceiptPayment < t.TotalReceiptAmount) return Register.NOT_PAID;
-            if (Register.Lines > 0 || Register.Voided) Register.LastFNo = t.FNo;
+            if (Register.Lines > 0) Register.LastFNo = t.FNo;
             Register.Handle = 0;
             return Register.NO_ERROR;
         }

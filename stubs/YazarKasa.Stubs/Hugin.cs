@@ -77,8 +77,8 @@ namespace Hugin.POS.CompactPrinter.FP300
 
     public class CompactPrinter : ICompactPrinter
     {
-        // The register's own codes. Status: 1 no document open, 5 document open and paid, 2 document open and not paid.
-        const int OK = 0, ERR_COMM = 1, ERR_PAPER = 8, ERR_NO_DOC = 11, ERR_DOC_OPEN = 12, ERR_NOT_PAID = 13, ERR_NOT_FOUND = 14, ERR_CASH = 16, ERR_MATCH = 17;
+        // The register's own codes. Status: 1 no document open, 5 document open with its sale paid, 2 document open and not paid.
+        const int OK = 0, ERR_COMM = 1, ERR_DOC_OPEN = 3, ERR_PAPER = 8, ERR_NO_DOC = 11, ERR_NOT_PAID = 13, ERR_NOT_FOUND = 14, ERR_CASH = 16, ERR_MATCH = 17;
         const int BUFFER_SIZE = 4096;
         static readonly string[] DocTypes = { "1", "2", "10", "11" };   // receipt, invoice, e-invoice, e-archive
         const string FOOD_DOC = "3", RETURN_DOC = "4";
@@ -112,13 +112,13 @@ namespace Hugin.POS.CompactPrinter.FP300
 
         public string GetLastLog() { return lastLog; }
 
-        int Status { get { return doc == null ? 1 : (doc.Paid >= doc.Total ? 5 : 2); } }
+        int Status { get { return doc == null ? 1 : (doc.Total > 0 && doc.Paid >= doc.Total ? 5 : 2); } }
 
         string Answer(string command, int error, params object[] values)
         {
             lastLog = DateTime.Now.ToString("HH:mm:ss") + "|" + command + "|" + (error == OK ? "OK" : "HATA") + "|" + error + "|" + command;
             var parts = new List<string> { error.ToString(), Status.ToString() };
-            foreach (var v in values) parts.Add(Convert.ToString(v, CultureInfo.InvariantCulture));
+            foreach (var v in values) parts.Add(v is decimal ? ((decimal)v).ToString("0.00", CultureInfo.InvariantCulture) : Convert.ToString(v, CultureInfo.InvariantCulture));
             return string.Join("\t", parts);
         }
 

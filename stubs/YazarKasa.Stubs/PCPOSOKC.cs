@@ -80,8 +80,8 @@ namespace PCPOSOKC
 
     public class EcrInterface
     {
-        // The register's own codes: InternalErrNum "0" is success.
-        const string OK = "0", ERR_COMM = "9", ERR_NO_DOC = "11", ERR_DOC_OPEN = "12", ERR_PAYMENT = "13", ERR_MODE = "14", ERR_PASSWORD = "15", ERR_NOT_FOUND = "16", ERR_COMMAND = "17";
+        // The register's own codes: InternalErrNum "0" is success, "2" success with a warning.
+        const string OK = "0", NO_SALES = "2", ERR_COMM = "9", ERR_NO_DOC = "11", ERR_DOC_OPEN = "12", ERR_PAYMENT = "13", ERR_MODE = "14", ERR_PASSWORD = "15", ERR_NOT_FOUND = "16", ERR_COMMAND = "17";
         const string SALES_MODE = "02", ADMIN_MODE = "03", NO_CASHIER = "255", PASSWORD = "1234", TERMINAL_ID = "PCPOS001";
 
         class Doc { public int Z, No; public string Type; public DateTime Time; public long Total, LastLine; public List<string> Lines = new List<string>(); }
@@ -230,7 +230,6 @@ namespace PCPOSOKC
         {
             if (doc == null) return ERR_NO_DOC;
             long amount = Kurus(req.Amount);
-            if (req.ProcessType == "30") amount = -amount;
             paid += amount;
             if (req.PaymentType == "01") drawer += amount;
             if (req.PaymentType == "02")
@@ -258,10 +257,12 @@ namespace PCPOSOKC
             if ((type & (int)Enums.ReportType.Z_RAPOR_AKSAM_KAPANIS) != 0)
             {
                 if (ecrMode != ADMIN_MODE) return ERR_MODE;
+                // A Z report of a period without documents is printed with a warning.
+                string result = receiptNo == 0 ? NO_SALES : OK;
                 zNo++;
                 ejNo++;
                 receiptNo = 0;
-                return OK;
+                return result;
             }
             if ((type & (int)Enums.ReportType.Z_RAPOR_FIS_SIRA_ZNO) != 0)
                 return journal.Exists(d => d.Z == Convert.ToInt32(req.StartZNo) && d.No == Convert.ToInt32(req.StartReceiptNo)) ? OK : ERR_NOT_FOUND;
