@@ -5,12 +5,10 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using INI;
-using dalreRex.PaymentSystems;
 using System.Data;
 using System.Net.NetworkInformation;
-using System.Security.Cryptography;
 
-public partial class lorvilioLib
+public partial class trexLib
 {
     /// <summary>
     /// Loads all terminal options from SYSTEM.json and the printer ports from printerSettings.json
@@ -388,7 +386,7 @@ public partial class lorvilioLib
     /// Shows the label screen for printing only, with price types of type 1700. When the dialog
     /// closes, the whole application exits.
     /// </summary>
-    public void EtiketEkRanıAc(lorvilioLib Lib)
+    public void EtiketEkRanıAc(trexLib Lib)
     {
         dalreRex.frmEtiket CEtiket = new dalreRex.frmEtiket();
         ScaleControl(CEtiket);

@@ -1,33 +1,10 @@
-using Ionic.Zip;
-using log4net;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using RJCodeAdvance.RJControls;
 using System;
 using System.Collections;
 using System.Data;
-using System.Data.SQLite;
-using System.Drawing.Imaging;
-using System.IO.Compression;
-using System.IO.IsolatedStorage;
-using System.Management;
-using System.Net;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Net.NetworkInformation;
-using System.Security.Cryptography;
-using System.Text;
 using System.Windows.Forms;
-using trxCe;
-using YazarKasaDll;
-using static System.Net.WebRequestMethods;
-using static TrxCeData.CeCrud;
-using static trxCe.frmCreateProfile;
-using Cursor = System.Windows.Forms.Cursor;
 using DataTable = System.Data.DataTable;
-using MessageBox = System.Windows.Forms.MessageBox;
 
-public partial class lorvilioLib
+public partial class trexLib
 {
     public void KarmaKoliEntegrasyon(int VRoot, int VRootId)
     {
@@ -291,7 +268,7 @@ public partial class lorvilioLib
         return 0;
     }
 
-    public string KarakterTamamla(string STR, string chr, int kactane, bool SonunaEkle)
+    public string KarakterTamamla(string STR, string chr, int kactane, bool SonunaEkle = false)
     {
         string ilavealanchr = "";
         string deger = "";
@@ -423,7 +400,7 @@ public partial class lorvilioLib
         return dbParams;
     }
 
-    public void gridDesigner(DataGridView grid, lorvilioLib SrvLib)
+    public void gridDesigner(DataGridView grid, trexLib SrvLib)
     {
         grid.AllowUserToResizeColumns = true;
         grid.AllowUserToResizeRows = true;

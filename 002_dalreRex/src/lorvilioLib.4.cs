@@ -2,11 +2,8 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Linq;
-using System.Security.Cryptography;
-using System.Windows.Forms;
-using Newtonsoft.Json;
 
-public partial class lorvilioLib
+public partial class trexLib
 {
     //PAKET TERMINAL
     public int PaketFaturaOlustur(DataTable dspaketList, int ReceiptType, int DepotID, string GrupKod, int deliveryID, DataTable dsSeciliSiparisListe, int nACTID)

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 
-public partial class lorvilioLib
+public partial class trexLib
 {
     public int PaketIrsaliyeOlustur(DataTable dspaketList, int pdeliveryID, int actID, int ReceiptType, int DepotID, DataTable dsSeciliSiparisListe)
     {
@@ -410,7 +410,7 @@ public partial class lorvilioLib
                         // the date-scoped numbering above.
                         dsTemp = GetDataTableForParams_("SELECT MAX(TRANSITEMNO) MAXTRANSITEMNO FROM ORDERSTRANS WHERE " + CompPeriodWhere() + " AND RECEIPTID = @RECEIPTID", sqlList);
 
-                        lorvilioLib.OrdersTrans lists = new lorvilioLib.OrdersTrans();
+                        trexLib.OrdersTrans lists = new trexLib.OrdersTrans();
                         lists.ReceiptId = StrToInt(dsDeliveryItem1.Rows[i]["GLBALERTID"].ToString());
                         lists.ItemNo = StrToInt(dsDeliveryItem1.Rows[i]["EDITUSERID"].ToString());
                         lists.Root = 102;

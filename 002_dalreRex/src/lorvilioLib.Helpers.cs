@@ -14,7 +14,7 @@ using System.Text;
 using System.Windows.Forms;
 using ToastNotifications;
 
-public partial class lorvilioLib
+public partial class trexLib
 {
     /// <summary>
     /// Builds the next e-document number for a terminal: a 3-character group code, the 4-digit
@@ -645,14 +645,6 @@ public partial class lorvilioLib
         notification.Show();
     }
 
-    private static void PlayNotificationSound()
-    {
-        System.IO.Stream stream = dalreRex.Properties.Resources.cityscape;
-        using (System.Media.SoundPlayer player = new System.Media.SoundPlayer(stream))
-        {
-            player.Play();
-        }
-    }
 
     public void tblAcceptChanges(DataTable Table)
     {
@@ -768,7 +760,7 @@ public partial class lorvilioLib
     /// missing and returns VDefault. An unreadable file is treated as empty and copied to
     /// ".backup".
     /// </summary>
-    public string XmlDegerAl(string jsonFile, string Key, string VDefault)
+    public string XmlDegerAl(string jsonFile, string Key, string VDefault = "")
     {
         string result = string.Empty;
         string filePath = Path.Combine(ProgramPath, jsonFile);

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-public partial class lorvilioLib
+public partial class trexLib
 {
     /// <summary>
     /// Records one delivery line against an order line and closes the order line, and then the

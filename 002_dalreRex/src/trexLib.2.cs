@@ -1,37 +1,21 @@
-using AxCIDLib;
 
-using D10SmartHttpsClient;
 
-using Ionic.Zip;
-using log4net;
 
-using Newtonsoft.Json;
 
-using PBTAppStarter;
-using PluginSys;
 
-using PopupCalculatorCS;
 
-using POS;
 using POS.Controls;
-using POS.Destop;
-using POS.Service;
 
-using sysPos35.DataAccess;
-using sysPos35.Properties;
 
 using System;
 using System.Collections;
 using System.Data;
 using System.Linq;
-using System.Net.Http;
 using System.Windows.Forms;
 
 using TrxControls;
 
-using WinFormAnimation;
 
-using YazarKasaDll;
 
 public partial class trexLib
 {

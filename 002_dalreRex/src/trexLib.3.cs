@@ -5,23 +5,9 @@ using System.Windows.Forms;
 using System.IO;
 using trexPosCe;
 using System.Collections;
-using System.Net.Http;
-using Newtonsoft.Json;
-using System.Security.Cryptography;
 using POS.Controls;
-using POS.Framework;
-using SysPos.Framework;
-using System.Drawing;
 using TrxControls;
-using TrxControls.Reports;
-using YKOkurKalemOkut;
 
-using YazarKasa.YKFon;
-using YazarKasaDll;
-using System.Linq;
-using trexPosCe.Properties;
-using PopCalc.Library;
-using System.Management;
 
 public partial class trexLib
 {
@@ -486,7 +472,7 @@ public partial class trexLib
     {
         return MsgSor(Msj, false, false);
     }
-    public bool MsgSor(string Msj, bool guvenlicikis, bool YKConnectDisable)
+    public bool MsgSor(string Msj, bool guvenlicikis, bool YKConnectDisable = false)
     {
         DialogResult msg = POSMessageBox.Show(Msj, "Onay", POSMessageBox.MessageType.Question, MessageBoxButtons.YesNo);
         // Returns true only for OK or Yes. Closing the dialog by any other means counts as No.

@@ -1,29 +1,13 @@
-using log4net.Repository.Hierarchy;
-using Newtonsoft.Json;
-using PosPrint.Properties;
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Data;
 using System.Data.SqlClient;
-using System.Data.SQLite;
-using System.Diagnostics.Eventing.Reader;
 using System.Drawing.Text;
 using System.IO;
-using System.Management;
-using System.Net.Http;
 using System.Runtime.InteropServices;
-using System.Security.Policy;
-using System.Web;
 using System.Windows.Forms;
-using System.Windows.Forms.VisualStyles;
-using dalreRex;
-using dalreRex.IntLogo;
 using dalreRex.PaymentSystems.VerifoneD10;
-using dalreRex.Properties;
-using dalreRex.Web;
 using TrxControls;
-using YazarkasaIntegrator;
+using SysPos;
 
 public partial class trexLib
     {
@@ -145,7 +129,7 @@ public partial class trexLib
 
     public trexPosCe.frmUyari FRMUyari = new trexPosCe.frmUyari();
     public dalreRex.frmArama FRMArama = new dalreRex.frmArama();
-    public dalreRex.frmSplash FRMSplash = new dalreRex.frmSplash();
+    public dalreRex.frmProgress FRMSplash = new dalreRex.frmProgress();
     public TrxControls.trxSplash FRMProgress = new TrxControls.trxSplash();
     public trxButtonSetNumber MainBSN = new TrxControls.trxButtonSetNumber();
 

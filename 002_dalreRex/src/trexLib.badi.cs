@@ -1,22 +1,13 @@
-using D10EntegrasyonDLL;
 using System;
 using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 using System.IO;
-using System.IO.Ports;
-using System.Management;
-using System.Net.NetworkInformation;
-using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
 
 
-using Microsoft.VisualBasic;
-using D10BankPosEntegrasyonDLL;
 
 
 public partial class trexLib

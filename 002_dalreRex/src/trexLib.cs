@@ -1,52 +1,22 @@
 using System;
 using System.Net;
-using System.Xml;
 using System.IO;
 using System.Data;
 using System.Drawing;
-using System.Drawing.Printing;
 using TrxControls;
 using System.Windows.Forms;
 using System.Diagnostics;
-using System.Reflection;
-using System.Resources;
-using System.Threading;
 using Microsoft.Win32;
 using System.Runtime.InteropServices;
-using System.Net.Mail;
-using FastReport;
 using System.Collections.Generic;
-using OpenFTP;
-using System.Diagnostics.Contracts;
 using System.Collections;
 using System.IO.Ports;
 using System.Management;
-using log4net;
-using AxCIDLib;
-using System.Linq;
-using System.Net.NetworkInformation;
-using System.Net.Http;
-using System.Data.Sql;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
-using TabControl;
-using RJCodeAdvance.RJControls;
-using System.Security.Permissions;
 using PopCalc;
-using System.Runtime.Remoting.Metadata.W3cXsd2001;
-using System.ComponentModel.Design;
-using WinFormAnimation;
 using TaskbarHide;
-using System.Linq.Expressions;
-using System.Dynamic;
-using System.Runtime;
-using System.Windows.Forms.VisualStyles;
-using POS.Controls;
-using System.Data.SQLite;
-using System.Security.Cryptography;
-using POS;
 using POS.Helpers;
-using System.Xml.Linq;
 
 public partial class trexLib
 {
@@ -66,7 +36,6 @@ public partial class trexLib
     public DateTime StartPeriod = new DateTime(1900, 1, 1, 0, 0, 0, 0);
     public DateTime EndPeriod = new DateTime(2199, 1, 1, 0, 0, 0, 0); 
 
-    public VirtualKeyboardForm virtualKeyboard;
 
     public string FisPortu = "";
     public string FaturaPortu = "";

@@ -1,33 +1,7 @@
 using System;
 using System.Data;
-using System.Windows.Forms;
 using System.Collections;
-using System.Data.SqlClient;
-using Microsoft.CSharp;
-using System.CodeDom.Compiler;
-using System.Management;
-using System.Net.NetworkInformation;
-using Newtonsoft.Json;
-using System.Security.Principal;
-using System.Data.SQLite;
-using System.Security.Cryptography;
-using System.Net.Http;
-using System.Diagnostics.Eventing.Reader;
-using log4net.Config;
-using log4net.Repository.Hierarchy;
-using log4net.Core;
-using log4net.Appender;
-using System.Security.Cryptography.X509Certificates;
-using TabControl;
-using PBTAppStarter;
-using Ionic.Zip;
-using Microsoft.Win32;
-using System.Net.Http.Headers;
-using YazarKasaDll;
-using PBTAppStarter.Yonetim;
 
-namespace PBT
-{
     public partial class trexLib
     {
         /// <summary>
@@ -152,7 +126,7 @@ namespace PBT
         /// Builds and saves one stock movement for a package or document line. Giris true books
         /// QUANTITY as an entry, false books it as an exit.
         /// </summary>
-        public bool PaketStokHareketOlustur(DataRow dRow, int VRoot,int VRootId,string VRootReceiptNo,int VRootItemNo,int actID, int depotID, int ttype, bool Giris)
+        public bool PaketStokHareketOlustur(DataRow dRow, int VRoot,int VRootId,string VRootReceiptNo,int VRootItemNo,int actID, int depotID, int ttype, bool Giris = false)
         {
 
             StockTrans Sl = new StockTrans();
@@ -400,4 +374,3 @@ namespace PBT
             return false;
         }
     }
-}

@@ -1,9 +1,7 @@
-using FontAwesome.Sharp;
 using POS.Controls;
 using System;
 using System.Data;
 using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
 
 
@@ -107,13 +105,15 @@ namespace dalreRex
             SrvLib.EntParamInfo.VCariHareket = true;
             // The pull runs on the calling thread with a progress display and covers all movement
             // periods. Depot balances and unaccepted transfers are excluded.
-            SrvLib.EntParamInfo.hz = lorvilioLib.HareketZamanlari.Tumu;
+            SrvLib.EntParamInfo.hz = trexLib.HareketZamanlari.Tumu;
             SrvLib.EntParamInfo.ShowProgress = true;
             SrvLib.EntParamInfo.VDepoBakiye = false;
             SrvLib.EntParamInfo.VGenelTanimlar = true;
             SrvLib.EntParamInfo.VKabulOlmamisTransfer = false;
             SrvLib.EntParamInfo.RunThread = false;
             SrvLib.EntegrasyonGetServerInfo(SrvLib.EntParamInfo);
+            // The main window rebuilds its group buttons after the reports close.
+            FRMMainSys.YeniVeriAlindi = true;
 
             // This restores the depot saved before the prompt, whether or not it was zeroed.
             SrvLib.UserDepotId = depo;
@@ -126,10 +126,10 @@ namespace dalreRex
 
         private void btnozetTasarla_Click(object sender, EventArgs e)
         {
-            // The expense grid is expected to be bound to a DataView. Its table replaces
-            // RaporDataBos so the summary layout receives the expense rows.
+            // The expense grid is bound to the expense DataTable. It replaces RaporDataBos so the
+            // summary layout receives the expense rows.
             if (dggiderdetay.DataSource != null)
-                RaporDataBos = ((DataView)dggiderdetay.DataSource).Table;
+                RaporDataBos = (DataTable)dggiderdetay.DataSource;
             // The true argument opens the layout designer, while btnOzetYaz passes false to print.
             SrvLib.FastYazdir(RaporData, dtTempDoviz, RaporDataBos, "SysRaporOzet.frx", true, false, SrvLib.FisPortu, false, false, false, 1, RaporDataKdvToplam);
         }
@@ -137,7 +137,7 @@ namespace dalreRex
         private void btnOzetYaz_Click(object sender, EventArgs e)
         {
             if (dggiderdetay.DataSource != null)
-                RaporDataBos = ((DataView)dggiderdetay.DataSource).Table;
+                RaporDataBos = (DataTable)dggiderdetay.DataSource;
             SrvLib.FastYazdir(RaporData, dtTempDoviz, RaporDataBos, "SysRaporOzet.frx", false, false, SrvLib.FisPortu, false, false, false, 1, RaporDataKdvToplam);
         }
 

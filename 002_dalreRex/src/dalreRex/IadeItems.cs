@@ -1,4 +1,3 @@
-using Slyce.Common;
 
 using System.Diagnostics.CodeAnalysis;
 using System.Linq.Expressions;

@@ -2,15 +2,15 @@ namespace dalreRex
 {
     public sealed class UIElements
     {
-        public frmTaskProgress uiTaskProgress;
+        public frmProgress uiTaskProgress;
         private static UIElements instance;
         private UIElements()
         {
-            uiTaskProgress = new frmTaskProgress();
+            uiTaskProgress = new frmProgress();
 
         }
         /// <summary>
-        /// The first access creates the frmTaskProgress, so make that access from the UI thread
+        /// The first access creates the progress window, so make that access from the UI thread
         /// that will own the form.
         /// </summary>
         public static UIElements Instance

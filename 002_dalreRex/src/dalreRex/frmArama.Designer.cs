@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using POS.Controls;
-using FontAwesome.Sharp;
 
 namespace dalreRex {
     partial class frmArama {

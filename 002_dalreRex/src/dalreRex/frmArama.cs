@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace dalreRex
@@ -17,7 +16,7 @@ namespace dalreRex
         public string VFieldsWidth;
         public string VShowFields;
         public string VReturnField;
-        public lorvilioLib SrvLib = new lorvilioLib();
+        public trexLib SrvLib;
         public System.Data.DataTable dsData = new System.Data.DataTable();
         System.Data.DataView myDataView = new DataView();
         public bool onlineAra = false;

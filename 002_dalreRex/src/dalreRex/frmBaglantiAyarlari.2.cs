@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
-using INI;
 using Microsoft.Win32;
 
 namespace dalreRex
@@ -208,7 +207,9 @@ namespace dalreRex
                 SrvLib.XmlDegerYaz("SYSTEM.json", "SAVELASTBELGE", chksonbelgekaydet.GetCheckState());
                 SrvLib.XmlDegerYaz("SYSTEM.json", "PING", cbpingkullan.GetCheckState());
                 SrvLib.XmlDegerYaz("SYSTEM.json", "TUMFIYATLARGELSINFIYATGOR", chtumfiyatlargelsin.GetCheckState());
-                SrvLib.XmlDegerYaz("SYSTEM.json", "EBELGEKDVDAHIL", chkEfaturaKdvHaricKEs.GetCheckState());
+                // The toggle means VAT excluded, the key VAT included, so it is written inverted, as
+                // Load reads it.
+                SrvLib.XmlDegerYaz("SYSTEM.json", "EBELGEKDVDAHIL", chkEfaturaKdvHaricKEs.Checked ? "unChecked" : "Checked");
                 SrvLib.XmlDegerYaz("SYSTEM.json", "EFISONAYEKRANI", chkefisOnayEkran.GetCheckState());
                 // The raw combo index is stored, so the language list order must stay stable
                 // between saves.
@@ -434,7 +435,7 @@ namespace dalreRex
 
         private void btnhelp_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ofg = new OpenFileDialog();
+            System.Windows.Forms.OpenFileDialog ofg = new System.Windows.Forms.OpenFileDialog();
             ofg.ShowDialog();
             // A cancelled dialog leaves FileName empty, so the current path stays.
             if (ofg.FileName != "") txthelp.Text = ofg.FileName.ToString();
@@ -477,7 +478,7 @@ namespace dalreRex
 
         /// <summary>
         /// Columns 3 and 4 are first collapsed, then widened to 20% only for models 1 and 4. Model
-        /// 0 hides the whole panel. The kasa gauge option is shown only for model 3.
+        /// 0 hides the whole panel; model 5 shows them too and model 6 keeps them collapsed. The kasa gauge option is shown only for model 3.
         /// </summary>
         private void cbYazarKasaModel_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -523,19 +524,17 @@ namespace dalreRex
             }
             if (cbYazarKasaModel.SelectedIndex == 5)
             {
-                // Models 5 and 6 resize tableLayoutPanel1 instead of pnlKasaAyar, so pnlKasaAyar
-                // keeps the collapsed columns for them.
-                tableLayoutPanel1.ColumnStyles[3].SizeType = SizeType.Percent;
-                tableLayoutPanel1.ColumnStyles[3].Width = 20;
-                tableLayoutPanel1.ColumnStyles[4].SizeType = SizeType.Percent;
-                tableLayoutPanel1.ColumnStyles[4].Width = 20;
+                pnlKasaAyar.ColumnStyles[3].SizeType = SizeType.Percent;
+                pnlKasaAyar.ColumnStyles[3].Width = 20;
+                pnlKasaAyar.ColumnStyles[4].SizeType = SizeType.Percent;
+                pnlKasaAyar.ColumnStyles[4].Width = 20;
             }
             if (cbYazarKasaModel.SelectedIndex == 6)
             {
-                tableLayoutPanel1.ColumnStyles[3].SizeType = SizeType.Absolute;
-                tableLayoutPanel1.ColumnStyles[3].Width = 0;
-                tableLayoutPanel1.ColumnStyles[4].SizeType = SizeType.Absolute;
-                tableLayoutPanel1.ColumnStyles[4].Width = 0;
+                pnlKasaAyar.ColumnStyles[3].SizeType = SizeType.Absolute;
+                pnlKasaAyar.ColumnStyles[3].Width = 0;
+                pnlKasaAyar.ColumnStyles[4].SizeType = SizeType.Absolute;
+                pnlKasaAyar.ColumnStyles[4].Width = 0;
             }
 
         }
@@ -563,6 +562,121 @@ namespace dalreRex
                 foreach (DriveInfo driveInfo in DriveInfo.GetDrives())
                     if (driveInfo.DriveType == DriveType.Removable) cbusblist.Items.Add(driveInfo.Name);
                 SrvLib.ComboDoldur_(cbpersonelList, "SELECT A.EMPLOYEEID,A.EMPLOYEENAME FROM EMPLOYEE A INNER JOIN AUTUSERS B ON A.USERID = B.USERID  WHERE A.COMPANYID=" + SrvLib.Companyid.ToString() + " AND A.PASS<>''", "EMPLOYEENAME", "EMPLOYEEID");
+            }
+        }
+
+        private delegate void SetTextDeleg(string data);
+
+        /// <summary>
+        /// The secure-app fields can be edited only while the secure app is switched on.
+        /// </summary>
+        private void chkOdealUse_CheckStateChanged(object sender, EventArgs e)
+        {
+            cbGuvenliUygulama.Enabled = chkOdealUse.Checked;
+            edtOdealSicilNo.Enabled = chkOdealUse.Checked;
+            edtOdeAlBaseUrl.Enabled = chkOdealUse.Checked;
+            edtodealemail.Enabled = chkOdealUse.Checked;
+            edtodealpassword.Enabled = chkOdealUse.Checked;
+            edtOdealVkn.Enabled = chkOdealUse.Checked;
+            chkEntegratorPAVO.Enabled = chkOdealUse.Checked;
+            cbOdealPrinterSize.Enabled = chkOdealUse.Checked;
+        }
+
+        /// <summary>
+        /// Items are "", "Pavo" and "Ödeal(SE)", stored as ODEALCIHAZTIPI 0, 1 and 2. Pavo is a
+        /// device reached by its register number and API address; Ödeal is a cloud account
+        /// reached by user, password and tax number.
+        /// </summary>
+        private void cbGuvenliUygulama_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            bool pavo = cbGuvenliUygulama.SelectedIndex == 1;
+            bool odeal = cbGuvenliUygulama.SelectedIndex == 2;
+            lollipopLabel16.Visible = pavo;
+            edtOdealSicilNo.Visible = pavo;
+            lollipopLabel17.Visible = pavo;
+            edtOdeAlBaseUrl.Visible = pavo;
+            lblodealemail.Visible = odeal;
+            edtodealemail.Visible = odeal;
+            lollipopLabel14.Visible = odeal;
+            edtodealpassword.Visible = odeal;
+            lollipopLabel13.Visible = odeal;
+            edtOdealVkn.Visible = odeal;
+        }
+
+        private void chkVerifonep400Use_CheckStateChanged(object sender, EventArgs e)
+        {
+            rdVerifoneP400Eth.Enabled = chkVerifonep400Use.Checked;
+            rdVerifoneP400Serial.Enabled = chkVerifonep400Use.Checked;
+            edVerifoneP400Port.Enabled = chkVerifonep400Use.Checked;
+            chkDigitalSlip.Enabled = chkVerifonep400Use.Checked;
+            chkSlipPrintOnPos.Enabled = chkVerifonep400Use.Checked;
+        }
+
+        /// <summary>
+        /// Saves the payment-system settings that Load reads, then closes like Vazgeç, which
+        /// reloads the settings. ODEALENTEGRATOR is written inverted, as Load reads it; the
+        /// Verifone connection radios are stored as "True"/"False".
+        /// </summary>
+        private void lollipopButton11_Click(object sender, EventArgs e)
+        {
+            SrvLib.XmlDegerYaz("SYSTEM.json", "USEODEAL", chkOdealUse.GetCheckState());
+            SrvLib.XmlDegerYaz("SYSTEM.json", "ODEALEMAIL", edtodealemail.Text);
+            SrvLib.XmlDegerYaz("SYSTEM.json", "ODEALPASSWORD", edtodealpassword.Text);
+            SrvLib.XmlDegerYaz("SYSTEM.json", "ODEALVKN", edtOdealVkn.Text);
+            SrvLib.XmlDegerYaz("SYSTEM.json", "ODEALCIHAZTIPI", cbGuvenliUygulama.SelectedIndex.ToString());
+            SrvLib.XmlDegerYaz("SYSTEM.json", "ODEALPRINTSIZE", cbOdealPrinterSize.SelectedIndex.ToString());
+            SrvLib.XmlDegerYaz("SYSTEM.json", "ODEALCIHAZSICILNO", edtOdealSicilNo.Text);
+            SrvLib.XmlDegerYaz("SYSTEM.json", "ODEALBASEURL", edtOdeAlBaseUrl.Text);
+            SrvLib.XmlDegerYaz("SYSTEM.json", "ODEALENTEGRATOR", chkEntegratorPAVO.Checked ? "unChecked" : "Checked");
+            SrvLib.XmlDegerYaz("SYSTEM.json", "USEVERIFONEP400", chkVerifonep400Use.GetCheckState());
+            SrvLib.XmlDegerYaz("SYSTEM.json", "VERIFONEP400ETH", rdVerifoneP400Eth.Checked.ToString());
+            SrvLib.XmlDegerYaz("SYSTEM.json", "VERIFONEP400SERIAL", rdVerifoneP400Serial.Checked.ToString());
+            SrvLib.XmlDegerYaz("SYSTEM.json", "VERIFONEP400PORT", edVerifoneP400Port.Text);
+            SrvLib.XmlDegerYaz("SYSTEM.json", "VERIFONEPDIGITALSLIP", chkDigitalSlip.GetCheckState());
+            SrvLib.XmlDegerYaz("SYSTEM.json", "VERIFONEPRINTSLIPONPOS", chkSlipPrintOnPos.GetCheckState());
+            btnGeri5_Click(sender, e);
+        }
+
+        private void lollipopButton12_Click(object sender, EventArgs e)
+        {
+            btnGeri5_Click(sender, e);
+        }
+
+        private void lollipopButton10_Click(object sender, EventArgs e)
+        {
+            btnGeri5_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Writes the security disk of the chosen employee to the root of the chosen removable
+        /// drive: one file, SysPosGuvenlik.key, holding the EMPLOYEEID and a SHA-256 of
+        /// "EMPLOYEEID:PASS" in hex, so the disk proves the password without carrying it.
+        /// </summary>
+        private void lollipopButton9_Click(object sender, EventArgs e)
+        {
+            if (cbpersonelList.SelectedValue == null)
+            {
+                SrvLib.MsgUyar(SrvLib.msg.msg_personelseilmedi);
+                return;
+            }
+            if (cbusblist.SelectedItem == null) return;
+            try
+            {
+                string employeeId = cbpersonelList.SelectedValue.ToString();
+                System.Collections.ArrayList prms = new System.Collections.ArrayList();
+                SrvLib.AddParams_(prms, "COMPANYID", SrvLib.Companyid);
+                SrvLib.AddParams_(prms, "EMPLOYEEID", SrvLib.StrToInt(employeeId));
+                System.Data.DataTable dt = SrvLib.GetDataTableForParams_("SELECT PASS FROM EMPLOYEE WHERE COMPANYID = @COMPANYID AND EMPLOYEEID = @EMPLOYEEID", prms);
+                string pass = dt.Rows[0]["PASS"].ToString();
+                string hash;
+                using (System.Security.Cryptography.SHA256 sha = System.Security.Cryptography.SHA256.Create())
+                    hash = BitConverter.ToString(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(employeeId + ":" + pass))).Replace("-", "");
+                File.WriteAllText(Path.Combine(cbusblist.SelectedItem.ToString(), "SysPosGuvenlik.key"), employeeId + ";" + hash);
+                SrvLib.MsgUyar(SrvLib.msg.msg_diskolusturmatamam, true);
+            }
+            catch (Exception E)
+            {
+                SrvLib.MsgUyar(SrvLib.msg.msg_diskolusturmahata + E.Message);
             }
         }
     }

@@ -1,12 +1,7 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using POS.Controls;
 
-using RJCodeAdvance.RJControls;
-using FontAwesome.Sharp;
-using TrxControls;
 
 namespace dalreRex
 {

@@ -1,18 +1,14 @@
 using POS.Controls;
 using System;
-using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
-using System.Security.Policy;
 using System.Windows.Forms;
-using YazarKasaDll;
 
 namespace dalreRex
 {
     public partial class frmBaglantiAyarlari : Form
     {
         object ActiveControl;
-        public lorvilioLib SrvLib;
+        public trexLib SrvLib;
         public bool initload;
         private Panel panel1;
         private Label label4;

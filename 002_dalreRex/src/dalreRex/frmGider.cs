@@ -14,7 +14,7 @@ namespace dalreRex
     /// </summary>
     public class frmGider : Form
     {
-        public lorvilioLib SrvLib;
+        public trexLib SrvLib;
         private TextBox ActiveControl;
         /// <summary>
         /// Filled in Load from the CASHID of the user's default document type. The form closes

@@ -1,21 +1,10 @@
 using System;
-using System.Net.NetworkInformation;
-using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using System.Collections;
-using totalIntegration.OrtakLib;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using totalMikroIntegration;
 using System.IO;
-using System.Runtime.Remoting;
-using Microsoft.VisualBasic;
-using System.IO.Compression;
-using YazarKasaDll;
-using POS.Data;
-using POS.Controls;
 
 namespace dalreRex
 {
@@ -508,7 +497,7 @@ namespace dalreRex
                     return;
                 }
 
-                using (FRMIslemRapor = new frmIslemRapor())
+                using (FRMIslemRapor = new frmRaporlar())
                 {
                     try
                     {

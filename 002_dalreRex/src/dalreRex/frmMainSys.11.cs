@@ -1,31 +1,11 @@
-using Ce.Entities;
-using Ce.GeneralClass.Aciklama;
-using Ce.GeneralClass.Account;
-using Ce.GeneralClass.Bank;
-using Ce.GeneralClass.Cash;
-using Ce.Model;
-using Ce.Util;
-using log4net.Plugin;
-using POS.Controls;
-using PosEntegration;
-using SPE;
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
-using System.Net.Sockets;
-using System.Net.WebSockets;
-using System.Runtime.CompilerServices;
-using System.Threading;
-using System.Timers;
 using System.Windows.Forms;
-using static Ce.GeneralClass.Aciklama.DocumentDataGeneralClass;
-using Line = Ce.GeneralClass.Aciklama.DocumentDataGeneralClass.Line;
-using Timer = System.Timers.Timer;
 
 namespace dalreRex
 {

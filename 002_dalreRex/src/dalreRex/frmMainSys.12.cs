@@ -1,22 +1,10 @@
-using Acme.Logger;
-using AxCIDV5CALLERIDLib;
-using D10IntegrationLib;
-using FontAwesome.Sharp;
-using Microsoft.VisualBasic;
-using Newtonsoft.Json;
-using PluginSys;
-using PopCalc.Library;
 using POS.Controls;
-using POS.Controls.POSLoader;
-using RJCodeAdvance.RJControls;
+using static POS.Controls.POSLoader;
 using System;
 using System.Collections;
 using System.Data;
 using System.Drawing;
-using System.IO.Ports;
-using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
-using UserControl = POS.Controls.UserControl;
 
 
 

@@ -1,23 +1,10 @@
 using Axcidv5callerid;
-using D10IntegrationLib;
-using Ionic.Zip;
-using log4net;
-using Newtonsoft.Json;
-using POS.Controls;
-using POS.Controls.SalesTable;
-using POS.Devices;
-using POS.Devices.Pax;
-using RJCodeAdvance.RJControls;
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using static OpenPOSCore.POS.Controls.PromotionManager;
 using static POS.Controls.POSLoader;
 using Form = System.Windows.Forms.Form;
 

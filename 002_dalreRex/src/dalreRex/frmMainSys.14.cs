@@ -1,35 +1,17 @@
 using D10IntegrationLib.Communication;
-using D10IntegrationLib.Interfaces;
-using D10IntegrationLib.Data;
-using D10IntegrationLib.Messages;
 using POS.Controls;
 using System;
 using System.IO;
-using POS.Controls.POSLoader;
-using System.Collections.Concurrent;
-using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using System.Xml.Linq;
-using dalreRex;
-using dalreRex.Enums;
-using YazarKasaDll;
 
 namespace dalreRex
 {
     public partial class frmMainSys : Form
     {
-        public enum YazarKasaModelEnum
-        {
-            YKNone = 0
-           
-        }
-
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
         
@@ -673,6 +655,10 @@ namespace dalreRex
                                 SrvLib.GetSystemIni();
                             }
                         }
+                    if (btnval == "miGider")
+                        using (frmGider f = new frmGider()) { SrvLib.ScaleControl(f); f.SrvLib = SrvLib; f.ShowDialog(); }
+                    if (btnval == "miTalepFisi")
+                        using (frmTalepFisi f = new frmTalepFisi()) { SrvLib.ScaleControl(f); f.SrvLib = SrvLib; f.ShowDialog(); }
                     // Register keys are blocked again and threads resume only when the menu
                     // returns OK. Cancelling leaves the keys unblocked and the threads stopped.
                     if (YazarKasaModel != YazarKasaModelEnum.YKNone)

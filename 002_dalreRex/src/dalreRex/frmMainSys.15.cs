@@ -1,39 +1,4 @@
-using FastReport.Data;
-using sysPos35.Service;
-using Newtonsoft.Json;
-using System.Data.SQLite;
-using System.IO.Ports;
-using System.Management;
-using System.Net.Http;
-using System.Net.Sockets;
-using System.Runtime.Remoting;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
-using System.Security;
-using System.Security.Cryptography;
 using System.Windows.Forms;
-using System.Xml.Serialization;
-using D10IntegrationLib;
-using FastReport;
-using FastReport.Preview;
-using FastReport.Utils;
-using FontAwesome.Sharp;
-using Ionic.Zip;
-using log4net;
-using Microsoft.VisualBasic;
-using Newtonsoft.Json.Linq;
-using RJCodeAdvance.RJControls;
-using sys;
-using sysPos.Utilities.PrinterTools;
-using dalreRex;
-using dalreRex.Class;
-using dalreRex.Models;
-using dalreRex.Properties;
-using dalreRex.Tools;
-using YazarKasaDll;
-using MessageBox = dalreRex.MessageBox;
-using PrintDocument = System.Drawing.Printing.PrintDocument;
-using PrintPreviewControl = System.Windows.Forms.PrintPreviewControl;
 
 namespace dalreRex
 {
@@ -56,6 +21,12 @@ namespace dalreRex
             OlivettiMx975 = 4,
             Profilo = 5,
             IngenicoIDE280 = 6,
+            // Other names the code uses for "no register"; all of them mean Yok.
+            YKNone = Yok,
+            YazarKasaYok = Yok,
+            YOK = Yok,
+            NoSelection = Yok,
+            Ozellestirilmemis = Yok,
         }
     }
 }

@@ -1,20 +1,9 @@
-using FontAwesome.Sharp;
-using PopCalc.Library;
 using POS.Controls;
-using dalreRex.Classes;
-using dalreRex.Controls;
-using sysPos35.Classes;
-using RJCodeAdvance.RJControls;
 using System;
 using System.Data;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
-using PopCalc.Library.Controls;
-using sysPos35.Klavyeler;
-using sysPos35.SoftKeyboard;
 using System.IO;
-using dalreRex;
 
 namespace dalreRex
 {

@@ -1,17 +1,8 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.IO.Ports;
-using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using Microsoft.VisualBasic;
-using System.Data.SQLite;
-using D10IntegrationLib;
-using Newtonsoft.Json;
-using PopCalc.Library;
-using YazarKasaDll;
-using static dalreRex.ReceiptPrint10;
 
 namespace dalreRex
 {
@@ -682,9 +673,16 @@ namespace dalreRex
             }
         }
 
+        /// <summary>
+        /// Shows lines loaded into dtFisDetay from a file (LASTBELGE, LastDoc.xml) and recomputes
+        /// the totals.
+        /// </summary>
         private void LoadTempDetailRecord()
         {
-
+            SrvLib.tblAcceptChanges(dtFisDetay);
+            dgSatis.DataSource = dtFisDetay;
+            dgSatis.Refresh();
+            ToplamlariHesapla();
         }
         /// <summary>
         /// The setting is "port,baud,parity,databits,stopbits", e.g. "COM1,9600,N,8,1". Parity

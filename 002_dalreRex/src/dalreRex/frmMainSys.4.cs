@@ -2,34 +2,8 @@ using System;
 using System.Collections;
 using System.Data;
 
-using System.IO.Ports;
-using System.Linq;
-using System.Management;
-using System.Security.Cryptography;
 using System.Windows.Forms;
-using dalreRex;
-using lorvilioErpWsLib;
-using System.Xml.Serialization;
-using Ionic.Zip;
-using dalreRex.Entity;
-using lorvilioLib;
-using TrxControls;
-using System.Management.Instrumentation;
-using System.Drawing.Drawing2D;
-using FastReport.Design;
-using System.Data.Common;
-using System.Data.SqlClient;
-using PopCalc.Library;
-using Trx.Properties;
-using FontAwesome.Sharp;
-using RJCodeAdvance.RJControls;
-using XLorvilioLib;
-using PopCalc;
 using DataTable = System.Data.DataTable;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-using dalreRex.Base;
-using tLib;
-using Microsoft.Win32;
 
 namespace dalreRex
 {

@@ -5,30 +5,12 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using dalreRex;
-using FastReport;
 using System.Globalization;
-using System.Net.Http;
 using Newtonsoft.Json;
-using System.Net.Http.Headers;
-using trexLib;
-using PluginSys;
-using trexControls;
 using dalreRex.PaymentSystems.Pavo;
 using dalreRex.PaymentSystems.OdeAl;
-using dalreRex.PaymentSystems.ParamPos;
 using static dalreRex.PaymentSystems.OdeAl.basketModel;
-using static dalreRex.PaymentSystems.ParamPos.ParamPosModel;
-using static dalreRex.frmLogin;
 using System.Threading;
-using System.Threading.Tasks;
-using dalreRex.PaymentSystems.DBYPosMalia;
-using dalreRex.PaymentSystems.VPOS;
-using dalreRex.PaymentSystems.ETgzMalia;
-using POS.Controls;
-using static dalreRex.frmWorkCenters;
-using dalreRex.Properties;
-using dalreRex.PaymentSystems.FogGateCard;
 
 namespace dalreRex
 {

@@ -2,33 +2,8 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using lorvilioLib;
 using System.IO;
-using Newtonsoft.Json;
-using System.Net.NetworkInformation;
-using System.Data.SqlClient;
-using FastReport;
-using System.Management;
-using FastReport.Export.Image;
-using System.Net.Http;
-using PosClassLibrary.Software.ClassLibrary;
-using PosReturnClassLibrary;
 using FontAwesome.Sharp;
-using System.Drawing.Imaging;
-using POS.Helpers;
-using System.Runtime.CompilerServices;
-using D10IntegrationLib;
-using D10IntegrationLib.Command;
-using D10IntegrationLib.Command.Common;
-using D10IntegrationLib.Command.Receipt;
-using RJCodeAdvance.RJControls;
-using Ionic.Zip;
-using System.Diagnostics.Eventing.Reader;
-using RemoveAccents;
-using Tpl = POS.Helpers.Tpl;
-using PluginSys;
-using POS.Controls;
-using System.Web;
 namespace dalreRex
 {
     public partial class frmMainSys : Form
@@ -454,10 +429,10 @@ namespace dalreRex
 
             pnlOrnekStokWidth = SrvLib.XmlDegerAl("SYSTEM.json", "URUNKURUWITH", "120");
             pnlOrnekStokHeight = SrvLib.XmlDegerAl("SYSTEM.json", "URUNKURUHEIGHT", "52");
-            URUNKISAYOLFIYAT = SrvLib.XmlDegerAl("SYSTEM.json", "URUNKISAYOLFIYAT", "Unchecked");
-            // Unlike the flags above, anything other than "Unchecked", an empty value included,
+            URUNKISAYOLFIYAT = SrvLib.XmlDegerAl("SYSTEM.json", "URUNKISAYOLFIYAT", "unChecked");
+            // Unlike the flags above, anything other than "unChecked" (what the settings form stores when off), an empty value included,
             // turns this on.
-            SrvLib.Kurekrani = SrvLib.XmlDegerAl("SYSTEM.json", "KUREKRANI", "Unchecked") != "Unchecked";
+            SrvLib.Kurekrani = SrvLib.XmlDegerAl("SYSTEM.json", "KUREKRANI", "unChecked") != "unChecked";
             SrvLib.langid = SrvLib.XmlDegerAl("SYSTEM.json", "LANGID", "2");
             SrvLib.YazarKasaFislimiti = SrvLib.StrToFloat(SrvLib.XmlDegerAl("SYSTEM.json", "YAZARKASAFISLIMITI", ""));
             // A missing, empty or zero receipt limit falls back to 900.

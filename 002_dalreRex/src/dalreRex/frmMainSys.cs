@@ -1,26 +1,11 @@
 using System;
 using System.Data;
-using System.Diagnostics.Eventing.Reader;
-using System.Diagnostics.Tracing;
 using System.Drawing;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using FastReport;
 using FontAwesome.Sharp;
-using log4net;
-using Popcalc.Library;
-using PopCalc.Library;
-using POS;
 using POS.Controls;
-using sysCommerce;
-using sysEFatura;
-using sysPOS70.YazarKasaSource.NPP320;
-using sysPOSGO;
-using sysServisLib;
-using dalreRex.Properties;
-using lorvilioPOSGO;
 
 namespace dalreRex
 {

@@ -1,18 +1,11 @@
-using Dr.D10.Device;
-using Dr.D10.DTO.Hook;
-using DrD10.DTO;
 using POS.Controls;
 using POS.Helpers;
-using Services;
 using System;
 using System.Data;
-using System.Data.SQLite;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using static ProductVAT.Form1;
 
 namespace dalreRex
 {
@@ -641,8 +634,8 @@ namespace dalreRex
                         _productCard.AccessibleName = SrvLib.FieldToFloat(dtTemp.Rows[t]["PRICE"]).ToString("#,##0.00").ToString();
                         _productCard.AccessibleDescription = dtTemp.Rows[t]["SPECCODE6"].ToString();
                         // Price is shown only when the shortcut-price setting is exactly
-                        // "Unchecked".
-                        if (URUNKISAYOLFIYAT == "Unchecked")
+                        // "unChecked".
+                        if (URUNKISAYOLFIYAT == "unChecked")
                         {
                             _productCard.Price = (decimal)SrvLib.FieldToFloat(dtTemp.Rows[t]["PRICE"]);
                         }

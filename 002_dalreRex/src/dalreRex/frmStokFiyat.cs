@@ -8,7 +8,7 @@ namespace dalreRex
     /// </summary>
     public partial class frmStokFiyat : Form
     {
-        public lorvilioLib SrvLib;
+        public trexLib SrvLib;
         /// <summary>
         /// Hides Form.ActiveControl; it tracks the text box that the keypad writes into. Only the
         /// Enter handlers of the three text boxes change it, so tapping a keypad button keeps the

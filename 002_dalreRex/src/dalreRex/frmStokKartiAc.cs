@@ -1,18 +1,13 @@
-using FastReport;
 using System;
-using System.Collections;
 using System.Data;
-using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
-using lorvilioCore;
-using lorvilioLib;
 
 namespace dalreRex
 {
     public class frmStokKartiAc : Form
     {
-        public lorvilioLib.lorvilioLib SrvLib;
+        public trexLib SrvLib;
         DataTable dsTemp;
 
         private System.ComponentModel.IContainer components = null;

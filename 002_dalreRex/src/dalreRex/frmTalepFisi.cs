@@ -1,11 +1,9 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Collections;
-using dalreRex;
 
 namespace dalreRex
 {
@@ -15,7 +13,7 @@ namespace dalreRex
     /// </summary>
     public class frmTalepFisi : System.Windows.Forms.Form
     {
-        public lorvilioLib SrvLib;
+        public trexLib SrvLib;
         public int VStockReqId;
         public DataTable dtTalepFisi;
         public DataTable tmpData;

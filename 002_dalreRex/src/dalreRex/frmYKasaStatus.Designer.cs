@@ -1,20 +1,8 @@
-using LinkLib;
-using POS;
-using POS.Classes;
-using POS.Forms;
-using RJCodeAdvance.RJControls;
 
-using Slyce.Common;
 
-using System;
 using System.ComponentModel;
-using System.Data.SQLite;
-using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
-using System.Linq.Expressions;
-using System.Security.Policy;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using dalreRex.Controls;
 
 namespace dalreRex

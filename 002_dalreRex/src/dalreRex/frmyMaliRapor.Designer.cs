@@ -1,17 +1,8 @@
-using POS;
-using POS.Classes;
-using POS.Forms;
 
-using Slyce.Common;
 
 using System.ComponentModel;
-using System.Data.SQLite;
-using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
-using System.Linq.Expressions;
-using System.Security.Policy;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 
 namespace dalreRex
 {

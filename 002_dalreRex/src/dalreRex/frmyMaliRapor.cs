@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using POS.Classes;
 
 namespace dalreRex
 {

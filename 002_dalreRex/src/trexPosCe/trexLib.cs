@@ -4,11 +4,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Data.SqlClient;
 using System.IO;
-using Ionic.Zip;
-using Newtonsoft.Json;
 
-namespace trexPosCe
-{
     public partial class trexLib
     {
         /// <summary>
@@ -892,4 +888,3 @@ namespace trexPosCe
 
     }
 
-}

@@ -1,6 +1,6 @@
 namespace dalreRex
 {
-    partial class frmMainSysPosTahsilat
+    partial class frmKKTahsilat
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -15,7 +15,7 @@ namespace dalreRex
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMainSysPosTahsilat));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmKKTahsilat));
             this.edtTutar = new System.Windows.Forms.TextBox();
             this.lblBankaCurr = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -34,6 +34,8 @@ namespace dalreRex
             this.dobuleBufferTableTayoutPanel1 = new dalreRex.Controls.DobuleBufferTableTayoutPanel();
             this.dobuleBufferTableTayoutPanel2 = new dalreRex.Controls.DobuleBufferTableTayoutPanel();
             this.panel2 = new System.Windows.Forms.Panel();
+            this.pnlBankalar = new System.Windows.Forms.FlowLayoutPanel();
+            this.chkYemekCekiIskonto = new System.Windows.Forms.CheckBox();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.edttaksit)).BeginInit();
             this.dobuleBufferTableTayoutPanel1.SuspendLayout();
@@ -165,7 +167,8 @@ namespace dalreRex
             // btnklavye1
             // 
             this.btnklavye1.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.btnklavye1.ButtonImage = ((System.Drawing.Image)(resources.GetObject("btnklavye1.ButtonImage")));
+            // The keypad icon is not in the repository: a blank placeholder stands in for it.
+            this.btnklavye1.ButtonImage = new System.Drawing.Bitmap(16, 16);
             this.btnklavye1.CalculatorBorderColor = System.Drawing.Color.FromArgb(112, 133, 139);
             this.btnklavye1.CalculatorNumberColor = System.Drawing.Color.FromArgb(8, 42, 61);
             this.btnklavye1.CalculatorOperatorColor = System.Drawing.Color.FromArgb(112, 133, 139);
@@ -355,6 +358,8 @@ namespace dalreRex
             // panel2
             // 
             this.panel2.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.panel2.Controls.Add(this.pnlBankalar);
+            this.panel2.Controls.Add(this.chkYemekCekiIskonto);
             this.panel2.Controls.Add(this.dobuleBufferTableTayoutPanel1);
             this.panel2.Controls.Add(this.dobuleBufferTableTayoutPanel2);
             this.panel2.Controls.Add(this.panel1);
@@ -363,6 +368,21 @@ namespace dalreRex
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(630, 470);
             this.panel2.TabIndex = 132;
+            // 
+            // pnlBankalar
+            // 
+            this.pnlBankalar.AutoScroll = true;
+            this.pnlBankalar.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlBankalar.Name = "pnlBankalar";
+            // 
+            // chkYemekCekiIskonto
+            // 
+            this.chkYemekCekiIskonto.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.chkYemekCekiIskonto.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.chkYemekCekiIskonto.Name = "chkYemekCekiIskonto";
+            this.chkYemekCekiIskonto.Size = new System.Drawing.Size(399, 35);
+            this.chkYemekCekiIskonto.Text = "İskontolu Yemek Çeki";
+            this.chkYemekCekiIskonto.Visible = false;
             // 
             // frmMainSysPosTahsilat
             // 
@@ -398,7 +418,7 @@ namespace dalreRex
         public System.Windows.Forms.TextBox edtTutar;
         private System.Windows.Forms.Panel panel1;
         public System.Windows.Forms.Panel panTakislet;
-        private POS.Controls.OptimizedIconButton pnlinfo;
+        public POS.Controls.OptimizedIconButton pnlinfo;
         public System.Windows.Forms.NumericUpDown edttaksit;
         private System.Windows.Forms.Label label3;
         public System.Windows.Forms.TextBox edtSirketDovizTutar;
@@ -411,5 +431,7 @@ namespace dalreRex
         private dalreRex.Controls.DobuleBufferTableTayoutPanel dobuleBufferTableTayoutPanel2;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Label label1;
+        public System.Windows.Forms.FlowLayoutPanel pnlBankalar;
+        public System.Windows.Forms.CheckBox chkYemekCekiIskonto;
     }
 }

@@ -1,21 +1,38 @@
 using POS.Controls;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace dalreRex
 {
-    public partial class frmMainSysPosTahsilat : Form
+    /// <summary>
+    /// Card payment: the cashier picks the bank (BANK; in meal-voucher mode the voucher company,
+    /// an ACT row with GROUPCODE 'YEMEKCEK'), the instalments (BANKPOSINFO) and confirms the
+    /// amount, shown in the bank's currency when it differs from the company's. The bank may
+    /// also be set before the form loads.
+    /// </summary>
+    public partial class frmKKTahsilat : Form
     {
-        public lorvilioLib SrvLib;
+        public trexLib SrvLib;
         public int selectedBankId = 0;
         public string selectedCurrCode = "";
         public double Kur = 0;
         public double KartTutar = 0;
         public bool Kaydet = false;
+        public bool YemekCekimi = false;
+        public int selectedYemekCekId = 0;
+        public bool YemekCekiIskonto = false;
+        public int TaksitBanka = 1;
+        public BankResponseData BankResPonseData;
+        public string BankResponseJson = "";
+        // Amount handed in by the caller, in the company currency; more than this is refused.
+        private double IlkKartTutar = 0;
 
-        public frmMainSysPosTahsilat()
+        public NumericUpDown edtTaksitSayisi => edttaksit;
+
+        public frmKKTahsilat()
         {
             InitializeComponent();
         }
@@ -81,11 +98,80 @@ namespace dalreRex
         public void btnKaydet_Click_1(object sender, EventArgs e)
         {
             if (SrvLib.StrToFloat(edtTutar.Text) < 0) SrvLib.MsgUyar(SrvLib.msg.msg_eksirakamgirilmez);
+            else if (YemekCekimi ? selectedYemekCekId == 0 : selectedBankId == 0)
+                SrvLib.MsgUyar(YemekCekimi ? SrvLib.msg.msg_cariseciniz : SrvLib.msg.msg_kkartiseciniz);
+            else if (IlkKartTutar > 0 && SrvLib.MyRound(SirketDovizTutari()) > SrvLib.MyRound(IlkKartTutar))
+                SrvLib.MsgUyar(SrvLib.msg.msg_fistoplamindanfazlakartcekilmez);
             else
             {
+                TaksitBanka = Math.Max(1, (int)edttaksit.Value);
+                YemekCekiIskonto = YemekCekimi && chkYemekCekiIskonto.Checked;
                 DialogResult = DialogResult.OK;
             }
 
+        }
+
+        /// <summary>
+        /// The card amount in the company currency.
+        /// </summary>
+        public double SirketDovizTutari()
+        {
+            return (SrvLib.SystemDoviz != selectedCurrCode && Kur > 0) ? KartTutar * Kur : KartTutar;
+        }
+
+        /// <summary>
+        /// One button per bank, or per meal-voucher company in YemekCekimi mode.
+        /// </summary>
+        public int KartListesiOlustur()
+        {
+            pnlBankalar.Controls.Clear();
+            chkYemekCekiIskonto.Visible = YemekCekimi;
+            string sql = YemekCekimi
+                ? "SELECT ACTID AS ID, ACTNAME AS ADI FROM ACT WHERE " + SrvLib.CompanyWhere() + " AND GROUPCODE = 'YEMEKCEK' ORDER BY ACTNAME"
+                : "SELECT BANKID AS ID, BANKNAME AS ADI FROM BANK WHERE " + SrvLib.CompanyWhere() + " ORDER BY BANKNAME";
+            using (DataTable dt = SrvLib.CeGetDataTable(sql))
+            {
+                foreach (DataRow dr in dt.Rows)
+                {
+                    Button btn = new Button();
+                    btn.Name = "btnKart" + dr["ID"].ToString();
+                    btn.Text = dr["ADI"].ToString();
+                    btn.Tag = SrvLib.FieldToInt(dr["ID"]);
+                    btn.Font = new Font("Tahoma", 12, FontStyle.Regular);
+                    btn.Size = new Size(180, 60);
+                    btn.Click += btnKart_Click;
+                    pnlBankalar.Controls.Add(btn);
+                }
+                return dt.Rows.Count;
+            }
+        }
+
+        private void btnKart_Click(object sender, EventArgs e)
+        {
+            KartSec((int)((Control)sender).Tag);
+            foreach (Control c in pnlBankalar.Controls)
+                c.BackColor = c == sender ? Color.LightGreen : SystemColors.Control;
+        }
+
+        /// <summary>
+        /// Selects a bank (its currency and instalments) or, in YemekCekimi mode, a voucher company.
+        /// </summary>
+        public void KartSec(int Id)
+        {
+            if (YemekCekimi)
+            {
+                selectedYemekCekId = Id;
+                return;
+            }
+            selectedBankId = Id;
+            // Emptying the box zeroes KartTutar through edtTutar_TextChanged, so the amount is
+            // restored after it.
+            edtTutar.Text = "";
+            KartTutar = IlkKartTutar;
+            BankaAyarla();
+            panTakislet.Controls.Clear();
+            edttaksit.Value = Math.Min(edttaksit.Maximum, 1);
+            BankaTaksitListesiOlustur(panTakislet, selectedBankId);
         }
 
         private void btnVazgec_Click_1(object sender, EventArgs e)
@@ -101,10 +187,29 @@ namespace dalreRex
         private void frmMainSysPosTahsilat_Load(object sender, EventArgs e)
         {
             SrvLib.loadLangFile(SrvLib.langid, this);
+            IlkKartTutar = KartTutar;
+            if (KartListesiOlustur() == 0)
+                SrvLib.MsgUyar(SrvLib.msg.lbl_tanimlikkartibulunamadi);
+            if (selectedBankId > 0)
+                BankaAyarla();
+            else
+            {
+                edtTutar.Text = KartTutar.ToString("0.00");
+                edtTutar_TextChanged(sender, e);
+            }
+            edtTutar.TextAlign = HorizontalAlignment.Right;
+            // With Kaydet set, the dialog confirms itself on load, but the negative-amount check
+            // still applies.
+            if (Kaydet)
+                btnKaydet_Click_1(sender, e);
+        }
+
+        private void BankaAyarla()
+        {
             using (DataTable adt = SrvLib.CeGetDataTable("SELECT CURRCODE FROM BANK WHERE COMPANYID = " + SrvLib.Companyid.ToString() + " AND BANKID = " + selectedBankId.ToString()))
             {
-                // selectedBankId must be set before the form loads, because Rows[0] needs a
-                // matching BANK row.
+                // selectedBankId (set before the form loads, or by KartSec) must match a BANK row,
+                // because Rows[0] is read.
                 selectedCurrCode = adt.Rows[0]["CURRCODE"].ToString();
 
             }
@@ -127,14 +232,20 @@ namespace dalreRex
                 edtKur.Text = Kur.ToString("###,###0.00");
             }
 
-            // When the currencies match, no text was set above, so this call loads KartTutar from
-            // the box.
-            edtTutar_TextChanged(sender, e);
-            edtTutar.TextAlign = HorizontalAlignment.Right;
-            // With Kaydet set, the dialog confirms itself on load, but the negative-amount check
-            // still applies.
-            if (Kaydet)
-                btnKaydet_Click_1(sender, e);
+            else
+            {
+                Kur = 0;
+                lblSirketDovizTutar.Visible = false;
+                edtSirketDovizTutar.Visible = false;
+                lblDovizKur.Visible = false;
+                edtKur.Visible = false;
+                // The caller hands the amount in KartTutar, so it is shown before it is read back.
+                if (edtTutar.Text == "")
+                    edtTutar.Text = KartTutar.ToString("0.00");
+            }
+
+            // This call loads KartTutar from the box.
+            edtTutar_TextChanged(this, EventArgs.Empty);
         }
 
         private void frmMainSysPosTahsilat_Activated(object sender, EventArgs e)
@@ -190,5 +301,23 @@ namespace dalreRex
             if (SrvLib.SystemDoviz != selectedCurrCode)
                 edtSirketDovizTutar.Text = (KartTutar * Kur).ToString("###,###0.00");
         }
+    }
+
+    /// <summary>
+    /// Payment answer of a card terminal: whether the payment completed, the terminal's serial
+    /// number and its TLV data (tag/value pairs such as DFEE06 acquirer bank, DFEE0B STAN, DFEE0A
+    /// batch, DFEE30 reference). Null on the forms while no terminal answered.
+    /// </summary>
+    public class BankResponseData
+    {
+        public bool PaymentCompleted { get; set; }
+        public string TerminalSerialNumber { get; set; }
+        public List<BankPaymentData> PaymentDataList { get; set; } = new List<BankPaymentData>();
+    }
+
+    public class BankPaymentData
+    {
+        public string tag { get; set; }
+        public string value { get; set; }
     }
 }

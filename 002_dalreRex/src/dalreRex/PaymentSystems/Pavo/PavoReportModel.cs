@@ -1,0 +1,25 @@
+namespace dalreRex.PaymentSystems.Pavo
+
+{
+    /// <summary>
+    /// Request body for CreateReport; like Logout, only the transaction handle is sent.
+    /// </summary>
+    public class PavoReportModel
+    {
+        public PavoReportModel() { }
+        public class Report
+        {
+            public TransactionHandle TransactionHandle { get; set; }
+        }
+
+        public class TransactionHandle
+        {
+            public string SerialNumber { get; set; }
+            public System.DateTime TransactionDate { get; set; }
+            public int TransactionSequence { get; set; }
+            public string Fingerprint { get; set; }
+        }
+
+    }
+
+}

@@ -1,0 +1,171 @@
+namespace dalreRex
+{
+    partial class frmIadeFisi
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.pnlGiris = new System.Windows.Forms.Panel();
+            this.lblBarkod = new System.Windows.Forms.Label();
+            this.edtBarkod = new System.Windows.Forms.TextBox();
+            this.lblMiktar = new System.Windows.Forms.Label();
+            this.edtMiktar = new System.Windows.Forms.TextBox();
+            this.dgIade = new System.Windows.Forms.DataGridView();
+            this.colDESCRIPTION = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colQUANTITY = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colPRICE = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTOTAL = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.pnlAlt = new System.Windows.Forms.Panel();
+            this.lblNeden = new System.Windows.Forms.Label();
+            this.edtİadeNedeni = new System.Windows.Forms.TextBox();
+            this.lblToplam = new System.Windows.Forms.Label();
+            this.btnSatirSil = new System.Windows.Forms.Button();
+            this.btnKaydet = new System.Windows.Forms.Button();
+            this.btnVazgec = new System.Windows.Forms.Button();
+            this.pnlGiris.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgIade)).BeginInit();
+            this.pnlAlt.SuspendLayout();
+            this.SuspendLayout();
+            this.pnlGiris.Controls.Add(this.lblBarkod);
+            this.pnlGiris.Controls.Add(this.edtBarkod);
+            this.pnlGiris.Controls.Add(this.lblMiktar);
+            this.pnlGiris.Controls.Add(this.edtMiktar);
+            this.pnlGiris.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlGiris.Name = "pnlGiris";
+            this.pnlGiris.Size = new System.Drawing.Size(780, 50);
+            this.lblBarkod.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.lblBarkod.Location = new System.Drawing.Point(10, 12);
+            this.lblBarkod.Name = "lblBarkod";
+            this.lblBarkod.Size = new System.Drawing.Size(80, 27);
+            this.lblBarkod.Text = "Barkod";
+            this.edtBarkod.Font = new System.Drawing.Font("Tahoma", 14.25F);
+            this.edtBarkod.Location = new System.Drawing.Point(95, 9);
+            this.edtBarkod.Name = "edtBarkod";
+            this.edtBarkod.Size = new System.Drawing.Size(380, 30);
+            this.edtBarkod.TabIndex = 0;
+            this.edtBarkod.KeyDown += new System.Windows.Forms.KeyEventHandler(this.edtBarkod_KeyDown);
+            this.lblMiktar.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.lblMiktar.Location = new System.Drawing.Point(495, 12);
+            this.lblMiktar.Name = "lblMiktar";
+            this.lblMiktar.Size = new System.Drawing.Size(70, 27);
+            this.lblMiktar.Text = "Miktar";
+            this.edtMiktar.Font = new System.Drawing.Font("Tahoma", 14.25F);
+            this.edtMiktar.Location = new System.Drawing.Point(570, 9);
+            this.edtMiktar.Name = "edtMiktar";
+            this.edtMiktar.Size = new System.Drawing.Size(100, 30);
+            this.edtMiktar.TabIndex = 1;
+            this.edtMiktar.Text = "1";
+            this.dgIade.AllowUserToAddRows = false;
+            this.dgIade.AllowUserToDeleteRows = false;
+            this.dgIade.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colDESCRIPTION, this.colQUANTITY, this.colPRICE, this.colTOTAL });
+            this.dgIade.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgIade.Font = new System.Drawing.Font("Tahoma", 11F);
+            this.dgIade.MultiSelect = false;
+            this.dgIade.Name = "dgIade";
+            this.dgIade.RowHeadersVisible = false;
+            this.dgIade.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgIade.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgIade_CellEndEdit);
+            this.colDESCRIPTION.DataPropertyName = "DESCRIPTION";
+            this.colDESCRIPTION.HeaderText = "Ürün";
+            this.colDESCRIPTION.ReadOnly = true;
+            this.colDESCRIPTION.Width = 400;
+            this.colQUANTITY.DataPropertyName = "QUANTITY";
+            this.colQUANTITY.HeaderText = "Miktar";
+            this.colQUANTITY.Width = 100;
+            this.colPRICE.DataPropertyName = "PRICE";
+            this.colPRICE.DefaultCellStyle.Format = "N2";
+            this.colPRICE.HeaderText = "Fiyat";
+            this.colPRICE.Width = 120;
+            this.colTOTAL.DataPropertyName = "TOTAL";
+            this.colTOTAL.DefaultCellStyle.Format = "N2";
+            this.colTOTAL.HeaderText = "Tutar";
+            this.colTOTAL.ReadOnly = true;
+            this.colTOTAL.Width = 120;
+            this.pnlAlt.Controls.Add(this.lblNeden);
+            this.pnlAlt.Controls.Add(this.edtİadeNedeni);
+            this.pnlAlt.Controls.Add(this.lblToplam);
+            this.pnlAlt.Controls.Add(this.btnSatirSil);
+            this.pnlAlt.Controls.Add(this.btnKaydet);
+            this.pnlAlt.Controls.Add(this.btnVazgec);
+            this.pnlAlt.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlAlt.Name = "pnlAlt";
+            this.pnlAlt.Size = new System.Drawing.Size(780, 110);
+            this.lblNeden.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.lblNeden.Location = new System.Drawing.Point(10, 10);
+            this.lblNeden.Name = "lblNeden";
+            this.lblNeden.Size = new System.Drawing.Size(110, 27);
+            this.lblNeden.Text = "İade Nedeni";
+            this.edtİadeNedeni.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.edtİadeNedeni.Location = new System.Drawing.Point(125, 8);
+            this.edtİadeNedeni.MaxLength = 500;
+            this.edtİadeNedeni.Name = "edtİadeNedeni";
+            this.edtİadeNedeni.Size = new System.Drawing.Size(420, 27);
+            this.lblToplam.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.lblToplam.Location = new System.Drawing.Point(560, 5);
+            this.lblToplam.Name = "lblToplam";
+            this.lblToplam.Size = new System.Drawing.Size(210, 32);
+            this.lblToplam.Text = "0,00";
+            this.lblToplam.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnSatirSil.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.btnSatirSil.Location = new System.Drawing.Point(320, 50);
+            this.btnSatirSil.Name = "btnSatirSil";
+            this.btnSatirSil.Size = new System.Drawing.Size(140, 50);
+            this.btnSatirSil.Text = "Satır Sil";
+            this.btnSatirSil.Click += new System.EventHandler(this.btnSatirSil_Click);
+            this.btnKaydet.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.btnKaydet.Location = new System.Drawing.Point(630, 50);
+            this.btnKaydet.Name = "btnKaydet";
+            this.btnKaydet.Size = new System.Drawing.Size(140, 50);
+            this.btnKaydet.Text = "Tamam";
+            this.btnKaydet.Click += new System.EventHandler(this.btnKaydet_Click);
+            this.btnVazgec.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.btnVazgec.Location = new System.Drawing.Point(10, 50);
+            this.btnVazgec.Name = "btnVazgec";
+            this.btnVazgec.Size = new System.Drawing.Size(140, 50);
+            this.btnVazgec.Text = "Vazgeç";
+            this.btnVazgec.Click += new System.EventHandler(this.btnVazgec_Click);
+            this.ClientSize = new System.Drawing.Size(780, 500);
+            this.Controls.Add(this.dgIade);
+            this.Controls.Add(this.pnlAlt);
+            this.Controls.Add(this.pnlGiris);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.Name = "frmIadeFisi";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "İade Fişi";
+            this.Load += new System.EventHandler(this.frmIadeFisi_Load);
+            this.pnlGiris.ResumeLayout(false);
+            this.pnlGiris.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgIade)).EndInit();
+            this.pnlAlt.ResumeLayout(false);
+            this.pnlAlt.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.Panel pnlGiris;
+        private System.Windows.Forms.Label lblBarkod;
+        public System.Windows.Forms.TextBox edtBarkod;
+        private System.Windows.Forms.Label lblMiktar;
+        public System.Windows.Forms.TextBox edtMiktar;
+        public System.Windows.Forms.DataGridView dgIade;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDESCRIPTION;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colQUANTITY;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPRICE;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTOTAL;
+        private System.Windows.Forms.Panel pnlAlt;
+        private System.Windows.Forms.Label lblNeden;
+        public System.Windows.Forms.TextBox edtİadeNedeni;
+        public System.Windows.Forms.Label lblToplam;
+        private System.Windows.Forms.Button btnSatirSil;
+        private System.Windows.Forms.Button btnKaydet;
+        private System.Windows.Forms.Button btnVazgec;
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace dalreRex
+{
+    /// <summary>
+    /// Customer screen on the second monitor. The main window's timer fills it: the receipt lines
+    /// (dgSatis from dtFisDetay), a picture of the total (pictureBox2), the price check picture
+    /// (pboxInfo) and the advert slide show.
+    /// </summary>
+    public partial class frmMusteriEkrani : Form
+    {
+        public DataTable dtFisDetay;
+
+        public frmMusteriEkrani()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The screen fills the first monitor that is not the primary one.
+        /// </summary>
+        private void frmMusteriEkrani_Load(object sender, EventArgs e)
+        {
+            foreach (Screen ekran in Screen.AllScreens)
+            {
+                if (!ekran.Primary)
+                {
+                    StartPosition = FormStartPosition.Manual;
+                    Bounds = ekran.Bounds;
+                    break;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,289 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using dalreRex;
+using Xunit;
+
+namespace dalreRex.Tests
+{
+    /// <summary>
+    /// The main window as Program's start builds it, on a fresh local database with one branch,
+    /// the retail customer and three items; every dialog that opens is answered or closed.
+    /// </summary>
+    public class MainTests : IDisposable
+    {
+        readonly frmMainSys frm;
+        readonly trexLib lib;
+        readonly Timer kapatici = new Timer { Interval = 100 };
+        Action<Form> diyalog = f => { };
+
+        public MainTests()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "mainsys" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "Data"));
+            File.WriteAllText(Path.Combine(dir, "SYSTEM.json"), "{\"COMPANYID\":\"1\",\"VSUBEKODU\":\"1\",\"TERMINALNO\":\"1\",\"YAZARKASAMODEL\":\"0\"}");
+            File.WriteAllText(Path.Combine(dir, "printerSettings.json"), "{\"cbYazdirmaSecimi\":\"6\"}");
+            lib = Program.SrvLibHazirla(dir);
+            foreach (string sql in new[] {
+                "INSERT INTO COMPANY (COMPANYID, PARENTID, CURRCODE, COMPANYTYPE) VALUES (1, 0, 'TL', 1)",
+                "INSERT INTO COMPANY (COMPANYID, PARENTID, CURRCODE, COMPANYTYPE) VALUES (2, 1, 'TL', 2)",
+                "INSERT INTO SUBE (COMPANYID, SUBEID, DEPOTID, CASHID, ACTID, STOCKPRICETYPEID) VALUES (1, 1, 1, 1, 1, 1)",
+                "INSERT INTO ACT (COMPANYID, ACTID, ACTNO, ACTNAME, CURRCODE, STATUS) VALUES (1, 1, 'P', 'PERAKENDE', 'TL', 1)",
+                "INSERT INTO STOCKUNIT (COMPANYID, UNITID, UNITNAME) VALUES (1, 1, 'ADET')",
+                "INSERT INTO STOCK (COMPANYID, STOCKID, STOCKNO, STOCKNAME, UNITID, VATSALES, POSDEPARTMAN) VALUES (1, 1, 'S1', 'ÇAY', 1, 10, 1)",
+                "INSERT INTO STOCK (COMPANYID, STOCKID, STOCKNO, STOCKNAME, UNITID, VATSALES, POSDEPARTMAN) VALUES (1, 2, 'S2', 'PEYNİR', 1, 10, 1)",
+                "INSERT INTO STOCK (COMPANYID, STOCKID, STOCKNO, STOCKNAME, UNITID, VATSALES, POSDEPARTMAN) VALUES (1, 3, 'S3', 'POŞET', 1, 10, 1)",
+                "INSERT INTO STOCKBARCODES (COMPANYID, STOCKID, BARCODE, BARCODETYPE, UNITID) VALUES (1, 1, '8690001', 1, 1)",
+                "INSERT INTO STOCKBARCODES (COMPANYID, STOCKID, BARCODE, BARCODETYPE, UNITID) VALUES (1, 2, '2700123', 1, 1)",
+                "INSERT INTO STOCKBARCODES (COMPANYID, STOCKID, BARCODE, BARCODETYPE, UNITID) VALUES (1, 3, '8690003', 1, 1)",
+                "INSERT INTO STOCKPRICE (COMPANYID, STOCKID, STOCKPRICETYPEID, GRADEID, PRICE, CURRCODE) VALUES (1, 1, 1, 0, 10, 'TL')",
+                "INSERT INTO STOCKPRICE (COMPANYID, STOCKID, STOCKPRICETYPEID, GRADEID, PRICE, CURRCODE) VALUES (1, 2, 1, 0, 200, 'TL')",
+                "INSERT INTO STOCKPRICE (COMPANYID, STOCKID, STOCKPRICETYPEID, GRADEID, PRICE, CURRCODE) VALUES (1, 3, 1, 0, 0.001, 'TL')",
+                "INSERT INTO BANK (COMPANYID, BANKID, BANKNAME, CURRCODE) VALUES (1, 5, 'BANKA', 'TL')" })
+                lib.CeRunCommand(sql);
+            lib.Cperiodid = 0;
+            lib.SetCePeriodID();
+            kapatici.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f != frm && f.Visible && f.Modal)
+                    {
+                        diyalog(f);
+                        // Questions of the message box are answered yes.
+                        if (f.Visible && f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.Yes;
+                        if (f.Visible) f.Close();
+                        break;
+                    }
+            };
+            kapatici.Start();
+            frm = Program.AnaPencere(lib);
+            frm.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            kapatici.Stop();
+            frm.ThreadDevam = false;
+            frm.Close();
+            frm.Dispose();
+        }
+
+        T Ctl<T>(string name) where T : Control
+        {
+            return Ctl<T>(frm, name);
+        }
+
+        static T Ctl<T>(Control c, string name) where T : Control
+        {
+            return (T)c.Controls.Find(name, true)[0];
+        }
+
+        void Okut(string barkod)
+        {
+            Ctl<TextBox>("edtBarkod").Text = barkod;
+            frm.edtBarkod_KeyDown(Ctl<TextBox>("edtBarkod"), new KeyEventArgs(Keys.Enter));
+        }
+
+        DataTable Sorgu(string sql)
+        {
+            return lib.CeGetDataTable(sql);
+        }
+
+        [Fact]
+        public void Start_LoadsEmptySaleShiftStateAndBackgroundWork()
+        {
+            Assert.True(frm.FormLoaded);
+            Assert.Equal(101, frm.Root);
+            Assert.Equal("INVOICE", frm.MasterTableName);
+            Assert.Empty(frm.dtFisDetay.Rows);
+            Assert.IsType<int>(Ctl<Button>("btnVardiya").Tag);
+            Assert.True(frm.th1.IsAlive && frm.th1.IsBackground && frm.th2.IsAlive);
+            Assert.True(lib.Demo);
+        }
+
+        [Fact]
+        public void Barcode_PlainQuantityAndWeighed_AddLinesAndTotals()
+        {
+            Okut("8690001");
+            Okut("3*8690001");
+            lib.MikBarBas = "27";
+            lib.MikBarBolen = "1000";
+            Okut("2700123004500");
+            Assert.Equal(3, frm.dtFisDetay.Rows.Count);
+            Assert.Equal(3, lib.FieldToFloat(frm.dtFisDetay.Rows[1]["QUANTITY"]));
+            Assert.Equal(0.45, lib.FieldToFloat(frm.dtFisDetay.Rows[2]["QUANTITY"]), 3);
+            Assert.Equal(10 + 30 + 90, lib.FieldToFloat(frm.drBaslik["TOTAL"]), 2);
+        }
+
+        [Fact]
+        public void Barcode_PriceUnderOneKurus_IsRefused()
+        {
+            Okut("8690003");
+            Assert.Empty(frm.dtFisDetay.Rows);
+        }
+
+        [Fact]
+        public void Pesin_SavesInvoiceLinesAndStartsNewReceipt()
+        {
+            Okut("8690001");
+            Okut("2*8690001");
+            frm.btnPesin.PerformClick();
+            DataTable inv = Sorgu("SELECT * FROM INVOICE");
+            Assert.Single(inv.Rows);
+            Assert.Equal(2, lib.FieldToInt(inv.Rows[0]["STATUS"]));
+            Assert.Equal(30, lib.FieldToFloat(inv.Rows[0]["TOTAL"]), 2);
+            Assert.Equal(2, Sorgu("SELECT * FROM INVOICEITEM").Rows.Count);
+            Assert.Empty(frm.dtFisDetay.Rows);
+        }
+
+        [Fact]
+        public void AskiyaAl_SavesSuspendedReceipt()
+        {
+            Okut("8690001");
+            diyalog = f => { if (f is frmBekleyenMasaSec) ((Button)f.Controls.Find("btnMasasiz", true)[0]).PerformClick(); };
+            frm.btnAskiyaAl.PerformClick();
+            DataTable inv = Sorgu("SELECT STATUS FROM INVOICE");
+            Assert.Single(inv.Rows);
+            Assert.Equal(5, lib.FieldToInt(inv.Rows[0]["STATUS"]));
+        }
+
+        [Fact]
+        public void Nakit_WithChange_SavesCashAndChange()
+        {
+            Okut("8690001");
+            diyalog = f =>
+            {
+                if (!(f is frmMainSysNakit n)) return;
+                Ctl<TextBox>(n, "edtAlinan").Text = "50";
+                n.btnKaydet_Click(null, null);
+            };
+            frm.btnNakit.PerformClick();
+            DataRow inv = Sorgu("SELECT * FROM INVOICE").Rows[0];
+            Assert.Equal(10, lib.FieldToFloat(inv["TOTAL"]), 2);
+            Assert.Equal(40, lib.FieldToFloat(inv["CASHRETURNTOTAL"]), 2);
+        }
+
+        [Fact]
+        public void KrediKarti_SavesBankPayment()
+        {
+            Okut("8690001");
+            diyalog = f =>
+            {
+                if (!(f is frmKKTahsilat k)) return;
+                k.KartSec(5);
+                k.btnKaydet_Click_1(null, null);
+            };
+            frm.btnKKarti.PerformClick();
+            DataTable pay = Sorgu("SELECT * FROM INVOICEPAYMENTBANK");
+            Assert.Single(pay.Rows);
+            Assert.Equal(5, lib.FieldToInt(pay.Rows[0]["BANKID"]));
+            Assert.Equal(10, lib.FieldToFloat(pay.Rows[0]["TOTAL"]), 2);
+        }
+
+        [Fact]
+        public void Askidakiler_RecallsSuspendedReceipt()
+        {
+            Okut("3*8690001");
+            diyalog = f => { if (f is frmBekleyenMasaSec) ((Button)f.Controls.Find("btnMasasiz", true)[0]).PerformClick(); };
+            frm.btnAskiyaAl.PerformClick();
+            int id = lib.FieldToInt(Sorgu("SELECT RECEIPTID FROM INVOICE").Rows[0][0]);
+            Assert.Empty(frm.dtFisDetay.Rows);
+            diyalog = f => { if (f is frmSpecSecim sp) { sp.SecilenRef = id; sp.DialogResult = DialogResult.OK; } };
+            frm.btnAskidakiler.PerformClick();
+            Assert.Single(frm.dtFisDetay.Rows);
+            Assert.Equal(30, lib.FieldToFloat(frm.drBaslik["TOTAL"]), 2);
+        }
+
+        [Fact]
+        public void Iade_CashRefundSavesReturnDocument()
+        {
+            diyalog = f =>
+            {
+                if (f is frmIadeFisi i) { i.IadeSatirEkle("8690001", 2); i.DialogResult = DialogResult.OK; }
+                if (f is frmMainSysNakit n) n.btnKaydet_Click(null, null);
+            };
+            frm.btnIade.PerformClick();
+            Assert.Single(frm.dtIadeFisDetay.Rows);
+            frm.btnNakit.PerformClick();
+            DataTable inv = Sorgu("SELECT * FROM INVOICE WHERE TRANSTYPE = 104");
+            Assert.Single(inv.Rows);
+            Assert.Equal(20, Math.Abs(lib.FieldToFloat(inv.Rows[0]["TOTAL"])), 2);
+            Assert.Single(Sorgu("SELECT * FROM INVOICEITEM WHERE RECEIPTID = " + inv.Rows[0]["RECEIPTID"]).Rows);
+        }
+
+        [Fact]
+        public void ReceiptLimit_WithRegister_RefusesSale()
+        {
+            frm.YazarKasaModel = frmMainSys.YazarKasaModelEnum.OlivettiPBT990;
+            lib.YazarKasaFislimiti = 100;
+            Okut("2700123");
+            frm.btnPesin.PerformClick();
+            Assert.Empty(Sorgu("SELECT RECEIPTID FROM INVOICE").Rows);
+            Assert.Single(frm.dtFisDetay.Rows);
+        }
+
+        [Fact]
+        public void DemoLimit_FiftyInvoices_RefusesTheNext()
+        {
+            for (int i = 1; i <= 50; i++)
+                lib.CeRunCommand("INSERT INTO INVOICE (COMPANYID, CPERIODID, RECEIPTID, STATUS) VALUES (-1, 2, " + i + ", 2)");
+            Okut("8690001");
+            frm.btnPesin.PerformClick();
+            Assert.Equal(50, Sorgu("SELECT RECEIPTID FROM INVOICE").Rows.Count);
+        }
+
+        [Fact]
+        public void Keypad_TypesIntoBarcodeBoxAndEnterAddsLine()
+        {
+            foreach (string k in new[] { "ed8", "ed6", "ed9", "ed0", "ed0", "ed0", "ed7", "ed7" }) Ctl<Button>(k).PerformClick();
+            Ctl<Button>("btnnumbersil").PerformClick();
+            Assert.Equal("8690007", Ctl<TextBox>("edtBarkod").Text);
+            Ctl<Button>("edclear").PerformClick();
+            foreach (string k in new[] { "ed8", "ed6", "ed9", "ed0", "ed0", "ed0", "ed1" }) Ctl<Button>(k).PerformClick();
+            Ctl<Button>("btnGiris").PerformClick();
+            Assert.Single(frm.dtFisDetay.Rows);
+        }
+
+        [Fact]
+        public void Vardiya_OpenSetsTagAndLogsEmployee()
+        {
+            Button b = Ctl<Button>("btnVardiya");
+            b.Tag = 0;
+            b.PerformClick();
+            Assert.Equal(1, (int)b.Tag);
+            Assert.True(lib.AddEmployeeLogAcikmi());
+        }
+
+        [Fact]
+        public void Register_ModelSetting_IsOneAboveTheDriversModelAndConnects()
+        {
+            lib.XmlDegerYaz("SYSTEM.json", "YAZARKASAMODEL", "3");
+            using (frmMainSys ikinci = Program.AnaPencere(lib))
+            {
+                ikinci.Show();
+                Application.DoEvents();
+                ikinci.ThreadDevam = false;
+                Assert.Equal(frmMainSys.YazarKasaModelEnum.OlivettiPBT990, ikinci.YazarKasaModel);
+                Assert.Equal(YazarKasaDll.YazarKasa.YazarKasaModel.OlivettiPBT990, ikinci.YAZARKASA.YKModel);
+                Assert.True(ikinci.YAZARKASA.ConnectionIsOpen());
+            }
+        }
+
+        [Fact]
+        public void LastBelge_LinesComeBackAfterRestart()
+        {
+            lib.SaveLastBelge = true;
+            Okut("8690001");
+            using (frmMainSys ikinci = Program.AnaPencere(lib))
+            {
+                ikinci.Show();
+                Application.DoEvents();
+                ikinci.ThreadDevam = false;
+                Assert.Single(ikinci.dtFisDetay.Rows);
+                Assert.Equal(10, lib.FieldToFloat(ikinci.drBaslik["TOTAL"]), 2);
+            }
+        }
+    }
+}
