@@ -58,6 +58,8 @@ namespace dalreRex.Tests
                 lib.CeRunCommand(sql);
             lib.Cperiodid = 0;
             lib.SetCePeriodID();
+            // No central server is configured: Connectdb answers false at once.
+            lib.ServerName = null;
             // Message boxes of the lib (MsgUyar) are closed; the dialogs a test drives are not modal.
             kapatici.Tick += (s, e) =>
             {
@@ -103,7 +105,7 @@ namespace dalreRex.Tests
         public void ActMain_FoundCustomerAndDiscount_CarriedBackToSale()
         {
             frmMainSys frm = Ana();
-            frmActMain a = new frmActMain { FRMMainSys = frm, SrvLib = lib, DtDetayGec = frm.dtFisDetay, Root = frm.Root };
+            using frmActMain a = new frmActMain { FRMMainSys = frm, SrvLib = lib, DtDetayGec = frm.dtFisDetay, Root = frm.Root };
             a.edtCariAdi.Text = "K5";
             a.edtactno_KeyDown(a.edtCariAdi, new KeyEventArgs(Keys.Return));
             a.btnDevam_Click(null, null);
@@ -120,7 +122,7 @@ namespace dalreRex.Tests
             TextBox barkod = (TextBox)frm.Controls.Find("edtBarkod", true)[0];
             barkod.Text = "8690001";
             frm.edtBarkod_KeyDown(barkod, new KeyEventArgs(Keys.Enter));
-            frmActMain a = new frmActMain { FRMMainSys = frm, SrvLib = lib, DtDetayGec = frm.dtFisDetay, Root = frm.Root };
+            using frmActMain a = new frmActMain { FRMMainSys = frm, SrvLib = lib, DtDetayGec = frm.dtFisDetay, Root = frm.Root };
             a.edtCariAdi.Text = "ALİ VELİ";
             a.edtactno_KeyDown(a.edtCariAdi, new KeyEventArgs(Keys.Return));
             a.btnirsaliye.PerformClick();
@@ -228,16 +230,16 @@ namespace dalreRex.Tests
         [Fact]
         public void SelectGrades_CheckedGradesListedAndUncheckedRemoved()
         {
-            using (frmSelectGrades f = new frmSelectGrades())
+            using (frmSelectGrades f = Goster(new frmSelectGrades()))
             {
                 foreach (string ad in new[] { "AZ ŞEKERLİ", "SADE" })
                 {
                     CheckBox chk = new CheckBox { Text = ad };
                     chk.CheckStateChanged += f.Chk_CheckStateChanged;
                     f.pnlGrades.Controls.Add(chk);
-                    chk.Checked = true;
+                    chk.CheckState = CheckState.Checked;
                 }
-                ((CheckBox)f.pnlGrades.Controls[0]).Checked = false;
+                ((CheckBox)f.pnlGrades.Controls[0]).CheckState = CheckState.Unchecked;
                 Assert.Equal(new object[] { "SADE" }, f.lsnotes.Items.Cast<object>().ToArray());
             }
         }
@@ -245,6 +247,7 @@ namespace dalreRex.Tests
         [Fact]
         public void Menu_ChosenItemNameIsAnswered()
         {
+            kapatici.Stop();
             using (frmmenu f = new frmmenu { SrvLib = lib })
             {
                 DialogResult r = UiTests.ShowAndDo(f, () => UiTests.Click(f, "miAyarlar"));

@@ -1,6 +1,9 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using dalreRex;
@@ -35,6 +38,38 @@ namespace dalreRex.Tests
                 if (failure != null) throw new Exception("dialog action failed", failure);
                 return result;
             }
+        }
+
+        /// <summary>Runs the action on the first open form of type T, once some code has opened it modally.</summary>
+        internal static System.Windows.Forms.Timer WhenOpen<T>(Action<T> act, Action<Exception> fail) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                try { act(form); }
+                catch (Exception ex) { fail(ex); }
+                if (form.Visible) form.Close();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>A lib on a fresh local database (the schema is created by CeConnectdb), company 1, price type 1.</summary>
+        internal static trexLib YerelLib(params string[] seed)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "uitests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            trexLib lib = new trexLib();
+            lib.ProgramPath = dir + Path.DirectorySeparatorChar;
+            lib.SetCeLib();
+            Assert.True(lib.CeConnectdb());
+            lib.Companyid = 1;
+            lib.DefaultStockPriceTypeId = 1;
+            foreach (string sql in seed) Assert.Equal("", lib.CeRunCommand(sql));
+            return lib;
         }
 
         internal static void Click(Control form, string name)
@@ -83,6 +118,67 @@ namespace dalreRex.Tests
                 Assert.Equal("", afterClear);
                 Assert.Equal(DialogResult.Cancel, r);
             }
+        }
+
+        [Fact]
+        public void AlanAra_Stock_SearchesLocalDbAndReturnsPickedStockId()
+        {
+            trexLib lib = YerelLib(
+                "INSERT INTO STOCK (COMPANYID, STOCKID, STOCKNO, STOCKNAME, QREM, UNITNAME) VALUES (1, 10, 'S10', 'Ekmek Tam', 5, 'ADET'), (1, 11, 'S11', 'Ekmek Kepek', 3, 'ADET'), (1, 12, 'S12', 'Süt', 2, 'LT')",
+                "INSERT INTO STOCKBARCODES (COMPANYID, STOCKID, BARCODE) VALUES (1, 10, '8690001'), (1, 11, '8690002'), (1, 12, '8690003')",
+                "INSERT INTO STOCKPRICE (COMPANYID, STOCKID, STOCKPRICETYPEID, GRADEID, PRICE, CURRCODE) VALUES (1, 10, 1, 0, 10, 'TL'), (1, 11, 1, 0, 12.5, 'TL'), (1, 12, 1, 0, 20, 'TL')");
+            Exception failure = null;
+            int rows = -1;
+            string shownName = null, shownId = null;
+            using (WhenOpen<frmArama>(f =>
+            {
+                rows = f.dgArama.Rows.Count;
+                f.dgArama.CurrentCell = f.dgArama.Rows[1].Cells["STOCKNAME"];
+                shownName = f.dgArama.Rows[1].Cells["STOCKNAME"].Value.ToString();
+                shownId = f.dgArama.Rows[1].Cells["STOCKID"].Value.ToString();
+                Click(f, "btnGiris");
+            }, ex => failure = ex))
+            {
+                string result = lib.AlanAra("STOCK", "STOCKNO;STOCKNAME;PRICE;CURRCODE;QREM;UNITNAME;STOCKID;SPECCODE7;SPECCODE8", "STOCKID",
+                    "180;350;70;50;60;60,50;100;100;100", "Stok No;Stok Adı;Fiyat;Döviz;Bakiye;Birim;StokId;Özel7;Özel8", "STOCKNAME", "ekmek", false);
+                Assert.Null(failure);
+                Assert.Equal(2, rows);
+                Assert.StartsWith("Ekmek", shownName);
+                Assert.Equal(shownId, result);
+            }
+        }
+
+        [Fact]
+        public void StokKartiAc_SavesStockBarcodeAndEveryPriceType()
+        {
+            trexLib lib = YerelLib(
+                "INSERT INTO STOCKDEPARTMAN (COMPANYID, POSDEPARTMAN, DESCRIPTION, VAT) VALUES (1, 3, 'Gıda', 10)",
+                "INSERT INTO STOCKUNIT (COMPANYID, UNITID, UNITNAME) VALUES (1, 1, 'ADET')",
+                "INSERT INTO DEPOT (COMPANYID, DEPOTID, DEPOTNAME) VALUES (1, 1, 'Merkez')",
+                "INSERT INTO STOCKPRICETYPE (COMPANYID, STOCKPRICETYPEID, STOCKPRICETYPENAME) VALUES (1, 1, 'Perakende'), (1, 2, 'Toptan')",
+                "INSERT INTO STOCK (COMPANYID, STOCKID, STOCKNO, STOCKNAME) VALUES (1, 7, 'S7', 'Eski')");
+            using (frmStokKartiAc f = new frmStokKartiAc { SrvLib = lib })
+            {
+                DialogResult r = ShowAndDo(f, () =>
+                {
+                    f.edtBarkod.Text = "8690000000012";
+                    f.edtStokAdi.Text = "Su 0,5 L";
+                    f.edtFiyat.Text = "7,5";
+                    Click(f, "btnKaydet");
+                });
+                Assert.Equal(DialogResult.OK, r);
+            }
+            DataTable stock = lib.CeGetDataTable("SELECT STOCKID, STOCKNAME, STOCKTYPE, VATSALES, POSDEPARTMAN FROM STOCK WHERE STOCKNO = '8690000000012'");
+            Assert.Single(stock.Rows.Cast<DataRow>());
+            int id = Convert.ToInt32(stock.Rows[0]["STOCKID"]);
+            Assert.NotEqual(7, id);
+            Assert.Equal("Su 0,5 L", stock.Rows[0]["STOCKNAME"].ToString());
+            Assert.Equal(900, Convert.ToInt32(stock.Rows[0]["STOCKTYPE"]));
+            Assert.Equal(10.0, Convert.ToDouble(stock.Rows[0]["VATSALES"]));
+            Assert.Equal(2, Convert.ToInt32(lib.CeGetDataTable("SELECT BARCODETYPE FROM STOCKBARCODES WHERE STOCKID = " + id).Rows[0][0]));
+            DataTable prices = lib.CeGetDataTable("SELECT PRICE FROM STOCKPRICE WHERE STOCKID = " + id);
+            Assert.Equal(2, prices.Rows.Count);
+            Assert.All(prices.Rows.Cast<DataRow>(), row => Assert.Equal(7.5, Convert.ToDouble(row["PRICE"])));
         }
 
         [Fact]

@@ -659,7 +659,8 @@ namespace dalreRex
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            Font fnt = new Font("Tahoma", 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
+            // Every control gets its own font: SrvLib.FontSizeA replaces and disposes a label's font.
+            Func<Font> fnt = () => new Font("Tahoma", 11.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
             Color koyu = ColorTranslator.FromHtml("#1E293B");
 
             POS.Controls.OptimizedIconButton Btn(string name, string text, EventHandler click)
@@ -667,10 +668,10 @@ namespace dalreRex
                 POS.Controls.OptimizedIconButton b = new POS.Controls.OptimizedIconButton();
                 b.Name = name;
                 b.Text = text;
-                b.Font = fnt;
+                b.Font = fnt();
                 b.Dock = DockStyle.Fill;
                 b.Margin = new Padding(2);
-                b.BackColor = koyu;
+                b.BackgroundColor = koyu;
                 b.ForeColor = Color.White;
                 b.TabStop = false;
                 if (click != null) b.Click += click;
@@ -689,7 +690,7 @@ namespace dalreRex
             {
                 Label l = Ctl<Label>(name, dock, size);
                 l.Text = text;
-                l.Font = fnt;
+                l.Font = fnt();
                 l.TextAlign = ContentAlignment.MiddleCenter;
                 return l;
             }
@@ -809,7 +810,7 @@ namespace dalreRex
             this.edtBarkod.GotFocus += new EventHandler(this.edtBarkod_GotFocus);
             this.edtBarkod.Enter += new EventHandler(this.TusTakimiHedefSec);
             this.edtMiktar = Ctl<TextBox>("edtMiktar", DockStyle.Left, 70);
-            this.edtMiktar.Font = this.edtBarkod.Font;
+            this.edtMiktar.Font = new Font("Tahoma", 18F, FontStyle.Bold);
             this.edtMiktar.Text = "1";
             this.edtMiktar.TextAlign = HorizontalAlignment.Right;
             this.edtMiktar.KeyDown += new KeyEventHandler(this.edtMiktar_KeyDown);
@@ -830,7 +831,7 @@ namespace dalreRex
             this.panel14.Controls.Add(this.btnStokAra);
             this.panel8 = Ctl<Panel>("panel8", DockStyle.Fill);
             this.edtStokAdi = Btn("edtStokAdi", "", null);
-            this.edtStokAdi.BackColor = Color.WhiteSmoke;
+            this.edtStokAdi.BackgroundColor = Color.WhiteSmoke;
             this.edtStokAdi.ForeColor = Color.Black;
             this.edtStokAdi.TextAlign = ContentAlignment.MiddleLeft;
             this.lblAgirlik = Lbl("lblAgirlik", "", DockStyle.Right, 100);
@@ -1107,8 +1108,8 @@ namespace dalreRex
             this.pnltahsilat.Name = "pnltahsilat";
             this.pnltahsilat.Dock = DockStyle.Bottom;
             this.pnltahsilat.Height = 180;
-            this.btnNakit.BackColor = Color.SeaGreen;
-            this.btnKKarti.BackColor = Color.SteelBlue;
+            this.btnNakit.BackgroundColor = Color.SeaGreen;
+            this.btnKKarti.BackgroundColor = Color.SteelBlue;
 
             // ---- split: sale left, products right
             this.pnlMainSplit = new SplitContainer();

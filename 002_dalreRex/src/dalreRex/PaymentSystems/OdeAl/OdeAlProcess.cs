@@ -15,6 +15,11 @@ namespace dalreRex.PaymentSystems.OdeAl
         static internal string BearerToken = "";
 
         /// <summary>
+        /// ODEALBASEURL, set by the caller; when not empty it replaces both service hosts.
+        /// </summary>
+        static public string baseUrl = "";
+
+        /// <summary>
         /// Signs in and stores the token with its "Bearer " prefix for later calls. Returns the raw
         /// token without the prefix.
         /// </summary>
@@ -34,7 +39,7 @@ namespace dalreRex.PaymentSystems.OdeAl
                 };
 
                 System.Net.Http.HttpClient http = new System.Net.Http.HttpClient();
-                System.Net.Http.HttpRequestMessage request = new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Post, "https://authapitest.vuk507.com/v1/Auth/AccessToken");
+                System.Net.Http.HttpRequestMessage request = new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Post, (string.IsNullOrEmpty(baseUrl) ? "https://authapitest.vuk507.com" : baseUrl) + "/v1/Auth/AccessToken");
                 request.Headers.Add("accept", "text/plain");
                 var content = new System.Net.Http.StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(model), null, "application/json");
                 request.Content = content;
@@ -72,7 +77,7 @@ namespace dalreRex.PaymentSystems.OdeAl
 
 
             System.Net.Http.HttpClient http = new System.Net.Http.HttpClient();
-            System.Net.Http.HttpRequestMessage request = new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Post, "https://odealapitest.vuk507.com/v1/Basket/BasketTransfer");
+            System.Net.Http.HttpRequestMessage request = new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Post, (string.IsNullOrEmpty(baseUrl) ? "https://odealapitest.vuk507.com" : baseUrl) + "/v1/Basket/BasketTransfer");
             request.Headers.Add("Authorization", BearerToken);
             var content = new System.Net.Http.StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(basket), null, "application/json");
             request.Content = content;
@@ -119,7 +124,7 @@ namespace dalreRex.PaymentSystems.OdeAl
                 basketModel.StatusReferenceCode objModel = new basketModel.StatusReferenceCode(){ referenceCode = VreferenceCode};
 
                 System.Net.Http.HttpClient http = new System.Net.Http.HttpClient();
-                System.Net.Http.HttpRequestMessage request = new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Post, "https://odealapitest.vuk507.com/v1/Basket/GetBasketStatus");
+                System.Net.Http.HttpRequestMessage request = new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Post, (string.IsNullOrEmpty(baseUrl) ? "https://odealapitest.vuk507.com" : baseUrl) + "/v1/Basket/GetBasketStatus");
                 request.Headers.Add("accept", "text/plain");
                 request.Headers.Add("Authorization", BearerToken);
                 var content = new System.Net.Http.StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(objModel), null, "application/json");
