@@ -11,6 +11,7 @@ namespace Veltano.FiscalBoard
     class FiscalData
     {
         public string ApnName { get; set; }
+        public string AuthorizedAccess { get; set; }
         public string Barcode20Type { get; set; }
         public string Barcode21Type { get; set; }
         public string Barcode22Type { get; set; }
@@ -21,6 +22,8 @@ namespace Veltano.FiscalBoard
         public string Barcode27Type { get; set; }
         public string Barcode28Type { get; set; }
         public string Barcode29Type { get; set; }
+        public string CashInDrawer { get; set; }
+        public string CashRegisterActive { get; set; }
         public string CashRegisterBrand { get; set; }
         public string CashRegisterFiscalBoardSerialNumber { get; set; }
         public string CashRegisterFiscalMemorySerialNumber { get; set; }
@@ -686,10 +689,12 @@ namespace Veltano.FiscalBoard
         public string DepartmentVatIndex99 { get; set; }
         public string DiscountRate { get; set; }
         public string DisplayBrightness { get; set; }
+        public string DocumentGuid { get; set; }
         public string DocumentType { get; set; }
         public string EJNo { get; set; }
         public string EJSerialNumber { get; set; }
         public string EJVersion { get; set; }
+        public string EcrMode { get; set; }
         public string EventCashRegisterMode { get; set; }
         public string EventCashierName { get; set; }
         public string EventData { get; set; }
@@ -756,6 +761,7 @@ namespace Veltano.FiscalBoard
         public string LastProductPrice { get; set; }
         public string LastProductVat { get; set; }
         public string MersisIdNumber { get; set; }
+        public string MeshDetected { get; set; }
         public string NationalIdNumber { get; set; }
         public string OperatingSystemVersion { get; set; }
         public string Password { get; set; }
@@ -819,6 +825,20 @@ namespace Veltano.FiscalBoard
         public string PluQuantityOfProduct7 { get; set; }
         public string PluQuantityOfProduct8 { get; set; }
         public string PluQuantityOfProduct9 { get; set; }
+        public string PosBanks { get; set; }
+        public string PosBatchNo { get; set; }
+        public string PosLastAcquirerId { get; set; }
+        public string PosLastAmount { get; set; }
+        public string PosLastApprovalCode { get; set; }
+        public string PosLastErrorCode { get; set; }
+        public string PosLastInstallments { get; set; }
+        public string PosLastIssuerId { get; set; }
+        public string PosLastReferenceNo { get; set; }
+        public string PosLastStanNo { get; set; }
+        public string PosLastTransactionType { get; set; }
+        public string PosTransactions { get; set; }
+        public string PrintReceiptBarcode { get; set; }
+        public string PrintSoldItemsBarcode { get; set; }
         public string PrinterIntensity { get; set; }
         public string ProcessNumber { get; set; }
         public string RateOfCurrency1 { get; set; }
@@ -865,7 +885,9 @@ namespace Veltano.FiscalBoard
         public string SupervisorPassword { get; set; }
         public string SurchargeRate { get; set; }
         public string TCPReadTimeout { get; set; }
+        public string TamperDetected { get; set; }
         public string TaxIdNumber { get; set; }
+        public string TestMessageId { get; set; }
         public string ToneOrPulse { get; set; }
         public string TotalVatAmount1 { get; set; }
         public string TotalVatAmount2 { get; set; }
@@ -894,5 +916,6 @@ namespace Veltano.FiscalBoard
         public string VatRate8 { get; set; }
         public string WayBillReceiptNumber { get; set; }
         public string ZNumber { get; set; }
+        public string ZReports { get; set; }
     }
 }

@@ -552,8 +552,10 @@ namespace Veltano.FiscalBoard
             prm_xDictionaryResponseFields = new Dictionary<string, string>();
 
             string strProcessNumber = string.Empty;
-            string strProcessDate = string.Empty;
-            string strProcessTime = string.Empty;
+            // The real link stamps every request with the process date and time; without them the
+            // simulator takes the same stamp.
+            string strProcessDate = DateTime.Now.ToString("yyMMdd");
+            string strProcessTime = DateTime.Now.ToString("HHmmss");
             foreach (KeyValuePair<string, string> xItem in prm_xDictionaryRequestFields)
             {
                 if (xItem.Key == Enums.FLOPPY_REQUEST_FIELDS_SERVICE_DATE_TIME.PROCESS_NUMBER.ToString())
@@ -570,8 +572,8 @@ namespace Veltano.FiscalBoard
                 }
             }
 
-            // Both values must be present and numeric. Int32.Parse throws on an empty or malformed
-            // string, and in that case no response dictionary entries are added. If the date
+            // Both values must be numeric. Int32.Parse throws on a malformed string, and in that
+            // case no response dictionary entries are added. If the date
             // parses but the time fails, the date has already been stored.
             prop_iDate = Int32.Parse(strProcessDate);
             prop_iTime = Int32.Parse(strProcessTime);
@@ -600,6 +602,7 @@ namespace Veltano.FiscalBoard
                 }
             }
 
+            vSetFiledValue("EcrMode", string.Format("{0}", (int)ENUM_ECR_MODE.TRAINING_MODE));
             prm_xDictionaryResponseFields.Add(Enums.FLOPPY_RESPONSE_FIELDS_SERVICE_TRAINING_MODE.PROCESS_NUMBER.ToString(), strProcessNumber);
             prm_xDictionaryResponseFields.Add(Enums.FLOPPY_RESPONSE_FIELDS_SERVICE_TRAINING_MODE.RESPONSE_CODE.ToString(), "0000");
 
@@ -624,6 +627,7 @@ namespace Veltano.FiscalBoard
                 }
             }
 
+            vSetFiledValue("EcrMode", string.Format("{0}", (int)ENUM_ECR_MODE.FISCAL_MODE));
             prm_xDictionaryResponseFields.Add(Enums.FLOPPY_RESPONSE_FIELDS_SERVICE_FISCAL_MODE.PROCESS_NUMBER.ToString(), strProcessNumber);
             prm_xDictionaryResponseFields.Add(Enums.FLOPPY_RESPONSE_FIELDS_SERVICE_FISCAL_MODE.RESPONSE_CODE.ToString(), "0000");
 
@@ -655,9 +659,8 @@ namespace Veltano.FiscalBoard
                 }
             }
 
-            // The limit is kept in hundredths and truncated. For example, 12.5 is stored as 1250
-            // and 0.019 as 1.
-            prop_lReceiptLimit = (Int64)(dReceiptLimit * 100);
+            // The limit arrives in hundredths (FiscalBoardManager scales it) and is kept truncated.
+            prop_lReceiptLimit = (Int64)dReceiptLimit;
 
             prm_xDictionaryResponseFields.Add(Enums.FLOPPY_RESPONSE_FIELDS_SERVICE_RECEIPT_LIMIT.PROCESS_NUMBER.ToString(), strProcessNumber);
             prm_xDictionaryResponseFields.Add(Enums.FLOPPY_RESPONSE_FIELDS_SERVICE_RECEIPT_LIMIT.RESPONSE_CODE.ToString(), "0000");

@@ -257,10 +257,12 @@ namespace Veltano.FiscalBoard
             // the previous one. Assigning only after the loop means a parse failure leaves the
             // earlier settings intact.
             prop_lFirstIp = lFirstIP;
+            prop_lFirstIpGMPPort = lFirstIPGMPPort;
             prop_lFirstIpEDIPPort = lFirstIPEDIPPort;
             prop_lFirstIpUploadingPort = lFirstIPUploadPort;
             prop_lFirstIpNTPPort = lFirstIPNTPPort;
             prop_lSecondIp = lSecondIP;
+            prop_lSecondIpGMPPort = lSecondIPGMPPort;
             prop_lSecondIpEDIPPort = lSecondIPEDIPPort;
             prop_lSecondIpUploadingPort = lSecondIPUploadPort;
             prop_lSecondIpNTPPort = lSecondIPNTPPort;

@@ -916,6 +916,9 @@ namespace Veltano.FiscalBoard
             prm_xDictionaryResponseFields.Add(
                 FLOPPY_RESPONSE_FIELDS_Z_REPORT.CUMULATIVE_VAT_AMOUNT.ToString(),
                 string.Format("{0}", prop_lCumulativeTotalVat));
+            prm_xDictionaryResponseFields.Add(
+                FLOPPY_RESPONSE_FIELDS_X_REPORT.CASH_IN_DRAWER.ToString(),
+                string.Format("{0}", prop_lCashInDrawer));
 
             return bReturn;
         }

@@ -63,6 +63,9 @@ namespace Veltano.FiscalBoard
             prm_xDictionaryResponseFields.Add(FLOPPY_RESPONSE_FIELDS_Z_REPORT.CUMULATIVE_TOTAL_AMOUNT.ToString(), string.Format("{0}", prop_lCumulativeTotalAmount));
             prm_xDictionaryResponseFields.Add(FLOPPY_RESPONSE_FIELDS_Z_REPORT.CUMULATIVE_VAT_AMOUNT.ToString(), string.Format("{0}", prop_lCumulativeTotalVat));
 
+            // The closed day is kept for GET_Z_REPORT and the monthly report.
+            vSaveZReport();
+
             // daily amounts have been reported reset counters for the next day
             prop_lDailyTotalAmount = 0;
             // The daily totals now start from zero while the cumulative totals keep the closed

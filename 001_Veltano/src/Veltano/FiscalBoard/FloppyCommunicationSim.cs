@@ -85,7 +85,8 @@ namespace Veltano.FiscalBoard
         /// bSendRequestAndReceiveResponse and hands the answer back as TLVs tagged from
         /// FLOPPY_RESPONSE_FIELDS_&lt;type&gt;, shaped as FloppyCommunication returns them: inside one
         /// envelope for GMP version 2, as a flat list for version 3. Unknown tags and names are
-        /// skipped; a repeated tag keeps its first value.
+        /// skipped; a repeated tag keeps its first value. The message types with repeated groups
+        /// are answered by bSendListRequest instead (FloppyCommunicationSim.Lists.cs).
         /// </summary>
         public bool bSendRequestAndReceiveResponseTLV(FLOPPY_MESSAGE_TYPES prm_enumMessageType, List<TLVDataObject> prm_xDictionaryRequestFields, out List<TLVDataObject> prm_xTLVResponseFields, out ResponseMessage.RESPONSE_CODE prm_outResponse,
                                                                     TLVParserV2.PARSER_TYPE prm_xParserType = TLVParserV2.PARSER_TYPE.PARSE_FLOPPY)
@@ -95,21 +96,26 @@ namespace Veltano.FiscalBoard
             // through its own out parameter.
             prm_outResponse = ResponseMessage.RESPONSE_CODE.COMMUNICATION_ERROR;
             prm_xTLVResponseFields = new List<TLVDataObject>();
-            Dictionary<string, string> a_xResponseFields = new Dictionary<string, string>();
-            Dictionary<string, string> a_xRequestFields = new Dictionary<string, string>();
-            vAddRequestTLVToDictionary(prm_enumMessageType, a_xRequestFields, prm_xDictionaryRequestFields);
-
-            // prm_xParserType is not passed on; PARSE_FLOPPY is used every time.
-            a_bStatus = bSendRequestAndReceiveResponse(prm_enumMessageType, a_xRequestFields, out a_xResponseFields, out prm_outResponse, TLVParserV2.PARSER_TYPE.PARSE_FLOPPY);
-
-            Type xResponseFields = xGetFieldsEnum(prm_enumMessageType, false);
-            List<TLVDataObject> a_xFields = new List<TLVDataObject>();
-            foreach (var a_xField in a_xResponseFields)
+            // The list-shaped message types answer with their own TLVs (FloppyCommunicationSim.Lists.cs).
+            List<TLVDataObject> a_xFields;
+            if (!bSendListRequest(prm_enumMessageType, prm_xDictionaryRequestFields, out a_xFields, out a_bStatus))
             {
-                FieldInfo xMember = xResponseFields == null ? null : xResponseFields.GetField(a_xField.Key);
-                StringValueAttribute xTag = xMember == null ? null : xMember.GetCustomAttribute<StringValueAttribute>();
-                if (xTag != null)
-                    a_xFields.Add(xCreateTLV(xTag.strValue, a_xField.Value, xMember.IsDefined(typeof(TextValueAttribute), false)));
+                Dictionary<string, string> a_xResponseFields = new Dictionary<string, string>();
+                Dictionary<string, string> a_xRequestFields = new Dictionary<string, string>();
+                vAddRequestTLVToDictionary(prm_enumMessageType, a_xRequestFields, prm_xDictionaryRequestFields);
+
+                // prm_xParserType is not passed on; PARSE_FLOPPY is used every time.
+                a_bStatus = bSendRequestAndReceiveResponse(prm_enumMessageType, a_xRequestFields, out a_xResponseFields, out prm_outResponse, TLVParserV2.PARSER_TYPE.PARSE_FLOPPY);
+
+                Type xResponseFields = xGetFieldsEnum(prm_enumMessageType, false);
+                a_xFields = new List<TLVDataObject>();
+                foreach (var a_xField in a_xResponseFields)
+                {
+                    FieldInfo xMember = xResponseFields == null ? null : xResponseFields.GetField(a_xField.Key);
+                    StringValueAttribute xTag = xMember == null ? null : xMember.GetCustomAttribute<StringValueAttribute>();
+                    if (xTag != null)
+                        a_xFields.Add(xCreateTLV(xTag.strValue, a_xField.Value, xMember.IsDefined(typeof(TextValueAttribute), false)));
+                }
             }
 
             if (FloppyKeys.xGetInstance().iGMP3Version == (int)ENUM_GMP3_VERSION.VERSION3)
@@ -462,6 +468,78 @@ namespace Veltano.FiscalBoard
                     break;
                 case FLOPPY_MESSAGE_TYPES.SET_SURCHARGE_RATE:
                     a_bStatus = bSetSurchargeRate(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.CHANGE_DOCUMENT_TYPE:
+                    a_bStatus = bChangeDocumentType(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.REMOTE_END_DOCUMENT:
+                    a_bStatus = bRemoteEndDocument(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.DEPARTMENT_SALES_GIFT:
+                    a_bStatus = bGiveGiftDepartment(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.CREDIT_PAYMENT_STATUS:
+                    a_bStatus = bCreditPaymentStatus(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.INVOICE_COLLECTION:
+                    a_bStatus = bInvoiceCollection(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.PRINTED_INVOICE:
+                    a_bStatus = bPrintedInvoice(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.RECEIVED_ON_ACCOUNT:
+                    a_bStatus = bReceivedOnAccount(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.PAID_OUT:
+                    a_bStatus = bPaidOut(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.OPEN_CASH_DRAWER:
+                    a_bStatus = bOpenCashDrawer(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.EJ_PERIODIC_RECEIPT_COPY:
+                    a_bStatus = bEjPeriodicReceiptCopy(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.GET_EJ_NO:
+                    a_bStatus = bGetEJNo(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.SET_PRINT_SOLDITEMS_BARCODE:
+                    a_bStatus = bSetPrintSoldItemsBarcode(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.SET_PRINT_RECEIPT_BARCODE:
+                    a_bStatus = bSetPrintReceiptBarcode(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.GET_TSM_CONNECTION:
+                    a_bStatus = bGetTsmConnection(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.GET_APN:
+                    a_bStatus = bGetApn(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.GET_ECR_MODE:
+                    a_bStatus = bGetEcrMode(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.SERVICE_SUMMARY_EVENT_LOG_LIST:
+                    a_bStatus = bGetSummaryEventLogList(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.SERVICE_CASH_REGISTER_ACTIVE:
+                    a_bStatus = bCashRegisterActive(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.SERVICE_AUTHORIZED_ACCESS:
+                    a_bStatus = bAuthorizedAccess(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.CONTROL_HARDWARE_TEST:
+                    a_bStatus = bGetHardwareTest(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.CONTROL_PRINTER_TEST:
+                    a_bStatus = bPrinterTest(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.CONTROL_TAMPER_SWITCH:
+                    a_bStatus = bTamperSwitch(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.TEST_MESSAGE:
+                    a_bStatus = bTestMessage(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
+                    break;
+                case FLOPPY_MESSAGE_TYPES.ADMINISTRATION_SWITCH_NO_MODE:
+                    a_bStatus = bSwitchNoMode(prm_xDictionaryRequestFields, out prm_xDictionaryResponseFields);
                     break;
                 default:
                     // This gives an unknown message type a non-null empty map. Callers can read

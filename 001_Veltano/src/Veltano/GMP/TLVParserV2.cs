@@ -341,8 +341,11 @@ namespace Veltano.GMP
 
             string strTag = StringEnum.GetStringValue(prm_eTag);
             // The third argument tells the attribute lookup whether the tag belongs to a request
-            // enum, based on its full type name.
-            bool strAttr = FiscalBoard.FloppyCommunication.bHasEnumTextValueAttribute(prm_eMessageType, StringEnum.GetStringValue(prm_eTag), prm_eTag.GetFullName().Contains("FLOPPY_REQUEST"));
+            // enum, based on its full type name. The lookup only sees the message's own field enum,
+            // so a group child (e.g. a department name in SET_ALL_DEPARTMENTS) is also checked on
+            // its own member.
+            bool strAttr = FiscalBoard.FloppyCommunication.bHasEnumTextValueAttribute(prm_eMessageType, StringEnum.GetStringValue(prm_eTag), prm_eTag.GetFullName().Contains("FLOPPY_REQUEST"))
+                || prm_eTag.GetType().GetField(prm_eTag.ToString()).IsDefined(typeof(TextValueAttribute), false);
             bool byteAttr = FiscalBoard.FloppyCommunication.bHasEnumByteValueAttribute(prm_eMessageType, StringEnum.GetStringValue(prm_eTag), prm_eTag.GetFullName().Contains("FLOPPY_REQUEST"));
 
             tmpTLV.baTag = new byte[strTag.Length / 2];
