@@ -180,12 +180,12 @@ public partial class trexLib
 
     public void LockScreen(IntPtr mhandle)
     {
-        LockWindowUpdate(mhandle);
+        try { LockWindowUpdate(mhandle); } catch (EntryPointNotFoundException) { } // not in mono's user32
     }
 
     public void UnLockScreen()
     {
-        LockWindowUpdate(IntPtr.Zero);
+        try { LockWindowUpdate(IntPtr.Zero); } catch (EntryPointNotFoundException) { }
     }
 
     /// <summary>

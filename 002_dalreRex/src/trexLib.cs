@@ -757,7 +757,7 @@ public partial class trexLib
     {
         if (!YazarKasaVar)
         {
-            RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+            RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
             // The app counts as starting with Windows when a "SysPos" value exists under the
             // current user's Run key. With YazarKasaVar set, this always returns true.
             if (key.GetValue("SysPos") == null) return false;

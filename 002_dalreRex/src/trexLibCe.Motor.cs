@@ -106,7 +106,7 @@ public class trexLibCe
     {
         if (SrvLib.OnlineCalis)
             return SrvLib.GetDataTableForParams_(sql, SrvLib.ConvertSqliteParamToSqlParam(prms));
-        DataTable dt = new DataTable();
+        DataTable dt = new DataTable("Table"); // named, as DataAdapter.Fill(DataSet) names it: the forms WriteXml it
         using (SQLiteCommand cmd = CreateCommand(sql, prms))
         using (SQLiteDataAdapter da = new SQLiteDataAdapter(cmd))
             da.Fill(dt);

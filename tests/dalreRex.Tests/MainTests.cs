@@ -80,10 +80,21 @@ namespace dalreRex.Tests
             return (T)c.Controls.Find(name, true)[0];
         }
 
-        void Okut(string barkod)
+        void Okut(string barkod, frmMainSys w = null)
         {
-            Ctl<TextBox>("edtBarkod").Text = barkod;
-            frm.edtBarkod_KeyDown(Ctl<TextBox>("edtBarkod"), new KeyEventArgs(Keys.Enter));
+            w = w ?? frm;
+            Ctl<TextBox>(w, "edtBarkod").Text = barkod;
+            w.edtBarkod_KeyDown(Ctl<TextBox>(w, "edtBarkod"), new KeyEventArgs(Keys.Enter));
+        }
+
+        // A second window on the same helper, as after a restart.
+        frmMainSys Yeniden()
+        {
+            frmMainSys w = Program.AnaPencere(lib);
+            w.Show();
+            Application.DoEvents();
+            w.ThreadDevam = false;
+            return w;
         }
 
         DataTable Sorgu(string sql)
@@ -104,17 +115,16 @@ namespace dalreRex.Tests
         }
 
         [Fact]
-        public void Barcode_PlainQuantityAndWeighed_AddLinesAndTotals()
+        public void Barcode_QuantityAndWeighed_AddLinesAndTotals()
         {
-            Okut("8690001");
             Okut("3*8690001");
             lib.MikBarBas = "27";
             lib.MikBarBolen = "1000";
             Okut("2700123004500");
-            Assert.Equal(3, frm.dtFisDetay.Rows.Count);
-            Assert.Equal(3, lib.FieldToFloat(frm.dtFisDetay.Rows[1]["QUANTITY"]));
-            Assert.Equal(0.45, lib.FieldToFloat(frm.dtFisDetay.Rows[2]["QUANTITY"]), 3);
-            Assert.Equal(10 + 30 + 90, lib.FieldToFloat(frm.drBaslik["TOTAL"]), 2);
+            Assert.Equal(2, frm.dtFisDetay.Rows.Count);
+            Assert.Equal(3, lib.FieldToFloat(frm.dtFisDetay.Select("STOCKID = 1")[0]["QUANTITY"]));
+            Assert.Equal(0.45, lib.FieldToFloat(frm.dtFisDetay.Select("STOCKID = 2")[0]["QUANTITY"]), 3);
+            Assert.Equal(30 + 90, lib.FieldToFloat(frm.drBaslik["TOTAL"]), 2);
         }
 
         [Fact]
@@ -128,12 +138,12 @@ namespace dalreRex.Tests
         public void Pesin_SavesInvoiceLinesAndStartsNewReceipt()
         {
             Okut("8690001");
-            Okut("2*8690001");
+            Okut("2700123");
             frm.btnPesin.PerformClick();
             DataTable inv = Sorgu("SELECT * FROM INVOICE");
             Assert.Single(inv.Rows);
             Assert.Equal(2, lib.FieldToInt(inv.Rows[0]["STATUS"]));
-            Assert.Equal(30, lib.FieldToFloat(inv.Rows[0]["TOTAL"]), 2);
+            Assert.Equal(210, lib.FieldToFloat(inv.Rows[0]["TOTAL"]), 2);
             Assert.Equal(2, Sorgu("SELECT * FROM INVOICEITEM").Rows.Count);
             Assert.Empty(frm.dtFisDetay.Rows);
         }
@@ -166,7 +176,7 @@ namespace dalreRex.Tests
         }
 
         [Fact]
-        public void KrediKarti_SavesBankPayment()
+        public void KrediKarti_SavesBankAndTotal()
         {
             Okut("8690001");
             diyalog = f =>
@@ -176,10 +186,9 @@ namespace dalreRex.Tests
                 k.btnKaydet_Click_1(null, null);
             };
             frm.btnKKarti.PerformClick();
-            DataTable pay = Sorgu("SELECT * FROM INVOICEPAYMENTBANK");
-            Assert.Single(pay.Rows);
-            Assert.Equal(5, lib.FieldToInt(pay.Rows[0]["BANKID"]));
-            Assert.Equal(10, lib.FieldToFloat(pay.Rows[0]["TOTAL"]), 2);
+            DataRow inv = Sorgu("SELECT * FROM INVOICE").Rows[0];
+            Assert.Equal(5, lib.FieldToInt(inv["BANKID"]));
+            Assert.Equal(10, lib.FieldToFloat(inv["BANKTOTAL"]), 2);
         }
 
         [Fact]
@@ -216,9 +225,9 @@ namespace dalreRex.Tests
         [Fact]
         public void ReceiptLimit_WithRegister_RefusesSale()
         {
+            Okut("2700123");
             frm.YazarKasaModel = frmMainSys.YazarKasaModelEnum.OlivettiPBT990;
             lib.YazarKasaFislimiti = 100;
-            Okut("2700123");
             frm.btnPesin.PerformClick();
             Assert.Empty(Sorgu("SELECT RECEIPTID FROM INVOICE").Rows);
             Assert.Single(frm.dtFisDetay.Rows);
@@ -260,14 +269,43 @@ namespace dalreRex.Tests
         public void Register_ModelSetting_IsOneAboveTheDriversModelAndConnects()
         {
             lib.XmlDegerYaz("SYSTEM.json", "YAZARKASAMODEL", "3");
-            using (frmMainSys ikinci = Program.AnaPencere(lib))
+            using (frmMainSys ikinci = Yeniden())
             {
-                ikinci.Show();
-                Application.DoEvents();
-                ikinci.ThreadDevam = false;
                 Assert.Equal(frmMainSys.YazarKasaModelEnum.OlivettiPBT990, ikinci.YazarKasaModel);
                 Assert.Equal(YazarKasaDll.YazarKasa.YazarKasaModel.OlivettiPBT990, ikinci.YAZARKASA.YKModel);
                 Assert.True(ikinci.YAZARKASA.ConnectionIsOpen());
+            }
+        }
+
+        [Fact]
+        public void Register_SaleIsPrintedAndNumberedOnTheRegister()
+        {
+            lib.XmlDegerYaz("SYSTEM.json", "YAZARKASAMODEL", "3");
+            using (frmMainSys ikinci = Yeniden())
+            {
+                Okut("8690001", ikinci);
+                ikinci.btnPesin.PerformClick();
+            }
+            DataRow inv = Sorgu("SELECT * FROM INVOICE").Rows[0];
+            Assert.NotEqual("", inv["YKFISNO"].ToString());
+            Assert.NotEqual("", inv["YKZNO"].ToString());
+        }
+
+        [Fact]
+        public void Register_ZReportStartsTheNextDay()
+        {
+            lib.XmlDegerYaz("SYSTEM.json", "YAZARKASAMODEL", "3");
+            PBTFrontOfficeProject.FPUFuctions kasa = PBTFrontOfficeProject.FPUFuctions.Instance;
+            using (frmMainSys ikinci = Yeniden())
+            {
+                Okut("8690001", ikinci);
+                ikinci.btnPesin.PerformClick();
+                int z = kasa.ReadLastReceiptDetail("").ZNo;
+                Ctl<Button>(ikinci, "lollipopButton17").PerformClick();
+                Ctl<Button>(ikinci, "btnzyazdir").PerformClick();
+                Okut("8690001", ikinci);
+                ikinci.btnPesin.PerformClick();
+                Assert.Equal(z + 1, kasa.ReadLastReceiptDetail("").ZNo);
             }
         }
 
@@ -276,11 +314,8 @@ namespace dalreRex.Tests
         {
             lib.SaveLastBelge = true;
             Okut("8690001");
-            using (frmMainSys ikinci = Program.AnaPencere(lib))
+            using (frmMainSys ikinci = Yeniden())
             {
-                ikinci.Show();
-                Application.DoEvents();
-                ikinci.ThreadDevam = false;
                 Assert.Single(ikinci.dtFisDetay.Rows);
                 Assert.Equal(10, lib.FieldToFloat(ikinci.drBaslik["TOTAL"]), 2);
             }

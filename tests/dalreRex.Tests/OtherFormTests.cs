@@ -78,6 +78,8 @@ namespace dalreRex.Tests
                 ana.Close();
                 ana.Dispose();
             }
+            lib.CeClosedb();
+            try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 
         frmMainSys Ana()
@@ -122,7 +124,7 @@ namespace dalreRex.Tests
             TextBox barkod = (TextBox)frm.Controls.Find("edtBarkod", true)[0];
             barkod.Text = "8690001";
             frm.edtBarkod_KeyDown(barkod, new KeyEventArgs(Keys.Enter));
-            using frmActMain a = new frmActMain { FRMMainSys = frm, SrvLib = lib, DtDetayGec = frm.dtFisDetay, Root = frm.Root };
+            using frmActMain a = Goster(new frmActMain { FRMMainSys = frm, SrvLib = lib, DtDetayGec = frm.dtFisDetay, Root = frm.Root });
             a.edtCariAdi.Text = "ALİ VELİ";
             a.edtactno_KeyDown(a.edtCariAdi, new KeyEventArgs(Keys.Return));
             a.btnirsaliye.PerformClick();

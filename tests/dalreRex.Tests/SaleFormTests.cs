@@ -38,19 +38,24 @@ namespace dalreRex.Tests
         static DialogResult Goster(Form dlg, Action act)
         {
             Exception hata = null;
-            bool basladi = false;
+            // Two timers: a WinForms timer does not tick again while its own handler waits in a
+            // message box, so the closer runs on its own.
             using (Timer t = new Timer { Interval = 150 })
+            using (Timer kapatici = new Timer { Interval = 100 })
             {
-                t.Tick += (s, e) =>
+                kapatici.Tick += (s, e) =>
                 {
                     Form diger = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != dlg && f.Visible && f.Modal);
-                    if (diger != null) { diger.Close(); return; }
-                    if (basladi) return;
-                    basladi = true;
+                    if (diger != null) diger.Close();
+                };
+                t.Tick += (s, e) =>
+                {
+                    t.Stop();
                     try { act(); } catch (Exception ex) { hata = ex; }
                     if (dlg.Visible && dlg.DialogResult == DialogResult.None) dlg.Close();
                 };
                 t.Start();
+                kapatici.Start();
                 DialogResult sonuc = dlg.ShowDialog();
                 if (hata != null) throw new Exception("dialog action failed", hata);
                 return sonuc;
@@ -442,6 +447,42 @@ namespace dalreRex.Tests
                 Assert.Equal(DialogResult.OK, Goster(frm, () => { frm.edtpass.Text = "1234"; Tikla(frm, "btnTamam"); }));
                 Assert.Equal(4, frm.EmployeeId);
             }
+        }
+
+        [Fact]
+        public void OdemSistemProcess_AsksDeviceForSaleResultOfTheSequence()
+        {
+            trexLib lib = Lib();
+            System.Net.Sockets.TcpListener bos = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            bos.Start();
+            int port = ((System.Net.IPEndPoint)bos.LocalEndpoint).Port;
+            bos.Stop();
+            string istek = null, yol = null;
+            using (System.Net.HttpListener cihaz = new System.Net.HttpListener())
+            {
+                // Stand-in for the Pavo device: answers the one request it gets.
+                cihaz.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                cihaz.Start();
+                System.Threading.Tasks.Task sunucu = System.Threading.Tasks.Task.Run(() =>
+                {
+                    System.Net.HttpListenerContext c = cihaz.GetContext();
+                    yol = c.Request.Url.AbsolutePath;
+                    using (StreamReader sr = new StreamReader(c.Request.InputStream)) istek = sr.ReadToEnd();
+                    byte[] cevap = System.Text.Encoding.UTF8.GetBytes("{\"HasError\":false,\"Message\":\"SATIS TAMAM\",\"TransactionHandle\":{\"TransactionSequence\":42}}");
+                    c.Response.ContentType = "application/json";
+                    c.Response.OutputStream.Write(cevap, 0, cevap.Length);
+                    c.Response.Close();
+                });
+                lib.OdealApiBaseUrl = "http://127.0.0.1:" + port;
+                using (frmOdemSistemProcess frm = new frmOdemSistemProcess { SrvLib = lib, TransactionSequence = 42 })
+                {
+                    Goster(frm, () => Tikla(frm, "btnSatisSonucu"));
+                    Assert.Contains("SATIS TAMAM", frm.txtSonuc.Text);
+                }
+                sunucu.Wait(5000);
+            }
+            Assert.Equal("/GetSaleResult", yol);
+            Assert.Contains("\"TransactionSequence\":42", istek);
         }
     }
 }

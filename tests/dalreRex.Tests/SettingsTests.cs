@@ -79,6 +79,7 @@ namespace dalreRex.Tests
                 Ctl<CustomToggleSwitch>(f, "chkEfaturaKdvHaricKEs").Checked = true;
                 Ctl<TextBox>(f, "edtFisPortu").Text = "COM7,9600,N,8,1";
                 Ctl<TextBox>(f, "edtHuginFt202Ip").Text = "10.0.0.5";
+                Ctl<TabControl>(f, "tabControl1").SelectedIndex = 1;
                 Ctl<OptimizedIconButton>(f, "lollipopButton4").PerformClick();
                 Assert.False(f.Visible);
             }
@@ -106,6 +107,7 @@ namespace dalreRex.Tests
                 Ctl<TextBox>(f, "edtodealemail").Text = "kasa@ornek.com";
                 Ctl<CustomToggleSwitch>(f, "chkEntegratorPAVO").Checked = true;
                 Ctl<RJCodeAdvance.RJControls.RJRadioButton>(f, "rdVerifoneP400Serial").Checked = true;
+                Ctl<TabControl>(f, "tabControl1").SelectedIndex = 4;
                 Ctl<OptimizedIconButton>(f, "lollipopButton11").PerformClick();
                 Assert.False(f.Visible);
             }
@@ -224,12 +226,12 @@ namespace dalreRex.Tests
                 f.Show();
                 Application.DoEvents();
                 Ctl<OptimizedIconButton>(f, "btnYeniTalep").PerformClick();
+                // Single-scan mode (the default): each scan adds the quantity in the box.
                 foreach (string miktar in new[] { "2", "1,5" })
                 {
+                    Ctl<TextBox>(f, "edtMiktar").Text = miktar;
                     Ctl<TextBox>(f, "edtBarkod").Text = "8690009";
                     Enter(Ctl<TextBox>(f, "edtBarkod"));
-                    Ctl<TextBox>(f, "edtMiktar").Text = miktar;
-                    Enter(Ctl<TextBox>(f, "edtMiktar"));
                 }
                 Assert.Equal(1, f.dtFisDetay.Rows.Count);
                 Ctl<OptimizedIconButton>(f, "btnKaydet").PerformClick();

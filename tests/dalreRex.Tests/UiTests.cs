@@ -44,10 +44,20 @@ namespace dalreRex.Tests
         internal static System.Windows.Forms.Timer WhenOpen<T>(Action<T> act, Action<Exception> fail) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            int ticks = 0;
             timer.Tick += (s, e) =>
             {
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
+                if (form == null)
+                {
+                    // Another dialog (a message box) came up instead: report it and close it.
+                    if (++ticks < 50) return;
+                    timer.Stop();
+                    Form[] others = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
+                    fail(new Exception(typeof(T).Name + " did not open; shown: " + string.Join(" | ", others.Select(f => f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text))))));
+                    foreach (Form f in others) f.Close();
+                    return;
+                }
                 timer.Stop();
                 try { act(form); }
                 catch (Exception ex) { fail(ex); }
@@ -161,7 +171,10 @@ namespace dalreRex.Tests
             {
                 DialogResult r = ShowAndDo(f, () =>
                 {
+                    // Leaving the barcode box checks that the barcode is new and enables saving.
+                    f.edtBarkod.Focus();
                     f.edtBarkod.Text = "8690000000012";
+                    f.edtStokAdi.Focus();
                     f.edtStokAdi.Text = "Su 0,5 L";
                     f.edtFiyat.Text = "7,5";
                     Click(f, "btnKaydet");

@@ -117,7 +117,12 @@ namespace dalreRex
                 FRMMainSys.AcilisDataSetleriniOlustur(actid);
                 if (Gec != null)
                     foreach (DataRow dr in Gec.Rows)
-                        FRMMainSys.dtFisDetay.ImportRow(dr);
+                    {
+                        DataRow Yeni = FRMMainSys.dtFisDetay.NewRow();
+                        SrvLib.KarsilikliAlanYaz(dr, Yeni);
+                        FRMMainSys.dtFisDetay.Rows.Add(Yeni);
+                    }
+                FRMMainSys.dtFisDetay.AcceptChanges();
                 FRMMainSys.ToplamlariHesapla();
             }
             FRMMainSys.ActId = actid;

@@ -456,12 +456,12 @@ namespace dalreRex
         {
             if (cbacilistaotomatikcalis.Checked)
             {
-                RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                RegistryKey rk = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
                 rk.SetValue("SysPos", "\"" + Application.ExecutablePath + "\"");
             }
             else
             {
-                RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                RegistryKey rk = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
                 // DeleteValue throws when the value is missing, for example when the box is
                 // unchecked without having been checked.
                 rk.DeleteValue("SysPos");

@@ -442,7 +442,7 @@ namespace dalreRex
             this.tableLayoutPanel4.DrawVerticalLines = true;
             this.tableLayoutPanel4.FormBorderColor = System.Drawing.Color.FromArgb(50, 30, 41, 59);
             this.tableLayoutPanel4.Name = "tableLayoutPanel4";
-            this.tableLayoutPanel4.RowCount = 12;
+            this.tableLayoutPanel4.RowCount = 13;
             this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 46F));
             this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 46F));
             this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 46F));
@@ -455,6 +455,7 @@ namespace dalreRex
             this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 46F));
             this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 46F));
             this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 46F));
+            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel4.Size = new System.Drawing.Size(560, 600);
             this.tableLayoutPanel4.TabIndex = 0;
             this.tableLayoutPanel4.UseDarkTheme = false;
@@ -484,7 +485,7 @@ namespace dalreRex
             // 
             // edtServer
             // 
-            this.edtServer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtServer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtServer.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtServer.Name = "edtServer";
             this.edtServer.TabIndex = 2;
@@ -502,7 +503,7 @@ namespace dalreRex
             // 
             // edtVeritabani
             // 
-            this.edtVeritabani.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtVeritabani.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtVeritabani.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtVeritabani.Name = "edtVeritabani";
             this.edtVeritabani.TabIndex = 4;
@@ -520,7 +521,7 @@ namespace dalreRex
             // 
             // edtSqlUser
             // 
-            this.edtSqlUser.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtSqlUser.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtSqlUser.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtSqlUser.Name = "edtSqlUser";
             this.edtSqlUser.TabIndex = 6;
@@ -538,7 +539,7 @@ namespace dalreRex
             // 
             // edtSqlPass
             // 
-            this.edtSqlPass.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtSqlPass.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtSqlPass.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtSqlPass.Name = "edtSqlPass";
             this.edtSqlPass.TabIndex = 8;
@@ -557,7 +558,7 @@ namespace dalreRex
             // 
             // edtCihazId
             // 
-            this.edtCihazId.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtCihazId.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtCihazId.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtCihazId.Name = "edtCihazId";
             this.edtCihazId.TabIndex = 10;
@@ -577,7 +578,7 @@ namespace dalreRex
             // 
             // cbSirket
             // 
-            this.cbSirket.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cbSirket.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.cbSirket.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbSirket.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.cbSirket.FormattingEnabled = true;
@@ -598,7 +599,7 @@ namespace dalreRex
             // 
             // edtSubeKodu
             // 
-            this.edtSubeKodu.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtSubeKodu.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtSubeKodu.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.edtSubeKodu.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtSubeKodu.FormattingEnabled = true;
@@ -619,7 +620,7 @@ namespace dalreRex
             // 
             // edtAlertServerName
             // 
-            this.edtAlertServerName.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtAlertServerName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtAlertServerName.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtAlertServerName.Name = "edtAlertServerName";
             this.edtAlertServerName.TabIndex = 16;
@@ -637,7 +638,7 @@ namespace dalreRex
             // 
             // edtMikBarBas
             // 
-            this.edtMikBarBas.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtMikBarBas.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtMikBarBas.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtMikBarBas.Name = "edtMikBarBas";
             this.edtMikBarBas.TabIndex = 18;
@@ -655,7 +656,7 @@ namespace dalreRex
             // 
             // cbDil
             // 
-            this.cbDil.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cbDil.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.cbDil.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbDil.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.cbDil.FormattingEnabled = true;
@@ -686,7 +687,7 @@ namespace dalreRex
             // 
             // cbAppFonts
             // 
-            this.cbAppFonts.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cbAppFonts.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.cbAppFonts.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbAppFonts.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.cbAppFonts.FormattingEnabled = true;
@@ -826,7 +827,7 @@ namespace dalreRex
             // 
             // edtfisno
             // 
-            this.edtfisno.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtfisno.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtfisno.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtfisno.Name = "edtfisno";
             this.edtfisno.TabIndex = 31;
@@ -844,7 +845,7 @@ namespace dalreRex
             // 
             // edttahsil
             // 
-            this.edttahsil.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edttahsil.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edttahsil.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edttahsil.Name = "edttahsil";
             this.edttahsil.TabIndex = 33;
@@ -862,7 +863,7 @@ namespace dalreRex
             // 
             // edtiade
             // 
-            this.edtiade.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtiade.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtiade.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtiade.Name = "edtiade";
             this.edtiade.TabIndex = 35;
@@ -880,7 +881,7 @@ namespace dalreRex
             // 
             // edtkkarti
             // 
-            this.edtkkarti.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtkkarti.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtkkarti.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtkkarti.Name = "edtkkarti";
             this.edtkkarti.TabIndex = 37;
@@ -898,7 +899,7 @@ namespace dalreRex
             // 
             // edtirsaliyeno
             // 
-            this.edtirsaliyeno.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtirsaliyeno.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtirsaliyeno.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtirsaliyeno.Name = "edtirsaliyeno";
             this.edtirsaliyeno.TabIndex = 39;
@@ -1319,7 +1320,7 @@ namespace dalreRex
             // 
             // cbYazarKasaModel
             // 
-            this.cbYazarKasaModel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cbYazarKasaModel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.cbYazarKasaModel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbYazarKasaModel.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.cbYazarKasaModel.FormattingEnabled = true;
@@ -1429,7 +1430,7 @@ namespace dalreRex
             this.pnlKasaAyar.DrawVerticalLines = true;
             this.pnlKasaAyar.FormBorderColor = System.Drawing.Color.FromArgb(50, 30, 41, 59);
             this.pnlKasaAyar.Name = "pnlKasaAyar";
-            this.pnlKasaAyar.RowCount = 7;
+            this.pnlKasaAyar.RowCount = 8;
             this.pnlKasaAyar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 46F));
             this.pnlKasaAyar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 46F));
             this.pnlKasaAyar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 46F));
@@ -1437,6 +1438,7 @@ namespace dalreRex
             this.pnlKasaAyar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 46F));
             this.pnlKasaAyar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 46F));
             this.pnlKasaAyar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 46F));
+            this.pnlKasaAyar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.pnlKasaAyar.Size = new System.Drawing.Size(1004, 322);
             this.pnlKasaAyar.TabIndex = 1;
             this.pnlKasaAyar.UseDarkTheme = false;
@@ -1466,7 +1468,7 @@ namespace dalreRex
             // 
             // edtHuginFt202Ip
             // 
-            this.edtHuginFt202Ip.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtHuginFt202Ip.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtHuginFt202Ip.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtHuginFt202Ip.Name = "edtHuginFt202Ip";
             this.edtHuginFt202Ip.TabIndex = 7;
@@ -1484,7 +1486,7 @@ namespace dalreRex
             // 
             // edtHuginFt202Port
             // 
-            this.edtHuginFt202Port.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtHuginFt202Port.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtHuginFt202Port.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtHuginFt202Port.Name = "edtHuginFt202Port";
             this.edtHuginFt202Port.TabIndex = 9;
@@ -1502,7 +1504,7 @@ namespace dalreRex
             // 
             // edtHuginFt202KasaSicilNo
             // 
-            this.edtHuginFt202KasaSicilNo.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtHuginFt202KasaSicilNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtHuginFt202KasaSicilNo.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtHuginFt202KasaSicilNo.Name = "edtHuginFt202KasaSicilNo";
             this.edtHuginFt202KasaSicilNo.TabIndex = 11;
@@ -1520,7 +1522,7 @@ namespace dalreRex
             // 
             // edtHuginFt202Kasiyer
             // 
-            this.edtHuginFt202Kasiyer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtHuginFt202Kasiyer.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtHuginFt202Kasiyer.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtHuginFt202Kasiyer.Name = "edtHuginFt202Kasiyer";
             this.edtHuginFt202Kasiyer.TabIndex = 13;
@@ -1538,7 +1540,7 @@ namespace dalreRex
             // 
             // edtHuginFt202KasiyerSifre
             // 
-            this.edtHuginFt202KasiyerSifre.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtHuginFt202KasiyerSifre.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtHuginFt202KasiyerSifre.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtHuginFt202KasiyerSifre.Name = "edtHuginFt202KasiyerSifre";
             this.edtHuginFt202KasiyerSifre.TabIndex = 15;
@@ -1557,7 +1559,7 @@ namespace dalreRex
             // 
             // edtfislimiti
             // 
-            this.edtfislimiti.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtfislimiti.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtfislimiti.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtfislimiti.Name = "edtfislimiti";
             this.edtfislimiti.TabIndex = 17;
@@ -1659,7 +1661,7 @@ namespace dalreRex
             // 
             // cbHuginSeriPort
             // 
-            this.cbHuginSeriPort.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cbHuginSeriPort.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.cbHuginSeriPort.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
             this.cbHuginSeriPort.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.cbHuginSeriPort.FormattingEnabled = true;
@@ -1679,7 +1681,7 @@ namespace dalreRex
             // 
             // edtHuginBaudrate
             // 
-            this.edtHuginBaudrate.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.edtHuginBaudrate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.edtHuginBaudrate.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.edtHuginBaudrate.Name = "edtHuginBaudrate";
             this.edtHuginBaudrate.TabIndex = 25;

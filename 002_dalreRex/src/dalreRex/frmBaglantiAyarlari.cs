@@ -458,7 +458,8 @@ namespace dalreRex
             // 5, 120-alpha black shadow, 1-pixel black border.
             ControlPainter.SetRoundedShadowWithBorder(pnlGroupSettings, 5, 5, Color.FromArgb(120, Color.Black), Color.Black, 1F);
             // The font combo lists only the families in the private font collection, so AppFont is
-            // selected only if it is one of these names.
+            // selected only if it is one of these names. The collection is loaded on first use.
+            POS.Helpers.FontManager.InitializeEmbeddedFonts();
             foreach (FontFamily fontFamily in POS.Helpers.FontManager.privateFontCollection.Families)
             {
                 cbAppFonts.Items.Add(fontFamily.Name);

@@ -53,10 +53,15 @@ namespace dalreRex
             SrvLib.ReadDataGridViewSetting(dgSatis);
             // The lines of a receipt left open when the program stopped come back.
             if (SrvLib.SaveLastBelge && File.Exists(SrvLib.ProgramPath + "LASTBELGE"))
-            {
-                dtFisDetay.ReadXml(SrvLib.ProgramPath + "LASTBELGE");
-                LoadTempDetailRecord();
-            }
+                try
+                {
+                    dtFisDetay.ReadXml(SrvLib.ProgramPath + "LASTBELGE");
+                    LoadTempDetailRecord();
+                }
+                catch (Exception ex)
+                {
+                    SrvLib.WriteLog("LASTBELGE:" + ex.Message, ex);
+                }
             pnlcaller.Visible = false;
 
             SrvLibOlustur(ref SrvLibAl);

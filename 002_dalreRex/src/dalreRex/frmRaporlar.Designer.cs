@@ -360,15 +360,15 @@ namespace dalreRex
             this.cbSatici.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.cbSatici.Location = new System.Drawing.Point(318, 39);
             this.cbSatici.Name = "cbSatici";
-            this.cbSatici.Size = new System.Drawing.Size(190, 27);
+            this.cbSatici.Size = new System.Drawing.Size(150, 27);
             this.cbSatici.SelectedIndexChanged += new System.EventHandler(this.CbSatici_SelectedIndexChanged);
             // 
             // edtsaticiciro
             // 
             this.edtsaticiciro.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-            this.edtsaticiciro.Location = new System.Drawing.Point(512, 39);
+            this.edtsaticiciro.Location = new System.Drawing.Point(472, 39);
             this.edtsaticiciro.Name = "edtsaticiciro";
-            this.edtsaticiciro.Size = new System.Drawing.Size(90, 27);
+            this.edtsaticiciro.Size = new System.Drawing.Size(80, 27);
             this.edtsaticiciro.ReadOnly = true;
             this.edtsaticiciro.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtsaticiciro.Visible = false;
@@ -376,17 +376,17 @@ namespace dalreRex
             // cbServer
             // 
             this.cbServer.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-            this.cbServer.Location = new System.Drawing.Point(606, 40);
+            this.cbServer.Location = new System.Drawing.Point(512, 6);
             this.cbServer.Name = "cbServer";
-            this.cbServer.Size = new System.Drawing.Size(100, 26);
+            this.cbServer.Size = new System.Drawing.Size(120, 26);
             this.cbServer.Text = "Sunucudan";
             // 
             // chkResmi
             // 
             this.chkResmi.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-            this.chkResmi.Location = new System.Drawing.Point(512, 6);
+            this.chkResmi.Location = new System.Drawing.Point(556, 40);
             this.chkResmi.Name = "chkResmi";
-            this.chkResmi.Size = new System.Drawing.Size(90, 26);
+            this.chkResmi.Size = new System.Drawing.Size(80, 26);
             this.chkResmi.Text = "Tümü";
             this.chkResmi.Visible = false;
             // 
@@ -395,7 +395,7 @@ namespace dalreRex
             this.btnSorgula.BorderRadius = 6;
             this.btnSorgula.BorderSize = 1;
             this.btnSorgula.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnSorgula.Location = new System.Drawing.Point(630, 5);
+            this.btnSorgula.Location = new System.Drawing.Point(640, 5);
             this.btnSorgula.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.btnSorgula.IconChar = FontAwesome.Sharp.IconChar.Searchengin;
             this.btnSorgula.IconPosition = POS.Controls.OptimizedIconButton.IconPositionEnum.Top;
@@ -412,7 +412,7 @@ namespace dalreRex
             this.btnFisiGetir.BorderRadius = 6;
             this.btnFisiGetir.BorderSize = 1;
             this.btnFisiGetir.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnFisiGetir.Location = new System.Drawing.Point(708, 5);
+            this.btnFisiGetir.Location = new System.Drawing.Point(716, 5);
             this.btnFisiGetir.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.btnFisiGetir.IconChar = FontAwesome.Sharp.IconChar.FileCirclePlus;
             this.btnFisiGetir.IconPosition = POS.Controls.OptimizedIconButton.IconPositionEnum.Top;
@@ -430,7 +430,7 @@ namespace dalreRex
             this.btnSendVeri.BorderRadius = 6;
             this.btnSendVeri.BorderSize = 1;
             this.btnSendVeri.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnSendVeri.Location = new System.Drawing.Point(786, 5);
+            this.btnSendVeri.Location = new System.Drawing.Point(792, 5);
             this.btnSendVeri.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.btnSendVeri.IconChar = FontAwesome.Sharp.IconChar.RotateLeft;
             this.btnSendVeri.IconPosition = POS.Controls.OptimizedIconButton.IconPositionEnum.Top;
@@ -447,7 +447,7 @@ namespace dalreRex
             this.btnVeriAl.BorderRadius = 6;
             this.btnVeriAl.BorderSize = 1;
             this.btnVeriAl.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnVeriAl.Location = new System.Drawing.Point(864, 5);
+            this.btnVeriAl.Location = new System.Drawing.Point(868, 5);
             this.btnVeriAl.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.btnVeriAl.IconChar = FontAwesome.Sharp.IconChar.RotateLeft;
             this.btnVeriAl.IconPosition = POS.Controls.OptimizedIconButton.IconPositionEnum.Top;
@@ -464,7 +464,7 @@ namespace dalreRex
             this.btnGeri.BorderRadius = 6;
             this.btnGeri.BorderSize = 1;
             this.btnGeri.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnGeri.Location = new System.Drawing.Point(942, 5);
+            this.btnGeri.Location = new System.Drawing.Point(944, 5);
             this.btnGeri.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.btnGeri.IconChar = FontAwesome.Sharp.IconChar.DoorClosed;
             this.btnGeri.IconPosition = POS.Controls.OptimizedIconButton.IconPositionEnum.Top;
@@ -563,7 +563,7 @@ namespace dalreRex
             this.tblOzet.DrawVerticalLines = true;
             this.tblOzet.FormBorderColor = System.Drawing.Color.FromArgb(50, 30, 41, 59);
             this.tblOzet.Name = "tblOzet";
-            this.tblOzet.RowCount = 15;
+            this.tblOzet.RowCount = 16;
             this.tblOzet.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 38F));
             this.tblOzet.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 38F));
             this.tblOzet.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 38F));
@@ -579,6 +579,7 @@ namespace dalreRex
             this.tblOzet.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 38F));
             this.tblOzet.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 38F));
             this.tblOzet.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 38F));
+            this.tblOzet.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tblOzet.UseDarkTheme = false;
             // 
             // lblMasraf

@@ -433,6 +433,7 @@ FROM(SELECT COMPANYID,
                 edtSatisVeresiye.Text = mCariToplam.ToString("##0.00");
                 edtVeresiyeNakit.Text = mNakitTahToplam.ToString("##0.00");
                 edtVeresiyeKart.Text = mKartTahToplam.ToString("##0.00");
+                edtTediyeNakit.Text = mTediyeToplam.ToString("##0.00");
                 edtSatisIadeNakit.Text = mIadeToplam.ToString("##0.00");
                 edtSatisIadeKart.Text = mIadeKartToplam.ToString("##0.00");
                 edtSatisIadeToplam.Text = (mIadeToplam + mIadeKartToplam).ToString("##0.00");
