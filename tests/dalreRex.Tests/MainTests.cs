@@ -125,6 +125,19 @@ namespace dalreRex.Tests
             Assert.Equal(3, lib.FieldToFloat(frm.dtFisDetay.Select("STOCKID = 1")[0]["QUANTITY"]));
             Assert.Equal(0.45, lib.FieldToFloat(frm.dtFisDetay.Select("STOCKID = 2")[0]["QUANTITY"]), 3);
             Assert.Equal(30 + 90, lib.FieldToFloat(frm.drBaslik["TOTAL"]), 2);
+            Okut("-8690001");
+            Assert.Equal(2, lib.FieldToFloat(frm.dtFisDetay.Select("STOCKID = 1")[0]["QUANTITY"]));
+            Assert.Equal(20 + 90, lib.FieldToFloat(frm.drBaslik["TOTAL"]), 2);
+        }
+
+        [Fact]
+        public void FunctionKeyF12_OpensStockSearch()
+        {
+            string acilan = "";
+            diyalog = f => acilan += f.GetType().Name + ";";
+            typeof(frmMainSys).GetMethod("frmMainSysPos_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(frm, new object[] { frm, new KeyEventArgs(Keys.F12) });
+            Assert.Contains("frmArama", acilan);
         }
 
         [Fact]

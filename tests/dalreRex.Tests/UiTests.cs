@@ -18,19 +18,39 @@ namespace dalreRex.Tests
     public class UiTests
     {
         /// <summary>
+        /// Every few seconds closes a visible form that opened since and is not the expected one (a
+        /// message box the code raised) and reports it, so that no test waits on it for ever.
+        /// </summary>
+        internal static System.Windows.Forms.Timer Guard(Func<Form, bool> expected, Action<Exception> fail)
+        {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            System.Windows.Forms.Timer guard = new System.Windows.Forms.Timer { Interval = 4000 };
+            guard.Tick += (s, e) =>
+            {
+                Form[] others = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !expected(f) && !before.Contains(f)).ToArray();
+                if (others.Length == 0) return;
+                fail(new Exception("unexpected dialog: " + string.Join(" | ", others.Select(f => f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text))))));
+                foreach (Form f in others) f.Close();
+            };
+            guard.Start();
+            return guard;
+        }
+
+        /// <summary>
         /// Shows the dialog modally and runs the action on it from a WinForms timer; the dialog is
         /// closed afterwards if the action left it open. Exceptions of the action are rethrown.
         /// </summary>
         internal static DialogResult ShowAndDo(Form dialog, Action act)
         {
             Exception failure = null;
+            using (Guard(f => f == dialog, ex => failure = failure ?? ex))
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
                 {
                     timer.Stop();
                     try { act(); }
-                    catch (Exception ex) { failure = ex; }
+                    catch (Exception ex) { failure = failure ?? ex; }
                     if (dialog.Visible) dialog.Close();
                 };
                 timer.Start();
@@ -40,31 +60,32 @@ namespace dalreRex.Tests
             }
         }
 
-        /// <summary>Runs the action on the first open form of type T, once some code has opened it modally.</summary>
-        internal static System.Windows.Forms.Timer WhenOpen<T>(Action<T> act, Action<Exception> fail) where T : Form
+        /// <summary>
+        /// Runs the action on the first open form of type T once some code has opened it modally,
+        /// then closes it. Dispose the result when the code has returned.
+        /// </summary>
+        internal static IDisposable WhenOpen<T>(Action<T> act, Action<Exception> fail) where T : Form
         {
+            System.Windows.Forms.Timer guard = Guard(f => f is T, fail);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            int ticks = 0;
             timer.Tick += (s, e) =>
             {
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null)
-                {
-                    // Another dialog (a message box) came up instead: report it and close it.
-                    if (++ticks < 50) return;
-                    timer.Stop();
-                    Form[] others = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
-                    fail(new Exception(typeof(T).Name + " did not open; shown: " + string.Join(" | ", others.Select(f => f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text))))));
-                    foreach (Form f in others) f.Close();
-                    return;
-                }
+                if (form == null) return;
                 timer.Stop();
                 try { act(form); }
                 catch (Exception ex) { fail(ex); }
                 if (form.Visible) form.Close();
             };
             timer.Start();
-            return timer;
+            return new Both(timer, guard);
+        }
+
+        private sealed class Both : IDisposable
+        {
+            private readonly IDisposable a, b;
+            public Both(IDisposable a, IDisposable b) { this.a = a; this.b = b; }
+            public void Dispose() { a.Dispose(); b.Dispose(); }
         }
 
         /// <summary>A lib on a fresh local database (the schema is created by CeConnectdb), company 1, price type 1.</summary>
@@ -147,7 +168,7 @@ namespace dalreRex.Tests
                 shownName = f.dgArama.Rows[1].Cells["STOCKNAME"].Value.ToString();
                 shownId = f.dgArama.Rows[1].Cells["STOCKID"].Value.ToString();
                 Click(f, "btnGiris");
-            }, ex => failure = ex))
+            }, ex => failure = failure ?? ex))
             {
                 string result = lib.AlanAra("STOCK", "STOCKNO;STOCKNAME;PRICE;CURRCODE;QREM;UNITNAME;STOCKID;SPECCODE7;SPECCODE8", "STOCKID",
                     "180;350;70;50;60;60,50;100;100;100", "Stok No;Stok Adı;Fiyat;Döviz;Bakiye;Birim;StokId;Özel7;Özel8", "STOCKNAME", "ekmek", false);

@@ -63,6 +63,12 @@ namespace dalreRex
                     SrvLib.WriteLog("LASTBELGE:" + ex.Message, ex);
                 }
             pnlcaller.Visible = false;
+            // The customer screen goes on the second monitor; the timer keeps it up to date.
+            if (Screen.AllScreens.Length > 1 && musteriekranikullan)
+            {
+                FRMMusteri.sysPosSliderShow1.ImagePath = SrvLib.ReklamImagePath;
+                FRMMusteri.Show();
+            }
 
             SrvLibOlustur(ref SrvLibAl);
             SrvLibOlustur(ref SrvLibGonder);

@@ -316,6 +316,7 @@ namespace dalreRex
 
             string respStr = JsonConvert.SerializeObject(basket);
 
+            OdeAlProcess.baseUrl = SrvLib.OdealApiBaseUrl;
             // A token is only requested when none is cached. The result is not checked before the
             // basket is sent.
             if (OdeAlProcess.BearerToken == "")

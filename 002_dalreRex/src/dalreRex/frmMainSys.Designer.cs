@@ -1,6 +1,5 @@
 using FontAwesome.Sharp;
 using NJFLib.Controls;
-using POS.Controls;
 using SQLToLiteDb;
 using System;
 using System.Collections;
