@@ -453,36 +453,18 @@ namespace dalreRex.Tests
         public void OdemSistemProcess_AsksDeviceForSaleResultOfTheSequence()
         {
             trexLib lib = Lib();
-            System.Net.Sockets.TcpListener bos = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            bos.Start();
-            int port = ((System.Net.IPEndPoint)bos.LocalEndpoint).Port;
-            bos.Stop();
-            string istek = null, yol = null;
-            using (System.Net.HttpListener cihaz = new System.Net.HttpListener())
+            using (PaymentServers.PavoSunucu cihaz = new PaymentServers.PavoSunucu("PAV1"))
             {
-                // Stand-in for the Pavo device: answers the one request it gets.
-                cihaz.Prefixes.Add("http://127.0.0.1:" + port + "/");
-                cihaz.Start();
-                System.Threading.Tasks.Task sunucu = System.Threading.Tasks.Task.Run(() =>
-                {
-                    System.Net.HttpListenerContext c = cihaz.GetContext();
-                    yol = c.Request.Url.AbsolutePath;
-                    using (StreamReader sr = new StreamReader(c.Request.InputStream)) istek = sr.ReadToEnd();
-                    byte[] cevap = System.Text.Encoding.UTF8.GetBytes("{\"HasError\":false,\"Message\":\"SATIS TAMAM\",\"TransactionHandle\":{\"TransactionSequence\":42}}");
-                    c.Response.ContentType = "application/json";
-                    c.Response.OutputStream.Write(cevap, 0, cevap.Length);
-                    c.Response.Close();
-                });
-                lib.OdealApiBaseUrl = "http://127.0.0.1:" + port;
+                cihaz.Baslat();
+                lib.OdealApiBaseUrl = cihaz.Adres;
+                lib.OdealCihazSicil = "PAV1";
                 using (frmOdemSistemProcess frm = new frmOdemSistemProcess { SrvLib = lib, TransactionSequence = 42 })
                 {
                     Goster(frm, () => Tikla(frm, "btnSatisSonucu"));
-                    Assert.Contains("SATIS TAMAM", frm.txtSonuc.Text);
+                    // The device answers for the sequence it was asked about (it has no sale under it).
+                    Assert.Contains("satış yok: 42", frm.txtSonuc.Text);
                 }
-                sunucu.Wait(5000);
             }
-            Assert.Equal("/GetSaleResult", yol);
-            Assert.Contains("\"TransactionSequence\":42", istek);
         }
     }
 }
