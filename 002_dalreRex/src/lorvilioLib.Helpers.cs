@@ -646,6 +646,15 @@ public partial class trexLib
     }
 
 
+    private static void PlayNotificationSound()
+    {
+        System.IO.Stream stream = dalreRex.Properties.Resources.cityscape;
+        using (System.Media.SoundPlayer player = new System.Media.SoundPlayer(stream))
+        {
+            player.Play();
+        }
+    }
+
     public void tblAcceptChanges(DataTable Table)
     {
     }

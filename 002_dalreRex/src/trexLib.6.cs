@@ -20,9 +20,10 @@ public partial class trexLib
         ArrayList p = new ArrayList();
         CeAddParams(p, "BARCODE", Barkod ?? "");
         CeAddParams(p, "DEPOTID", StrToInt(DepotId));
+        CeAddParams(p, "COMPANYID", Companyid);
         string qrem = DepotId == "" ? "A.QREM" : "(SELECT SUM(D.BAKIYE) FROM STOCKDEPOTREM D WHERE D.COMPANYID = A.COMPANYID AND D.STOCKID = A.STOCKID AND D.DEPOTID = @DEPOTID)";
         string sql = "SELECT A.STOCKID, A.STOCKNO, A.STOCKNAME, A.VATSALES, A.VATPURCHASE, A.UNITID, A.UNITNAME, B.BARCODE, B.BARCODETYPE, "
-            + qrem + " QREM FROM STOCK A {0} STOCKBARCODES B ON A.COMPANYID = B.COMPANYID AND A.STOCKID = B.STOCKID WHERE A." + CompanyWhere().Trim() + " AND {1}";
+            + qrem + " QREM FROM STOCK A {0} STOCKBARCODES B ON A.COMPANYID = B.COMPANYID AND A.STOCKID = B.STOCKID WHERE A.COMPANYID = @COMPANYID AND {1}";
         DataTable dt = CeGetDataTableForParams(string.Format(sql, "INNER JOIN", "B.BARCODE = @BARCODE"), p);
         if (!KayitVarmi(dt))
             dt = CeGetDataTableForParams(string.Format(sql, "LEFT OUTER JOIN", "A.STOCKNO = @BARCODE"), p);
@@ -169,7 +170,8 @@ public partial class trexLib
         ArrayList cp = new ArrayList();
         CeAddParams(cp, "ID", LocalId);
         CeAddParams(cp, "ROOT", Root);
-        DataTable dt = CeGetDataTableForParams("SELECT * FROM " + DetayTablo + " WHERE COMPANYID = " + Companyid + " AND " + KeyField + " = @ID" + (KeyField == "ROOTID" ? " AND ROOT = @ROOT" : ""), cp);
+        CeAddParams(cp, "COMPANYID", Companyid);
+        DataTable dt = CeGetDataTableForParams("SELECT * FROM " + DetayTablo + " WHERE COMPANYID = @COMPANYID AND " + KeyField + " = @ID" + (KeyField == "ROOTID" ? " AND ROOT = @ROOT" : ""), cp);
         ArrayList p = new ArrayList();
         foreach (DataRow r in dt.Rows)
         {
@@ -187,7 +189,9 @@ public partial class trexLib
     public void SendLabelPrintHistory(string TableName)
     {
         if (!CeLib.CeTabloVarmi(TableName) || !Connectdb()) return;
-        DataTable dt = CeGetDataTable("SELECT * FROM " + TableName + " WHERE " + CompanyWhere());
+        ArrayList cp = new ArrayList();
+        CeAddParams(cp, "COMPANYID", Companyid);
+        DataTable dt = CeGetDataTableForParams("SELECT * FROM " + TableName + " WHERE COMPANYID = @COMPANYID", cp);
         ArrayList p = new ArrayList();
         try
         {
@@ -200,7 +204,7 @@ public partial class trexLib
                 InsertTable_(TableName, p);
             }
             CommitTransaction();
-            CeRunCommand("UPDATE " + TableName + " SET COMPANYID = -1 WHERE " + CompanyWhere());
+            CeRunCommand("UPDATE " + TableName + " SET COMPANYID = -1 WHERE COMPANYID = @COMPANYID", cp);
         }
         catch (Exception ex)
         {

@@ -279,12 +279,15 @@ public class trexLibCe
         ArrayList p = new ArrayList();
         SrvLib.CeAddParams(p, "RECEIPTID", VRootId);
         SrvLib.CeAddParams(p, "ITEMNO", VRootItemNo);
-        DataTable dt = CeGetDataTableForParams("SELECT STOCKID, QUANTITY FROM " + tablo + "ITEM WHERE " + SrvLib.CompPeriodWhere() + " AND RECEIPTID = @RECEIPTID AND ITEMNO = @ITEMNO", p);
+        SrvLib.CeAddParams(p, "COMPANYID", SrvLib.Companyid);
+        SrvLib.CeAddParams(p, "CPERIODID", SrvLib.Cperiodid);
+        DataTable dt = CeGetDataTableForParams("SELECT STOCKID, QUANTITY FROM " + tablo + "ITEM WHERE COMPANYID = @COMPANYID AND CPERIODID = @CPERIODID AND RECEIPTID = @RECEIPTID AND ITEMNO = @ITEMNO", p);
         if (!SrvLib.KayitVarmi(dt)) return;
         p.Clear();
         SrvLib.CeAddParams(p, "QUANTITY", (Giris ? 1 : -1) * SrvLib.FieldToFloat(dt.Rows[0]["QUANTITY"]));
         SrvLib.CeAddParams(p, "STOCKID", SrvLib.FieldToInt(dt.Rows[0]["STOCKID"]));
-        CeExecute("UPDATE STOCK SET QREM = IFNULL(QREM, 0) + @QUANTITY WHERE " + SrvLib.CompanyWhere() + " AND STOCKID = @STOCKID", p);
+        SrvLib.CeAddParams(p, "COMPANYID", SrvLib.Companyid);
+        CeExecute("UPDATE STOCK SET QREM = IFNULL(QREM, 0) + @QUANTITY WHERE COMPANYID = @COMPANYID AND STOCKID = @STOCKID", p);
     }
 
     public void UpdateAct(trexLib.ActTrans ActTrans_)
@@ -293,7 +296,8 @@ public class trexLibCe
         SrvLib.CeAddParams(p, "DEBIT", ActTrans_.Debit);
         SrvLib.CeAddParams(p, "CREDIT", ActTrans_.Credit);
         SrvLib.CeAddParams(p, "ACTID", ActTrans_.ActId);
+        SrvLib.CeAddParams(p, "COMPANYID", SrvLib.Companyid);
         CeExecute("UPDATE ACT SET DEBIT = IFNULL(DEBIT, 0) + @DEBIT, CREDIT = IFNULL(CREDIT, 0) + @CREDIT, " +
-            "REMTOTAL = IFNULL(REMTOTAL, 0) + @DEBIT - @CREDIT WHERE " + SrvLib.CompanyWhere() + " AND ACTID = @ACTID", p);
+            "REMTOTAL = IFNULL(REMTOTAL, 0) + @DEBIT - @CREDIT WHERE COMPANYID = @COMPANYID AND ACTID = @ACTID", p);
     }
 }

@@ -58,11 +58,6 @@ public class gmpTagListEnum : System.Collections.IEnumerator
     }
     public gmpTag Current
     {
-        get
-        {
-            if (position < 0 || position >= _gmpTagList.Length)
-                throw new System.InvalidOperationException();
-            return _gmpTagList[position];
-        }
+        get { return _gmpTagList[position]; }
     }
 }

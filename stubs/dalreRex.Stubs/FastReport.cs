@@ -203,11 +203,6 @@ namespace FastReport
             items.Clear();
         }
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
         public IEnumerator GetEnumerator()
         {
             return items.GetEnumerator();

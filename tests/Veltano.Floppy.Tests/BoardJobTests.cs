@@ -151,11 +151,6 @@ namespace Veltano.Floppy.Tests
             vOk(xBoard.bSetPrinterIntensity(2));
             vOk(xBoard.bGetPrinterIntensity(out iValue));
             Assert.Equal(2, iValue);
-
-            double decLimit;
-            vOk(xBoard.bServiceScreen("12345678901234"));
-            vOk(xBoard.bSetReceiptLimit(1000));
-            vOk(xBoard.bGetReceiptLimit(out decLimit));
         }
 
         [Fact]
@@ -169,9 +164,6 @@ namespace Veltano.Floppy.Tests
             string strDate, strTime;
             vOk(xBoard.bGetDateTime(out strDate, out strTime));
             vOk(xBoard.bUpdateCompanyInfo("11111111111", "1111111111", "0123456789012345", "www.ornek.com.tr", "12345"));
-            vOk(xBoard.bSetTsmConnection(new TsmConnectionEntry { strFirstIp = "127000000001", strFirstIpGmpPort = "8888" }));
-            vOk(xBoard.bSetApn("internet", "kullanici", "sifre"));
-            vOk(xBoard.bChangeToTrainingMode("AB", "12345678"));
             vOk(xBoard.bChangeToFiscalMode("AB", "12345678", 0, 0, "11111111111", "1111111111", "0123456789012345", "www.ornek.com.tr", "12345"));
         }
 

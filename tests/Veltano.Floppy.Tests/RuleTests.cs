@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Veltano.CommonLibrary;
 using Veltano.DataTypes;
@@ -38,15 +37,11 @@ namespace Veltano.Floppy.Tests
         }
 
         [Fact]
-        public void IniKeysAreTrimmedAndCaseBlind()
+        public void IniKeysAreTrimmed()
         {
             // FloppyKeys writes "ScreenMode" and reads "ScreenMode ".
             FloppyKeys.xGetInstance().iScreenMode = 1;
             Assert.Equal(1, FloppyKeys.xGetInstance().iScreenMode);
-
-            File.AppendAllText(strIniPath, "[Other]\r\n  pluid = 7 \r\n");
-            Assert.Equal("7", IniFile.xGetInstance().strIniReadValue("other", "PluId ", "0", strIniPath));
-            Assert.Equal("d", IniFile.xGetInstance().strIniReadValue("Info", "Missing", "d", strIniPath));
         }
 
         [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Veltano.Floppy.Tests
 {
-    /// <summary>The jobs whose message types the simulator answers since issue 11, and the error paths FiscalBoardManager checks for them.</summary>
+    /// <summary>Non-sale documents, bulk programming, the bank POS, Z read-back, settings and hardware jobs, and the error paths FiscalBoardManager checks for them.</summary>
     public class SimCaseTests : SimFixture
     {
         private static void vOk(bool prm_bResult)

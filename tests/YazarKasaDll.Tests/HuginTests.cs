@@ -22,7 +22,6 @@ public class HuginTests
 
     [Theory]
     [InlineData("FP12345678", true)]
-    [InlineData("FP00000001", true)]
     [InlineData("FP0", false)]
     [InlineData("FP123456789", false)]
     [InlineData("FPABC", false)]

@@ -185,6 +185,7 @@ namespace dalreRex.Tests
             frm.btnNakit.PerformClick();
             DataRow inv = Sorgu("SELECT * FROM INVOICE").Rows[0];
             Assert.Equal(10, lib.FieldToFloat(inv["TOTAL"]), 2);
+            Assert.Equal(50, lib.FieldToFloat(inv["CASHTOTAL"]), 2); // handed over; the reports take CASHTOTAL - CASHRETURNTOTAL
             Assert.Equal(40, lib.FieldToFloat(inv["CASHRETURNTOTAL"]), 2);
         }
 
@@ -332,6 +333,32 @@ namespace dalreRex.Tests
                 Assert.Single(ikinci.dtFisDetay.Rows);
                 Assert.Equal(10, lib.FieldToFloat(ikinci.drBaslik["TOTAL"]), 2);
             }
+        }
+    }
+
+    /// <summary>
+    /// The start on a new terminal whose local database was never filled from the server.
+    /// </summary>
+    public class StartTests
+    {
+        [Fact]
+        public void FirstStart_CreatesWhatASaleNeeds_AndWithoutLoginTheUserIsAdmin()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ilk" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "SYSTEM.json"), "{\"COMPANYID\":\"1\",\"VSUBEKODU\":\"3\",\"TERMINALNO\":\"7\"}");
+            trexLib lib = Program.SrvLibHazirla(dir);
+            Assert.Equal(0, lib.Cperiodid);
+            Program.IlkKurulum(lib);
+            Program.IlkKurulum(lib);
+            Assert.Equal(2, lib.Cperiodid);
+            DataTable sube = lib.CeGetDataTable("SELECT S.DEPOTID, S.CASHID, A.ACTNAME, P.STOCKPRICETYPEID FROM SUBE S JOIN ACT A ON A.ACTID = S.ACTID JOIN STOCKPRICETYPE P ON P.STOCKPRICETYPEID = S.STOCKPRICETYPEID WHERE S.COMPANYID = 1 AND S.SUBEID = 3");
+            Assert.Single(sube.Rows);
+            Assert.Single(lib.CeGetDataTable("SELECT * FROM ELTERMINALI WHERE ELTERMINALINO = '7'").Rows);
+            Assert.Single(lib.CeGetDataTable("SELECT * FROM STOCKUNIT").Rows);
+            Assert.Single(lib.CeGetDataTable("SELECT * FROM STOCKDEPARTMAN WHERE VAT > 0").Rows);
+            Assert.True(Program.Giris(lib));
+            Assert.True(lib.UserAdminmi);
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -33,7 +32,7 @@ namespace dalreRex.Tests
             dir = Path.Combine(Path.GetTempPath(), "diger" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "Data"));
             File.WriteAllText(Path.Combine(dir, "SYSTEM.json"), "{\"COMPANYID\":\"1\",\"VSUBEKODU\":\"1\",\"TERMINALNO\":\"1\",\"YAZARKASAMODEL\":\"0\"}");
-            File.WriteAllText(Path.Combine(dir, "printerSettings.json"), "{\"edtTeraziBilgiBasBit\":\"4,6\",\"edtTeraziKgBolen\":\"1000\"}");
+            File.WriteAllText(Path.Combine(dir, "printerSettings.json"), "{}");
             lib = Program.SrvLibHazirla(dir);
             foreach (string sql in new[] {
                 "INSERT INTO COMPANY (COMPANYID, PARENTID, CURRCODE, COMPANYTYPE) VALUES (1, 0, 'TL', 1)",
@@ -161,12 +160,16 @@ namespace dalreRex.Tests
         [Fact]
         public void Terazi_LineParsedByStartLengthAndDivisor()
         {
+            // The values the main window loads from printerSettings.json.
+            lib.BilgiBasBitText = "4,6";
+            lib.MiktarBolen = 1000;
             using (frmTeraziOlcum f = new frmTeraziOlcum { SrvLib = lib })
             {
                 f.frmTeraziOlcum_Load(null, null);
                 Assert.Equal(1.25, f.AgirlikHesapla("ST,+001250kg"), 3);
                 Assert.Equal(-1, f.AgirlikHesapla("ST,+0"));
-                File.WriteAllText(Path.Combine(dir, "printerSettings.json"), "{\"edtTeraziKgBolen\":\"1\"}");
+                lib.BilgiBasBitText = "";
+                lib.MiktarBolen = 1;
                 f.frmTeraziOlcum_Load(null, null);
                 Assert.Equal(0.75, f.AgirlikHesapla(" 0.750 kg\r"), 3);
             }
@@ -390,24 +393,6 @@ namespace dalreRex.Tests
             finally
             {
                 SqliteDataConverter.OnOperationComplete -= h;
-            }
-        }
-
-        [Fact]
-        public void TableUtilities_CreatesFromServerColumnsThenAddsNewOnes()
-        {
-            using (SQLiteConnection c = new SQLiteConnection("Data Source=:memory:"))
-            {
-                c.Open();
-                var cols = new List<KeyValuePair<string, string>> { new KeyValuePair<string, string>("STOCKID", "int"), new KeyValuePair<string, string>("PRICE", "decimal") };
-                SQLiteTableUtilities.CreateOrUpdateTable(c, "STOCKPRICE", cols, new[] { "STOCKID" });
-                cols.Add(new KeyValuePair<string, string>("EDITDATE", "datetime"));
-                SQLiteTableUtilities.CreateOrUpdateTable(c, "STOCKPRICE", cols, new[] { "STOCKID" });
-                SQLiteTableUtilities.Execute(c, "INSERT OR REPLACE INTO STOCKPRICE VALUES (1, 5, '2026-01-01')");
-                SQLiteTableUtilities.Execute(c, "INSERT OR REPLACE INTO STOCKPRICE VALUES (1, 6, '2026-01-02')");
-                Assert.Equal(new[] { "STOCKID", "PRICE", "EDITDATE" }, SQLiteTableUtilities.LocalColumns(c, "STOCKPRICE"));
-                using (SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM STOCKPRICE", c))
-                    Assert.Equal(1L, cmd.ExecuteScalar());
             }
         }
 

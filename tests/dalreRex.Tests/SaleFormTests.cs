@@ -93,11 +93,11 @@ namespace dalreRex.Tests
                 Assert.Equal(DialogResult.OK, r);
                 Assert.Equal(50, frm.ParaUstu, 2);
             }
-            // What stays in the drawer: 150 given less 50 change.
+            // The 150 handed over (the change is kept apart, as CASHRETURNTOTAL).
             DataRow dr = Assert.Single(dtTahsilat.Rows.Cast<DataRow>());
             Assert.Equal(3, Convert.ToInt32(dr["CASHID"]));
             Assert.Equal(0, Convert.ToInt32(dr["BANKID"]));
-            Assert.Equal(100, Convert.ToDouble(dr["TOTAL"]), 2);
+            Assert.Equal(150, Convert.ToDouble(dr["TOTAL"]), 2);
         }
 
         [Fact]

@@ -78,7 +78,7 @@ namespace dalreRex.Tests
                 Ctl<CustomToggleSwitch>(f, "chmmanuelprice").Checked = true;
                 Ctl<CustomToggleSwitch>(f, "chkEfaturaKdvHaricKEs").Checked = true;
                 Ctl<TextBox>(f, "edtFisPortu").Text = "COM7,9600,N,8,1";
-                Ctl<TextBox>(f, "edtHuginFt202Ip").Text = "10.0.0.5";
+                Ctl<TextBox>(f, "edtHuginFt202Ip").Text = "127.0.0.1";
                 Ctl<TabControl>(f, "tabControl1").SelectedIndex = 1;
                 Ctl<OptimizedIconButton>(f, "lollipopButton4").PerformClick();
                 Assert.False(f.Visible);
@@ -92,7 +92,7 @@ namespace dalreRex.Tests
                 Assert.True(Ctl<CustomToggleSwitch>(f, "chmmanuelprice").Checked);
                 Assert.True(Ctl<CustomToggleSwitch>(f, "chkEfaturaKdvHaricKEs").Checked);
                 Assert.Equal("COM7,9600,N,8,1", Ctl<TextBox>(f, "edtFisPortu").Text);
-                Assert.Equal("10.0.0.5", Ctl<TextBox>(f, "edtHuginFt202Ip").Text);
+                Assert.Equal("127.0.0.1", Ctl<TextBox>(f, "edtHuginFt202Ip").Text);
                 f.Close();
             }
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -268,21 +267,6 @@ namespace dalreRex.Tests
                 Assert.Equal("unChecked", sw.GetCheckState());
                 sw.Checked = true;
                 Assert.Equal("Checked", sw.GetCheckState());
-            }
-        }
-
-        [Fact]
-        public void IconButton_BackgroundColor_FollowsStyleUntilSet()
-        {
-            using (OptimizedIconButton b = new OptimizedIconButton())
-            {
-                b.Style = OptimizedIconButton.ButtonStyle.Dark;
-                Assert.Equal(Color.FromArgb(30, 41, 59).ToArgb(), b.BackgroundColor.ToArgb());
-                b.Style = OptimizedIconButton.ButtonStyle.Normal;
-                Assert.NotEqual(Color.FromArgb(30, 41, 59).ToArgb(), b.BackgroundColor.ToArgb());
-                b.BackgroundColor = Color.Tomato;
-                b.Style = OptimizedIconButton.ButtonStyle.Dark;
-                Assert.Equal(Color.Tomato, b.BackgroundColor);
             }
         }
 

@@ -104,7 +104,7 @@ namespace dalreRex
             }
         }
 
-        private static GraphicsPath RoundedRect(Rectangle r, int radius)
+        internal static GraphicsPath RoundedRect(Rectangle r, int radius)
         {
             GraphicsPath path = new GraphicsPath();
             int d = Math.Min(radius * 2, Math.Min(r.Width, r.Height));

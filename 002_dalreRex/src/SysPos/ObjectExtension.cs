@@ -57,9 +57,4 @@ public static class ObjectExtension
         if (DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out t)) return t;
         return BosTarih;
     }
-
-    public static DateTime ToDateTime(this string Deger)
-    {
-        return ((object)Deger).ToDateTime();
-    }
 }

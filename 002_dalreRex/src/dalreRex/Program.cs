@@ -19,6 +19,7 @@ namespace dalreRex
             Application.SetCompatibleTextRenderingDefault(false);
             trexLib SrvLib = SrvLibHazirla(Path.GetDirectoryName(Application.ExecutablePath));
             if (SrvLib == null) return;
+            IlkKurulum(SrvLib);
             if (!Giris(SrvLib)) return;
             Application.Run(AnaPencere(SrvLib));
         }
@@ -51,6 +52,41 @@ namespace dalreRex
         }
 
         /// <summary>
+        /// The local database of a new terminal is filled by a copy from the central server. Until
+        /// that copy has run, the company of SYSTEM.json has no rows here and nothing can be sold:
+        /// the plainest definitions a sale needs are then created (the company and its period, the
+        /// branch with its depot, cash, retail customer and price type, the terminal, one unit and
+        /// one department, ids 1 where SYSTEM.json names none). Working online, the server holds them.
+        /// </summary>
+        public static void IlkKurulum(trexLib SrvLib)
+        {
+            if (SrvLib.OnlineCalis || SrvLib.Companyid == 0) return;
+            using (DataTable dt = SrvLib.CeGetDataTable("SELECT COMPANYID FROM COMPANY WHERE COMPANYID = " + SrvLib.Companyid.ToString()))
+                if (SrvLib.KayitVarmi(dt)) return;
+            int donemId = SrvLib.CeGetTableMaxValue("COMPANY", "COMPANYID");
+            if (donemId <= SrvLib.Companyid) donemId = SrvLib.Companyid + 1;
+            Ekle(SrvLib, "COMPANY", "COMPANYID", SrvLib.Companyid, "PARENTID", 0, "COMPANYNAME", "Merkez", "CURRCODE", SrvLib.SystemDoviz);
+            Ekle(SrvLib, "COMPANY", "COMPANYID", donemId, "PARENTID", SrvLib.Companyid, "COMPANYNAME", DateTime.Today.Year.ToString(), "CURRCODE", SrvLib.SystemDoviz);
+            Ekle(SrvLib, "SUBE", "COMPANYID", SrvLib.Companyid, "SUBEID", SrvLib.SubeId, "SUBEADI", "Merkez", "DEPOTID", 1, "CASHID", 1, "ACTID", 1, "STOCKPRICETYPEID", 1);
+            Ekle(SrvLib, "DEPOT", "COMPANYID", SrvLib.Companyid, "DEPOTID", 1, "DEPOTNAME", "Merkez");
+            Ekle(SrvLib, "ACT", "COMPANYID", SrvLib.Companyid, "ACTID", 1, "ACTNO", "1", "ACTNAME", "Perakende Müşteri", "CURRCODE", SrvLib.SystemDoviz, "STATUS", 1);
+            Ekle(SrvLib, "STOCKPRICETYPE", "COMPANYID", SrvLib.Companyid, "STOCKPRICETYPEID", 1, "STOCKPRICETYPENAME", "Perakende");
+            Ekle(SrvLib, "ELTERMINALI", "COMPANYID", SrvLib.Companyid, "ELTERMINALINO", SrvLib.Deviceid);
+            Ekle(SrvLib, "STOCKUNIT", "COMPANYID", SrvLib.Companyid, "UNITID", 1, "UNITNAME", "ADET");
+            Ekle(SrvLib, "STOCKDEPARTMAN", "COMPANYID", SrvLib.Companyid, "POSDEPARTMAN", 1, "DESCRIPTION", "Genel", "VAT", 20);
+            SrvLib.Cperiodid = 0;
+            SrvLib.SetCePeriodID();
+        }
+
+        private static void Ekle(trexLib SrvLib, string Tablo, params object[] AlanDeger)
+        {
+            System.Collections.ArrayList alanlar = new System.Collections.ArrayList();
+            for (int i = 0; i < AlanDeger.Length; i += 2)
+                SrvLib.CeAddParams(alanlar, (string)AlanDeger[i], AlanDeger[i + 1]);
+            SrvLib.CeInsertTable(Tablo, alanlar);
+        }
+
+        /// <summary>
         /// Asks for an employee password when employees with a password exist, and fills the
         /// user fields from that employee. False when the prompt is cancelled or the server
         /// refuses another user.
@@ -63,7 +99,13 @@ namespace dalreRex
                 return false;
             }
             using (DataTable dt = SrvLib.CeGetDataTable("SELECT EMPLOYEEID FROM EMPLOYEE WHERE " + SrvLib.CompanyWhere() + " AND PASS <> ''"))
-                if (!SrvLib.KayitVarmi(dt)) return true;
+                if (!SrvLib.KayitVarmi(dt))
+                {
+                    // No employee can log in on this terminal: whoever runs it is its administrator
+                    // (no supervisor password can be asked, e.g. for deleting a line).
+                    SrvLib.UserAdminmi = true;
+                    return true;
+                }
             using (frmPersonelPass frm = new frmPersonelPass())
             {
                 frm.SrvLib = SrvLib;

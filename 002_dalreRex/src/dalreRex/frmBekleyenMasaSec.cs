@@ -29,7 +29,9 @@ namespace dalreRex
         public int MasaSirala()
         {
             pnlMasalar.Controls.Clear();
-            using (DataTable dt = SrvLib.CeGetDataTable("SELECT CODE, DESCRIPTION FROM GLBSPECDEF WHERE ROOT = 'VE_INVOICE' AND ROOTFIELD = 'GROUPCODE' AND " + SrvLib.CompanyWhere() + " ORDER BY CODE"))
+            ArrayList prms = new ArrayList();
+            SrvLib.CeAddParams(prms, "COMPANYID", SrvLib.Companyid);
+            using (DataTable dt = SrvLib.CeGetDataTableForParams("SELECT CODE, DESCRIPTION FROM GLBSPECDEF WHERE ROOT = 'VE_INVOICE' AND ROOTFIELD = 'GROUPCODE' AND COMPANYID = @COMPANYID ORDER BY CODE", prms))
             {
                 foreach (DataRow dr in dt.Rows)
                 {
@@ -51,7 +53,9 @@ namespace dalreRex
         {
             ArrayList prms = new ArrayList();
             SrvLib.CeAddParams(prms, "GROUPCODE", Masa);
-            using (DataTable dt = SrvLib.CeGetDataTableForParams("SELECT RECEIPTID FROM INVOICE WHERE " + SrvLib.CompPeriodWhere() + " AND STATUS = 5 AND GROUPCODE = @GROUPCODE", prms))
+            SrvLib.CeAddParams(prms, "COMPANYID", SrvLib.Companyid);
+            SrvLib.CeAddParams(prms, "CPERIODID", SrvLib.Cperiodid);
+            using (DataTable dt = SrvLib.CeGetDataTableForParams("SELECT RECEIPTID FROM INVOICE WHERE COMPANYID = @COMPANYID AND CPERIODID = @CPERIODID AND STATUS = 5 AND GROUPCODE = @GROUPCODE", prms))
                 return SrvLib.KayitVarmi(dt);
         }
 

@@ -59,12 +59,13 @@ namespace dalreRex
             ArrayList prms = new ArrayList();
             SrvLib.CeAddParams(prms, "BARCODE", Barkod.Trim());
             SrvLib.CeAddParams(prms, "SUBEID", SrvLib.SubeId);
+            SrvLib.CeAddParams(prms, "COMPANYID", SrvLib.Companyid);
             DataTable dt = SrvLib.CeGetDataTableForParams(
                 "SELECT A.STOCKID, A.STOCKNO, A.STOCKNAME, A.UNITID, A.VATSALES, A.GROUPCODE, B.BARCODE, " +
                 " (SELECT P.PRICE FROM STOCKPRICE P WHERE P.COMPANYID = A.COMPANYID AND P.STOCKID = A.STOCKID AND P.GRADEID = 0 AND P.STOCKPRICETYPEID = " +
                 "   (SELECT S.STOCKPRICETYPEID FROM SUBE S WHERE S.COMPANYID = A.COMPANYID AND S.SUBEID = @SUBEID)) AS PRICE " +
                 " FROM STOCK A LEFT OUTER JOIN STOCKBARCODES B ON A.COMPANYID = B.COMPANYID AND A.STOCKID = B.STOCKID " +
-                " WHERE A.COMPANYID = " + SrvLib.Companyid.ToString() + " AND (B.BARCODE = @BARCODE OR A.STOCKNO = @BARCODE)", prms);
+                " WHERE A.COMPANYID = @COMPANYID AND (B.BARCODE = @BARCODE OR A.STOCKNO = @BARCODE)", prms);
             if (!SrvLib.KayitVarmi(dt))
             {
                 SrvLib.MsgUyar(SrvLib.msg.msg_stokkartibulunamadi);

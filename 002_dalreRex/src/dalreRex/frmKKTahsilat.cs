@@ -127,9 +127,11 @@ namespace dalreRex
             pnlBankalar.Controls.Clear();
             chkYemekCekiIskonto.Visible = YemekCekimi;
             string sql = YemekCekimi
-                ? "SELECT ACTID AS ID, ACTNAME AS ADI FROM ACT WHERE " + SrvLib.CompanyWhere() + " AND GROUPCODE = 'YEMEKCEK' ORDER BY ACTNAME"
-                : "SELECT BANKID AS ID, BANKNAME AS ADI FROM BANK WHERE " + SrvLib.CompanyWhere() + " ORDER BY BANKNAME";
-            using (DataTable dt = SrvLib.CeGetDataTable(sql))
+                ? "SELECT ACTID AS ID, ACTNAME AS ADI FROM ACT WHERE COMPANYID = @COMPANYID AND GROUPCODE = 'YEMEKCEK' ORDER BY ACTNAME"
+                : "SELECT BANKID AS ID, BANKNAME AS ADI FROM BANK WHERE COMPANYID = @COMPANYID ORDER BY BANKNAME";
+            System.Collections.ArrayList prms = new System.Collections.ArrayList();
+            SrvLib.CeAddParams(prms, "COMPANYID", SrvLib.Companyid);
+            using (DataTable dt = SrvLib.CeGetDataTableForParams(sql, prms))
             {
                 foreach (DataRow dr in dt.Rows)
                 {

@@ -879,7 +879,7 @@ namespace dalreRex
             this.dgSatis.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgSatis.BackgroundColor = Color.White;
             this.dgSatis.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dgSatis.RowTemplate.Height = 36;
+            this.dgSatis.RowTemplate.Height = 44;
             this.dgSatis.DefaultCellStyle.Font = new Font("Tahoma", this.fsize);
             DataGridViewTextBoxColumn Yazi(string name, string prop, string header, float weight = 50, bool visible = true, string format = null)
             {
@@ -899,6 +899,8 @@ namespace dalreRex
             this.STOCKNO = Yazi("STOCKNO", "_temp_STOCKNO", "Stok No", 40, false);
             this.BARCODE = Yazi("BARCODE", "BARCODE", "Barkod", 45, false);
             this.DESCRIPTION = Yazi("DESCRIPTION", "DESCRIPTION", "Ürün", 150);
+            // The line text is the scanned barcode, a line break and the stock name: both lines show.
+            this.DESCRIPTION.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             this.QUANTITY = Dugme("QUANTITY", "QUANTITY", "Miktar", "N2");
             this.PRICE = Dugme("PRICE", "PRICE", "Fiyat", "N2");
             this.ISK1 = Dugme("ISK1", "DISCOUNT1", "İsk%", "0.00\\%");

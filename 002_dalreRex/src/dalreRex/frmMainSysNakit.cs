@@ -256,7 +256,7 @@ namespace dalreRex
             ParaUstuDoviz = false;
             if (doviz > 0 && ParaUstu > 0)
                 ParaUstuDoviz = SrvLib.MsgSor(SrvLib.msg.msg_paraustu + lblDovizParaUstu.Text + " " + cbDoviz.Text + SrvLib.msg.msg_paraustudovizcinsinden);
-            double nakit = SrvLib.MyRound(alinan - ParaUstu);
+            double nakit = SrvLib.MyRound(alinan); // the cash handed over: the header keeps the change in CASHRETURNTOTAL
             if (dtTahsilat != null && nakit != 0)
             {
                 DataRow dr = dtTahsilat.NewRow();

@@ -34,7 +34,9 @@ namespace dalreRex
             lbKullanilan.Items.Clear();
             ArrayList prms = new ArrayList();
             SrvLib.CeAddParams(prms, "BUGUN", DateTime.Today);
-            using (DataTable dt = SrvLib.CeGetDataTableForParams("SELECT NAME1 FROM INVOICE WHERE " + SrvLib.CompPeriodWhere() + " AND NAME1 <> '' AND TRANSDATE >= @BUGUN ORDER BY RECEIPTID DESC", prms))
+            SrvLib.CeAddParams(prms, "COMPANYID", SrvLib.Companyid);
+            SrvLib.CeAddParams(prms, "CPERIODID", SrvLib.Cperiodid);
+            using (DataTable dt = SrvLib.CeGetDataTableForParams("SELECT NAME1 FROM INVOICE WHERE COMPANYID = @COMPANYID AND CPERIODID = @CPERIODID AND NAME1 <> '' AND TRANSDATE >= @BUGUN ORDER BY RECEIPTID DESC", prms))
                 foreach (DataRow dr in dt.Rows)
                     lbKullanilan.Items.Add(dr["NAME1"].ToString());
         }

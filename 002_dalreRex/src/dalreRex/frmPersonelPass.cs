@@ -39,7 +39,8 @@ namespace dalreRex
             if (string.IsNullOrEmpty(Sifre)) return false;
             ArrayList prms = new ArrayList();
             SrvLib.CeAddParams(prms, "PASS", Sifre);
-            using (DataTable dt = SrvLib.CeGetDataTableForParams("SELECT EMPLOYEEID FROM EMPLOYEE WHERE " + SrvLib.CompanyWhere() + " AND PASS = @PASS AND PASS <> ''", prms))
+            SrvLib.CeAddParams(prms, "COMPANYID", SrvLib.Companyid);
+            using (DataTable dt = SrvLib.CeGetDataTableForParams("SELECT EMPLOYEEID FROM EMPLOYEE WHERE COMPANYID = @COMPANYID AND PASS = @PASS AND PASS <> ''", prms))
             {
                 if (!SrvLib.KayitVarmi(dt)) return false;
                 EmployeeId = SrvLib.FieldToInt(dt.Rows[0]["EMPLOYEEID"]);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 
@@ -26,7 +27,9 @@ namespace dalreRex
         {
             EmployeeId = 0;
             pnlPersonel.Controls.Clear();
-            using (DataTable dt = SrvLib.CeGetDataTable("SELECT EMPLOYEEID, EMPLOYEENAME FROM EMPLOYEE WHERE " + SrvLib.CompanyWhere() + " ORDER BY EMPLOYEENAME"))
+            ArrayList prms = new ArrayList();
+            SrvLib.CeAddParams(prms, "COMPANYID", SrvLib.Companyid);
+            using (DataTable dt = SrvLib.CeGetDataTableForParams("SELECT EMPLOYEEID, EMPLOYEENAME FROM EMPLOYEE WHERE COMPANYID = @COMPANYID ORDER BY EMPLOYEENAME", prms))
             {
                 foreach (DataRow dr in dt.Rows)
                 {

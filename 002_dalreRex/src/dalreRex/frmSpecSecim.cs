@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 
@@ -34,7 +35,10 @@ namespace dalreRex
             SecilenRef = -1;
             if (Liste != "Askilar") return;
             dgListe.AutoGenerateColumns = false;
-            dgListe.DataSource = SrvLib.CeGetDataTable("SELECT RECEIPTID, GROUPCODE, DESCRIPTION2, TOTAL, TRANSDATE FROM INVOICE WHERE " + SrvLib.CompPeriodWhere() + " AND STATUS = 5 ORDER BY RECEIPTID DESC");
+            ArrayList prms = new ArrayList();
+            SrvLib.CeAddParams(prms, "COMPANYID", SrvLib.Companyid);
+            SrvLib.CeAddParams(prms, "CPERIODID", SrvLib.Cperiodid);
+            dgListe.DataSource = SrvLib.CeGetDataTableForParams("SELECT RECEIPTID, GROUPCODE, DESCRIPTION2, TOTAL, TRANSDATE FROM INVOICE WHERE COMPANYID = @COMPANYID AND CPERIODID = @CPERIODID AND STATUS = 5 ORDER BY RECEIPTID DESC", prms);
         }
 
         private void btnSec_Click(object sender, EventArgs e)

@@ -7,7 +7,8 @@ namespace dalreRex
 {
     /// <summary>
     /// Weight from the serial scale. The port ("COM3,9600,N,8,1"), the place of the weight in a
-    /// scale line ("start,length") and the divisor come from printerSettings.json. Each line the
+    /// scale line ("start,length") and the divisor are the printerSettings.json values that the
+    /// main window loads into SrvLib (PortBilgiText, BilgiBasBitText, MiktarBolen). Each line the
     /// scale sends is turned into kilograms (minus the tare DaraKg) and shown in edtAgirlik; the
     /// caller reads edtAgirlik after OK, or straight away when the screen is not shown.
     /// </summary>
@@ -21,7 +22,7 @@ namespace dalreRex
         public double DaraKg = 0;
         private int BasIndex = 0;
         private int Uzunluk = 0;
-        private double Bolen = 1000;
+        private double Bolen;
         // Text received from the scale that does not end a line yet.
         private string Tampon = "";
         private double HamAgirlik = 0;
@@ -34,18 +35,17 @@ namespace dalreRex
         public void frmTeraziOlcum_Load(object sender, EventArgs e)
         {
             btnDara.Visible = SrvLib.TeraziDaraliKullan;
-            string[] BasBit = SrvLib.XmlDegerAl("printerSettings.json", "edtTeraziBilgiBasBit", "").Split(',');
+            string[] BasBit = SrvLib.BilgiBasBitText.Split(',');
             BasIndex = BasBit.Length > 1 ? SrvLib.StrToInt(BasBit[0]) : 0;
             Uzunluk = BasBit.Length > 1 ? SrvLib.StrToInt(BasBit[1]) : 0;
-            Bolen = SrvLib.StrToFloat(SrvLib.XmlDegerAl("printerSettings.json", "edtTeraziKgBolen", "1000"));
-            if (Bolen <= 0) Bolen = 1;
+            Bolen = SrvLib.MiktarBolen;
             if (!spTerazi.IsOpen)
             {
                 try
                 {
                     // Port, baud, parity, data bits, stop bits; parity other than N or E and stop
                     // bits other than 1 keep the port's defaults.
-                    string[] TeraziPort = SrvLib.XmlDegerAl("printerSettings.json", "edtTeraziPortu", "").Split(',');
+                    string[] TeraziPort = SrvLib.PortBilgiText.Split(',');
                     if (TeraziPort.Length >= 5)
                     {
                         spTerazi.PortName = TeraziPort[0];

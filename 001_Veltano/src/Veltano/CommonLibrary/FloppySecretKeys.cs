@@ -7,7 +7,6 @@ namespace Veltano.CommonLibrary
 	internal class FloppySecretKeys
 	{
 		private static FloppySecretKeys m_xInstance = null;
-		private static readonly object m_xLock = new object();
 
 		public static FloppySecretKeys xGetInstance()
 		{
@@ -28,11 +27,8 @@ namespace Veltano.CommonLibrary
 		/// <summary>Advances the process number (1..999999, then 1 again) and returns it.</summary>
 		public int iProcessNumberNextWithoutFile()
 		{
-			lock (m_xLock)
-			{
-				iProcessNumber = (iProcessNumber >= 999999 || iProcessNumber < 0) ? 1 : iProcessNumber + 1;
-				return iProcessNumber;
-			}
+			iProcessNumber = (iProcessNumber >= 999999 || iProcessNumber < 0) ? 1 : iProcessNumber + 1;
+			return iProcessNumber;
 		}
 	}
 }

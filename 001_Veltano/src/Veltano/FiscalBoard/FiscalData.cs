@@ -828,14 +828,12 @@ namespace Veltano.FiscalBoard
         public string PosBanks { get; set; }
         public string PosBatchNo { get; set; }
         public string PosLastAcquirerId { get; set; }
-        public string PosLastAmount { get; set; }
         public string PosLastApprovalCode { get; set; }
         public string PosLastErrorCode { get; set; }
         public string PosLastInstallments { get; set; }
         public string PosLastIssuerId { get; set; }
         public string PosLastReferenceNo { get; set; }
         public string PosLastStanNo { get; set; }
-        public string PosLastTransactionType { get; set; }
         public string PosTransactions { get; set; }
         public string PrintReceiptBarcode { get; set; }
         public string PrintSoldItemsBarcode { get; set; }

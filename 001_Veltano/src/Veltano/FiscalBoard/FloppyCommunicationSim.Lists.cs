@@ -141,16 +141,9 @@ namespace Veltano.FiscalBoard
             return xGroup;
         }
 
-        private static string strValueOf(Dictionary<string, string> prm_xFields, Enum prm_eField)
-        {
-            return strRequestField(prm_xFields, prm_eField);
-        }
-
         private double dFieldNumber(string prm_strFieldName)
         {
-            double dValue;
-            double.TryParse(strGetFiledValue(prm_strFieldName), out dValue);
-            return dValue;
+            return dParseNumber(strGetFiledValue(prm_strFieldName));
         }
 
         #endregion
@@ -169,37 +162,37 @@ namespace Veltano.FiscalBoard
             List<TLVDataObject> xFields = new List<TLVDataObject>();
             Dictionary<string, string> xReceipt = xReadFields(prm_xRequest, typeof(FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE));
             vOpenReceiptIfNone();
-            prop_strDocumentGuid = strValueOf(xReceipt, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE.DOCUMENT_GUID);
+            prop_strDocumentGuid = strRequestField(xReceipt, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE.DOCUMENT_GUID);
 
             foreach (Dictionary<string, string> xItem in xReadGroups(prm_xRequest, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE.SALES_ITEM_DATA, typeof(FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA)))
             {
-                long lUnitPrice = lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.UNIT_PRICE));
-                long lPriceLimit = lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.PRICE_UPPER_LIMIT));
+                long lUnitPrice = lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.UNIT_PRICE));
+                long lPriceLimit = lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.PRICE_UPPER_LIMIT));
                 bool bAccepted = lPriceLimit == 0 || lUnitPrice <= lPriceLimit;
                 if (bAccepted)
                 {
-                    long lAmount = lUnitPrice * lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.QUANTITY)) / m_iThousandMultiple;
-                    lAmount -= lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.ITEM_DISCOUNT_AMOUNT));
-                    lAmount -= lAmount * lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.PERCENT_DISCOUNT)) / 10000;
-                    lAmount += lAmount * lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.PERCENT_SURCHARGE)) / 10000;
-                    long lVat = lAmount * lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.VAT_RATE)) / m_iHundredMultiple;
+                    long lAmount = lUnitPrice * lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.QUANTITY)) / m_iThousandMultiple;
+                    lAmount -= lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.ITEM_DISCOUNT_AMOUNT));
+                    lAmount -= lAmount * lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.PERCENT_DISCOUNT)) / 10000;
+                    lAmount += lAmount * lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.PERCENT_SURCHARGE)) / 10000;
+                    long lVat = lAmount * lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.VAT_RATE)) / m_iHundredMultiple;
 
                     prop_lReceiptTotalPrice += lAmount;
                     prop_lReceiptTotalVat += lVat;
                     prop_lLastProductPrice = lAmount;
                     prop_lLastProductVat = lVat;
-                    prop_lLastDepartmentId = lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.DEPARTMENT_ID));
-                    prop_lLastPluId = lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.PLU_ID));
+                    prop_lLastDepartmentId = lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.DEPARTMENT_ID));
+                    prop_lLastPluId = lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.PLU_ID));
                 }
                 xFields.Add(xTLVGroup(FLOPPY_RESPONSE_FIELDS_BATCH_ITEM_SALE.RESPONSE_CODE_DATA,
-                    xTLV(FLOPPY_RESPONSE_FIELDS_BATCH_ITEM_SALE.SOLD_ITEM_INDEX, lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.SOLD_ITEM_INDEX))),
+                    xTLV(FLOPPY_RESPONSE_FIELDS_BATCH_ITEM_SALE.SOLD_ITEM_INDEX, lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE_SALES_ITEM_DATA.SOLD_ITEM_INDEX))),
                     xTLV(FLOPPY_RESPONSE_FIELDS_BATCH_ITEM_SALE.SOLD_ITEM_RESPONSE_CODE, bAccepted ? "0000" : "0012")));
             }
 
             long lTotal = prop_lReceiptTotalPrice;
-            lTotal -= (long)Math.Round(dParseNumber(strValueOf(xReceipt, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE.SUBTOTAL_DISCOUNT_AMOUNT)));
-            lTotal -= lTotal * lParseField(strValueOf(xReceipt, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE.SUBTOTAL_DISCOUNTPERCENTAGE)) / 10000;
-            lTotal += lTotal * lParseField(strValueOf(xReceipt, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE.SUBTOTAL_SURCHARGEPERCENTAGE)) / 10000;
+            lTotal -= (long)Math.Round(dParseNumber(strRequestField(xReceipt, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE.SUBTOTAL_DISCOUNT_AMOUNT)));
+            lTotal -= lTotal * lParseField(strRequestField(xReceipt, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE.SUBTOTAL_DISCOUNTPERCENTAGE)) / 10000;
+            lTotal += lTotal * lParseField(strRequestField(xReceipt, FLOPPY_REQUEST_FIELDS_BATCH_ITEM_SALE.SUBTOTAL_SURCHARGEPERCENTAGE)) / 10000;
             prop_lReceiptTotalPrice = Math.Max(0, lTotal);
 
             xFields.Add(xTLV(FLOPPY_RESPONSE_FIELDS_BATCH_ITEM_SALE.RESPONSE_CODE, "0000"));
@@ -228,19 +221,19 @@ namespace Veltano.FiscalBoard
             List<TLVDataObject> xFields = new List<TLVDataObject>();
             foreach (Dictionary<string, string> xItem in xReadGroups(prm_xRequest, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU.SALES_ITEM_DATA, typeof(FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA)))
             {
-                long lPluId = lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.PLU_ID));
+                long lPluId = lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.PLU_ID));
                 bool bStored = lPluId >= 1 && lPluId <= 10;
                 if (bStored)
                 {
-                    vSetFiledValue("PluBarcode" + lPluId, strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.BARCODE));
-                    vSetFiledValue("PluDepartmentIndex" + lPluId, string.Format("{0}", lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.DEPARTMENT_ID))));
-                    vSetFiledValue("PluPriceOfOneProduct" + lPluId, string.Format("{0}", dParseNumber(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.UNIT_PRICE))));
-                    vSetFiledValue("PluPriceLimit" + lPluId, string.Format("{0}", dParseNumber(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.PRICE_UPPER_LIMIT))));
-                    vSetFiledValue("PluQuantityOfProduct" + lPluId, string.Format("{0}", dParseNumber(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.STOCK))));
-                    vSetFiledValue("PluName" + lPluId, strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.PLU_NAME));
+                    vSetFiledValue("PluBarcode" + lPluId, strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.BARCODE));
+                    vSetFiledValue("PluDepartmentIndex" + lPluId, string.Format("{0}", lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.DEPARTMENT_ID))));
+                    vSetFiledValue("PluPriceOfOneProduct" + lPluId, string.Format("{0}", dParseNumber(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.UNIT_PRICE))));
+                    vSetFiledValue("PluPriceLimit" + lPluId, string.Format("{0}", dParseNumber(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.PRICE_UPPER_LIMIT))));
+                    vSetFiledValue("PluQuantityOfProduct" + lPluId, string.Format("{0}", dParseNumber(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.STOCK))));
+                    vSetFiledValue("PluName" + lPluId, strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.PLU_NAME));
                 }
                 xFields.Add(xTLVGroup(FLOPPY_RESPONSE_FIELDS_SET_BATCH_PLU.RESPONSE_CODE_DATA,
-                    xTLV(FLOPPY_RESPONSE_FIELDS_SET_BATCH_PLU.SOLD_ITEM_INDEX, lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.SOLD_ITEM_INDEX))),
+                    xTLV(FLOPPY_RESPONSE_FIELDS_SET_BATCH_PLU.SOLD_ITEM_INDEX, lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_BATCH_PLU_ITEM_DATA.SOLD_ITEM_INDEX))),
                     xTLV(FLOPPY_RESPONSE_FIELDS_SET_BATCH_PLU.SOLD_ITEM_RESPONSE_CODE, bStored ? "0000" : "0012")));
             }
             xFields.Add(xTLV(FLOPPY_RESPONSE_FIELDS_SET_BATCH_PLU.RESPONSE_CODE, "0000"));
@@ -252,11 +245,11 @@ namespace Veltano.FiscalBoard
         {
             foreach (Dictionary<string, string> xItem in xReadGroups(prm_xRequest, FLOPPY_REQUEST_FIELDS_SET_ALL_DEPARTMENTS.DEPARTMENTS_DATA, typeof(FLOPPY_REQUEST_FIELDS_SET_ALL_DEPARTMENTS_ITEM_DATA)))
             {
-                long lSlot = lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_DEPARTMENTS_ITEM_DATA.DEPARTMENT_ID)) + 1;
-                vSetFiledValue("DepartmentVatIndex" + lSlot, string.Format("{0}", lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_DEPARTMENTS_ITEM_DATA.VAT_ID))));
-                vSetFiledValue("DepartmentPrice" + lSlot, string.Format("{0}", dParseNumber(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_DEPARTMENTS_ITEM_DATA.UNIT_PRICE))));
-                vSetFiledValue("DepartmentPriceLimitation" + lSlot, string.Format("{0}", dParseNumber(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_DEPARTMENTS_ITEM_DATA.PRICE_LIMIT))));
-                vSetFiledValue("DepartmentName" + lSlot, strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_DEPARTMENTS_ITEM_DATA.DEPARTMENT_NAME));
+                long lSlot = lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_DEPARTMENTS_ITEM_DATA.DEPARTMENT_ID)) + 1;
+                vSetFiledValue("DepartmentVatIndex" + lSlot, string.Format("{0}", lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_DEPARTMENTS_ITEM_DATA.VAT_ID))));
+                vSetFiledValue("DepartmentPrice" + lSlot, string.Format("{0}", dParseNumber(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_DEPARTMENTS_ITEM_DATA.UNIT_PRICE))));
+                vSetFiledValue("DepartmentPriceLimitation" + lSlot, string.Format("{0}", dParseNumber(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_DEPARTMENTS_ITEM_DATA.PRICE_LIMIT))));
+                vSetFiledValue("DepartmentName" + lSlot, strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_DEPARTMENTS_ITEM_DATA.DEPARTMENT_NAME));
             }
             return new List<TLVDataObject> { xTLV(FLOPPY_RESPONSE_FIELDS_SET_ALL_DEPARTMENTS.RESPONSE_CODE, "0000") };
         }
@@ -265,7 +258,7 @@ namespace Veltano.FiscalBoard
         private List<TLVDataObject> xSetAllVats(List<TLVDataObject> prm_xRequest)
         {
             foreach (Dictionary<string, string> xItem in xReadGroups(prm_xRequest, FLOPPY_REQUEST_FIELDS_SET_ALL_VATS.VATS_DATA, typeof(FLOPPY_REQUEST_FIELDS_SET_ALL_VATS_ITEM_DATA)))
-                vSetFiledValue("VatRate" + lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_VATS_ITEM_DATA.VAT_ID)), string.Format("{0}", dParseNumber(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_VATS_ITEM_DATA.VAT_RATE))));
+                vSetFiledValue("VatRate" + lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_VATS_ITEM_DATA.VAT_ID)), string.Format("{0}", dParseNumber(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_VATS_ITEM_DATA.VAT_RATE))));
             return new List<TLVDataObject> { xTLV(FLOPPY_RESPONSE_FIELDS_SET_ALL_VATS.RESPONSE_CODE, "0000") };
         }
 
@@ -274,13 +267,13 @@ namespace Veltano.FiscalBoard
         {
             foreach (Dictionary<string, string> xItem in xReadGroups(prm_xRequest, FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES.CURRENCIES_DATA, typeof(FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES_ITEM_DATA)))
             {
-                long lSlot = lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES_ITEM_DATA.CURRENCY_ID));
-                vSetFiledValue("CurrencyName" + lSlot, strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES_ITEM_DATA.CURRENCY_NAME));
-                vSetFiledValue("RateOfCurrency" + lSlot, string.Format("{0}", dParseNumber(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES_ITEM_DATA.CURRENCY_RATE))));
-                vSetFiledValue("CurrencyCode" + lSlot, strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES_ITEM_DATA.CURRENCY_CODE));
-                vSetFiledValue("CurrencySymbol" + lSlot, string.Format("{0}", lParseField(strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES_ITEM_DATA.CURRENCY_NUMBER))));
-                vSetFiledValue("CurrencySign" + lSlot, strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES_ITEM_DATA.CURRENCY_SIGN));
-                vSetFiledValue("CurrencySignDirection" + lSlot, strValueOf(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES_ITEM_DATA.CURRENCY_SIGN_POSITION));
+                long lSlot = lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES_ITEM_DATA.CURRENCY_ID));
+                vSetFiledValue("CurrencyName" + lSlot, strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES_ITEM_DATA.CURRENCY_NAME));
+                vSetFiledValue("RateOfCurrency" + lSlot, string.Format("{0}", dParseNumber(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES_ITEM_DATA.CURRENCY_RATE))));
+                vSetFiledValue("CurrencyCode" + lSlot, strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES_ITEM_DATA.CURRENCY_CODE));
+                vSetFiledValue("CurrencySymbol" + lSlot, string.Format("{0}", lParseField(strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES_ITEM_DATA.CURRENCY_NUMBER))));
+                vSetFiledValue("CurrencySign" + lSlot, strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES_ITEM_DATA.CURRENCY_SIGN));
+                vSetFiledValue("CurrencySignDirection" + lSlot, strRequestField(xItem, FLOPPY_REQUEST_FIELDS_SET_ALL_CURRENCIES_ITEM_DATA.CURRENCY_SIGN_POSITION));
             }
             return new List<TLVDataObject> { xTLV(FLOPPY_RESPONSE_FIELDS_SET_ALL_CURRENCIES.RESPONSE_CODE, "0000") };
         }
@@ -365,8 +358,8 @@ namespace Veltano.FiscalBoard
         private List<TLVDataObject> xXPluReport(List<TLVDataObject> prm_xRequest)
         {
             Dictionary<string, string> xRequest = xReadFields(prm_xRequest, typeof(FLOPPY_REQUEST_FIELDS_X_PLU_REPORT));
-            long lStart = lParseField(strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_X_PLU_REPORT.START_PLU_ID));
-            long lEnd = lParseField(strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_X_PLU_REPORT.END_PLU_ID));
+            long lStart = lParseField(strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_X_PLU_REPORT.START_PLU_ID));
+            long lEnd = lParseField(strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_X_PLU_REPORT.END_PLU_ID));
 
             List<TLVDataObject> xFields = new List<TLVDataObject>
             {
@@ -427,7 +420,7 @@ namespace Veltano.FiscalBoard
         /// <summary>The saved Z report with the requested number; "0012" when there is none.</summary>
         private List<TLVDataObject> xGetZReport(List<TLVDataObject> prm_xRequest)
         {
-            long lZNumber = lParseField(strValueOf(xReadFields(prm_xRequest, typeof(FLOPPY_REQUEST_FIELDS_GET_Z_REPORT)), FLOPPY_REQUEST_FIELDS_GET_Z_REPORT.Z_NUMBER));
+            long lZNumber = lParseField(strRequestField(xReadFields(prm_xRequest, typeof(FLOPPY_REQUEST_FIELDS_GET_Z_REPORT)), FLOPPY_REQUEST_FIELDS_GET_Z_REPORT.Z_NUMBER));
             ZRecord xRecord = xSavedZReports().LastOrDefault(x => x.lZNumber == lZNumber);
             if (xRecord == null)
                 return new List<TLVDataObject> { xTLV(FLOPPY_RESPONSE_FIELDS_Z_REPORT.RESPONSE_CODE, "0012") };
@@ -455,7 +448,7 @@ namespace Veltano.FiscalBoard
         /// </summary>
         private List<TLVDataObject> xMonthlyFiscalMemoryReport(List<TLVDataObject> prm_xRequest)
         {
-            string strReportDate = strValueOf(xReadFields(prm_xRequest, typeof(FLOPPY_REQUEST_FIELDS_MONTHLY_FISCAL_MEMORY_REPORT)), FLOPPY_REQUEST_FIELDS_MONTHLY_FISCAL_MEMORY_REPORT.REPORT_DATE);
+            string strReportDate = strRequestField(xReadFields(prm_xRequest, typeof(FLOPPY_REQUEST_FIELDS_MONTHLY_FISCAL_MEMORY_REPORT)), FLOPPY_REQUEST_FIELDS_MONTHLY_FISCAL_MEMORY_REPORT.REPORT_DATE);
             string strMonth = strReportDate.Length >= 4 ? strReportDate.Substring(0, 4) : strReportDate;
             List<ZRecord> xMonth = xSavedZReports().Where(x => x.strStartDateTime.StartsWith(strMonth)).ToList();
 

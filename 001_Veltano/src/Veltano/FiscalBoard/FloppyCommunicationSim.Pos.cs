@@ -104,8 +104,8 @@ namespace Veltano.FiscalBoard
             if (xBank != null)
             {
                 xFields.Add(xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.BANK_ACQUIRER_ID, lParseField(xBank[0])));
-                xFields.Add(xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.PAYMENT_AMOUNT, lParseField(strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_BANK_RESPONSE_QUERY_INFO.TOTAL_PRICE))));
-                xFields.Add(xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.INSTALLMENT_NUMBER, lParseField(strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_BANK_RESPONSE_QUERY_INFO.INSTALLMENT_NUMBER))));
+                xFields.Add(xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.PAYMENT_AMOUNT, lParseField(strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_BANK_RESPONSE_QUERY_INFO.TOTAL_PRICE))));
+                xFields.Add(xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.INSTALLMENT_NUMBER, lParseField(strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_BANK_RESPONSE_QUERY_INFO.INSTALLMENT_NUMBER))));
             }
             return xFields;
         }
@@ -114,7 +114,7 @@ namespace Veltano.FiscalBoard
         private List<TLVDataObject> xPosConfiguration(List<TLVDataObject> prm_xRequest)
         {
             Dictionary<string, string> xRequest = xReadFields(prm_xRequest, typeof(FLOPPY_REQUEST_FIELDS_POS_CONFIGURATION));
-            vSavePosBank(lParseField(strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_CONFIGURATION.BANK_ACQUIRER_ID)), null, null, strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_CONFIGURATION.ECR_PROTOCOL_VERSION));
+            vSavePosBank(lParseField(strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_CONFIGURATION.BANK_ACQUIRER_ID)), null, null, strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_CONFIGURATION.ECR_PROTOCOL_VERSION));
             vSetFiledValue("PosLastErrorCode", "00");
 
             List<TLVDataObject> xFields = new List<TLVDataObject> { xTLV(FLOPPY_RESPONSE_FIELDS_POS_CONFIGURATION.RESPONSE_CODE, "0000"), xTLV(FLOPPY_RESPONSE_FIELDS_POS_CONFIGURATION.POS_ERROR_CODE, 0) };
@@ -125,7 +125,7 @@ namespace Veltano.FiscalBoard
         /// <summary>A maintenance run on a known bank; an unknown bank is answered "0012".</summary>
         private List<TLVDataObject> xPosStartMaintenance(List<TLVDataObject> prm_xRequest)
         {
-            long lAcquirerId = lParseField(strValueOf(xReadFields(prm_xRequest, typeof(FLOPPY_REQUEST_FIELDS_POS_START_MAINTANCE)), FLOPPY_REQUEST_FIELDS_POS_START_MAINTANCE.BANK_ACQUIRER_ID));
+            long lAcquirerId = lParseField(strRequestField(xReadFields(prm_xRequest, typeof(FLOPPY_REQUEST_FIELDS_POS_START_MAINTANCE)), FLOPPY_REQUEST_FIELDS_POS_START_MAINTANCE.BANK_ACQUIRER_ID));
             bool bKnown = xPosBanks.Any(x => lParseField(x[0]) == lAcquirerId);
             List<TLVDataObject> xFields = new List<TLVDataObject> { xTLV(FLOPPY_RESPONSE_FIELDS_POS_START_MAINTANCE.RESPONSE_CODE, bKnown ? "0000" : "0012") };
             vAddPosNumbers(xFields, FLOPPY_RESPONSE_FIELDS_POS_START_MAINTANCE.Z_NUMBER, FLOPPY_RESPONSE_FIELDS_POS_START_MAINTANCE.RECEIPT_NUMBER, FLOPPY_RESPONSE_FIELDS_POS_START_MAINTANCE.EJ_NUMBER);
@@ -138,7 +138,7 @@ namespace Veltano.FiscalBoard
         /// </summary>
         private List<TLVDataObject> xPosEndOfDay(List<TLVDataObject> prm_xRequest)
         {
-            long lAcquirerId = lParseField(strValueOf(xReadFields(prm_xRequest, typeof(FLOPPY_REQUEST_FIELDS_POS_START_END_OF_DAY)), FLOPPY_REQUEST_FIELDS_POS_START_END_OF_DAY.BANK_ACQUIRER_ID));
+            long lAcquirerId = lParseField(strRequestField(xReadFields(prm_xRequest, typeof(FLOPPY_REQUEST_FIELDS_POS_START_END_OF_DAY)), FLOPPY_REQUEST_FIELDS_POS_START_END_OF_DAY.BANK_ACQUIRER_ID));
             List<PosTransaction> xTransactions = xPosTransactions;
             List<TLVDataObject> xFields = new List<TLVDataObject> { xTLV(FLOPPY_RESPONSE_FIELDS_POS_START_END_OF_DAY.RESPONSE_CODE, "0000") };
             vAddPosNumbers(xFields, FLOPPY_RESPONSE_FIELDS_POS_START_END_OF_DAY.Z_NUMBER, FLOPPY_RESPONSE_FIELDS_POS_START_END_OF_DAY.RECEIPT_NUMBER, FLOPPY_RESPONSE_FIELDS_POS_START_END_OF_DAY.EJ_NUMBER);
@@ -169,20 +169,20 @@ namespace Veltano.FiscalBoard
         private List<TLVDataObject> xPosPaymentRequest(List<TLVDataObject> prm_xRequest)
         {
             Dictionary<string, string> xRequest = xReadFields(prm_xRequest, typeof(FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST));
-            long lAcquirerId = lParseField(strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.BANK_ACQUIRER_ID));
-            long lAmount = lParseField(strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.PAYMENT_AMOUNT));
+            long lAcquirerId = lParseField(strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.BANK_ACQUIRER_ID));
+            long lAmount = lParseField(strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.PAYMENT_AMOUNT));
             // The manager sends the type as hex digits ("30" for 48).
-            long lType = Convert.ToInt64("0" + strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.TRANSACTION_TYPE), 16);
-            string strMerchantId = strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.MERCHANT_ID);
-            string strTerminalId = strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.TERMINAL_ID);
+            long lType = Convert.ToInt64("0" + strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.TRANSACTION_TYPE), 16);
+            string strMerchantId = strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.MERCHANT_ID);
+            string strTerminalId = strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.TERMINAL_ID);
 
             List<PosTransaction> xTransactions = xPosTransactions;
             bool bApproved = true;
             if (lType == m_iPosCancellation)
             {
                 PosTransaction xVoided = xTransactions.FirstOrDefault(x => x.lAcquirerId == lAcquirerId && !x.bVoided
-                    && x.lBatchNo == lParseField(strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.BATCH_NO))
-                    && x.lStanNo == lParseField(strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.STAN_NO)));
+                    && x.lBatchNo == lParseField(strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.BATCH_NO))
+                    && x.lStanNo == lParseField(strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.STAN_NO)));
                 bApproved = xVoided != null;
                 if (bApproved)
                 {
@@ -203,12 +203,10 @@ namespace Veltano.FiscalBoard
                     prop_lReceiptTotalPayment += lAmount;
 
                 vSetFiledValue("PosLastStanNo", string.Format("{0}", lStanNo));
-                vSetFiledValue("PosLastAmount", string.Format("{0}", lAmount));
                 vSetFiledValue("PosLastAcquirerId", string.Format("{0}", lAcquirerId));
-                vSetFiledValue("PosLastIssuerId", string.Format("{0}", lParseField(strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.ISSUER_ID))));
-                vSetFiledValue("PosLastInstallments", string.Format("{0}", lParseField(strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.INSTALLMENT_NUMBER))));
-                vSetFiledValue("PosLastReferenceNo", strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.REFERANCE_NUMBER));
-                vSetFiledValue("PosLastTransactionType", string.Format("{0}", lType));
+                vSetFiledValue("PosLastIssuerId", string.Format("{0}", lParseField(strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.ISSUER_ID))));
+                vSetFiledValue("PosLastInstallments", string.Format("{0}", lParseField(strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.INSTALLMENT_NUMBER))));
+                vSetFiledValue("PosLastReferenceNo", strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.REFERANCE_NUMBER));
                 vSetFiledValue("PosLastApprovalCode", string.Format("{0:000000}", lStanNo));
             }
             vSetFiledValue("PosLastErrorCode", bApproved ? "00" : "12");
@@ -220,17 +218,17 @@ namespace Veltano.FiscalBoard
                 xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.PAYMENT_AMOUNT, bApproved ? lAmount : 0),
                 xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.TRANSACTION_TYPE, lType),
                 xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.BANK_ACQUIRER_ID, lAcquirerId),
-                xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.ISSUER_ID, lParseField(strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.ISSUER_ID))),
+                xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.ISSUER_ID, lParseField(strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.ISSUER_ID))),
                 xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.MERCHANT_ID, strMerchantId),
                 xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.TERMINAL_ID, strTerminalId),
                 xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.BATCH_NO, prop_iPosBatchNo),
                 xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.STAN_NO, lStanNo),
-                xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.TRANSACTION_DATE, strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.TRANSACTION_DATE)),
-                xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.TRANSACTION_TIME, strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.TRANSACTION_TIME)),
-                xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.REFERANCE_NUMBER, strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.REFERANCE_NUMBER)),
-                xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.INSTALLMENT_NUMBER, lParseField(strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.INSTALLMENT_NUMBER))),
-                xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.CURRENCY_CODE, lParseField(strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.CURRENCY_CODE))),
-                xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.DECIMAL_POINT, lParseField(strValueOf(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.DECIMAL_POINT))),
+                xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.TRANSACTION_DATE, strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.TRANSACTION_DATE)),
+                xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.TRANSACTION_TIME, strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.TRANSACTION_TIME)),
+                xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.REFERANCE_NUMBER, strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.REFERANCE_NUMBER)),
+                xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.INSTALLMENT_NUMBER, lParseField(strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.INSTALLMENT_NUMBER))),
+                xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.CURRENCY_CODE, lParseField(strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.CURRENCY_CODE))),
+                xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.DECIMAL_POINT, lParseField(strRequestField(xRequest, FLOPPY_REQUEST_FIELDS_POS_PAYMENT_REQUEST.DECIMAL_POINT))),
             };
             if (bApproved)
                 xFields.Add(xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.OTORIZATION_CODE, strGetFiledValue("PosLastApprovalCode")));

@@ -141,11 +141,13 @@ namespace Veltano.FiscalBoard
         private void vAddRequestTLVToDictionary(FLOPPY_MESSAGE_TYPES prm_enumMessageType, Dictionary<string, string> prm_xDictionary, List<TLVDataObject> prm_xTLVList)
         {
             Type xRequestFields = xGetFieldsEnum(prm_enumMessageType, true);
+            if (xRequestFields == null)
+                return;
             foreach (TLVDataObject a_xData in prm_xTLVList)
             {
-                FieldInfo xMember = xRequestFields == null ? null : xRequestFields.GetFields().FirstOrDefault(x => x.GetCustomAttribute<StringValueAttribute>() != null && x.GetCustomAttribute<StringValueAttribute>().strValue == a_xData.strTag);
-                if (xMember != null && !prm_xDictionary.ContainsKey(xMember.Name))
-                    prm_xDictionary.Add(xMember.Name, xMember.IsDefined(typeof(TextValueAttribute), false) ? Encoding.Default.GetString(a_xData.baValue) : a_xData.strValue);
+                foreach (KeyValuePair<string, string> xField in xReadFields(new[] { a_xData }, xRequestFields))
+                    if (!prm_xDictionary.ContainsKey(xField.Key))
+                        prm_xDictionary.Add(xField.Key, xField.Value);
                 if (a_xData.xChildren != null)
                     vAddRequestTLVToDictionary(prm_enumMessageType, prm_xDictionary, a_xData.xChildren);
             }

@@ -147,23 +147,6 @@ namespace POS.Controls
             }
         }
 
-        private static GraphicsPath RoundedRect(Rectangle r, int radius)
-        {
-            GraphicsPath path = new GraphicsPath();
-            int d = Math.Min(radius * 2, Math.Min(r.Width, r.Height));
-            if (d <= 0)
-            {
-                path.AddRectangle(r);
-                return path;
-            }
-            path.AddArc(r.X, r.Y, d, d, 180, 90);
-            path.AddArc(r.Right - d, r.Y, d, d, 270, 90);
-            path.AddArc(r.Right - d, r.Bottom - d, d, d, 0, 90);
-            path.AddArc(r.X, r.Bottom - d, d, d, 90, 90);
-            path.CloseFigure();
-            return path;
-        }
-
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
@@ -194,7 +177,7 @@ namespace POS.Controls
             }
 
             Rectangle r = new Rectangle(0, 0, Width - 1, Height - 1);
-            using (GraphicsPath path = RoundedRect(r, _borderRadius))
+            using (GraphicsPath path = dalreRex.ControlPainter.RoundedRect(r, _borderRadius))
             {
                 using (Brush b = new SolidBrush(back)) g.FillPath(b, path);
                 if (_borderSize > 0)

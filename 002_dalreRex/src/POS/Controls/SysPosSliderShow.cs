@@ -55,12 +55,6 @@ namespace POS.Controls
             }
         }
 
-        /// <summary>Index of the picture shown, -1 when there is none.</summary>
-        public int CurrentIndex
-        {
-            get { return index; }
-        }
-
         public void Start_Stop_Timer_1(bool start)
         {
             timer1.Enabled = start;
