@@ -8,83 +8,25 @@ using Xunit;
 namespace dalreRex.Tests
 {
     /// <summary>
-    /// The main window as Program's start builds it, on a fresh local database with one branch,
-    /// the retail customer and three items; every dialog that opens is answered or closed.
+    /// The main window on a fresh local database with two more items: 2700123 (200, weighed
+    /// barcodes) and 8690003 (a price under one kuruş).
     /// </summary>
-    public class MainTests : IDisposable
+    public class MainTests : AnaPencereTesti
     {
-        readonly frmMainSys frm;
-        readonly trexLib lib;
-        readonly Timer kapatici = new Timer { Interval = 100 };
-        Action<Form> diyalog = f => { };
-
         public MainTests()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "mainsys" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "Data"));
-            File.WriteAllText(Path.Combine(dir, "SYSTEM.json"), "{\"COMPANYID\":\"1\",\"VSUBEKODU\":\"1\",\"TERMINALNO\":\"1\",\"YAZARKASAMODEL\":\"0\"}");
-            File.WriteAllText(Path.Combine(dir, "printerSettings.json"), "{\"cbYazdirmaSecimi\":\"6\"}");
-            lib = Program.SrvLibHazirla(dir);
-            foreach (string sql in new[] {
-                "INSERT INTO COMPANY (COMPANYID, PARENTID, CURRCODE, COMPANYTYPE) VALUES (1, 0, 'TL', 1)",
-                "INSERT INTO COMPANY (COMPANYID, PARENTID, CURRCODE, COMPANYTYPE) VALUES (2, 1, 'TL', 2)",
-                "INSERT INTO SUBE (COMPANYID, SUBEID, DEPOTID, CASHID, ACTID, STOCKPRICETYPEID) VALUES (1, 1, 1, 1, 1, 1)",
-                "INSERT INTO ACT (COMPANYID, ACTID, ACTNO, ACTNAME, CURRCODE, STATUS) VALUES (1, 1, 'P', 'PERAKENDE', 'TL', 1)",
-                "INSERT INTO STOCKUNIT (COMPANYID, UNITID, UNITNAME) VALUES (1, 1, 'ADET')",
-                "INSERT INTO STOCK (COMPANYID, STOCKID, STOCKNO, STOCKNAME, UNITID, VATSALES, POSDEPARTMAN) VALUES (1, 1, 'S1', 'ÇAY', 1, 10, 1)",
+            Baslat("",
                 "INSERT INTO STOCK (COMPANYID, STOCKID, STOCKNO, STOCKNAME, UNITID, VATSALES, POSDEPARTMAN) VALUES (1, 2, 'S2', 'PEYNİR', 1, 10, 1)",
                 "INSERT INTO STOCK (COMPANYID, STOCKID, STOCKNO, STOCKNAME, UNITID, VATSALES, POSDEPARTMAN) VALUES (1, 3, 'S3', 'POŞET', 1, 10, 1)",
-                "INSERT INTO STOCKBARCODES (COMPANYID, STOCKID, BARCODE, BARCODETYPE, UNITID) VALUES (1, 1, '8690001', 1, 1)",
                 "INSERT INTO STOCKBARCODES (COMPANYID, STOCKID, BARCODE, BARCODETYPE, UNITID) VALUES (1, 2, '2700123', 1, 1)",
                 "INSERT INTO STOCKBARCODES (COMPANYID, STOCKID, BARCODE, BARCODETYPE, UNITID) VALUES (1, 3, '8690003', 1, 1)",
-                "INSERT INTO STOCKPRICE (COMPANYID, STOCKID, STOCKPRICETYPEID, GRADEID, PRICE, CURRCODE) VALUES (1, 1, 1, 0, 10, 'TL')",
                 "INSERT INTO STOCKPRICE (COMPANYID, STOCKID, STOCKPRICETYPEID, GRADEID, PRICE, CURRCODE) VALUES (1, 2, 1, 0, 200, 'TL')",
-                "INSERT INTO STOCKPRICE (COMPANYID, STOCKID, STOCKPRICETYPEID, GRADEID, PRICE, CURRCODE) VALUES (1, 3, 1, 0, 0.001, 'TL')",
-                "INSERT INTO BANK (COMPANYID, BANKID, BANKNAME, CURRCODE) VALUES (1, 5, 'BANKA', 'TL')" })
-                lib.CeRunCommand(sql);
-            lib.Cperiodid = 0;
-            lib.SetCePeriodID();
-            kapatici.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f != frm && f.Visible && f.Modal)
-                    {
-                        diyalog(f);
-                        // Questions of the message box are answered yes.
-                        if (f.Visible && f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.Yes;
-                        if (f.Visible) f.Close();
-                        break;
-                    }
-            };
-            kapatici.Start();
-            frm = Program.AnaPencere(lib);
-            frm.Show();
-            Application.DoEvents();
-        }
-
-        public void Dispose()
-        {
-            kapatici.Stop();
-            frm.ThreadDevam = false;
-            frm.Close();
-            frm.Dispose();
+                "INSERT INTO STOCKPRICE (COMPANYID, STOCKID, STOCKPRICETYPEID, GRADEID, PRICE, CURRCODE) VALUES (1, 3, 1, 0, 0.001, 'TL')");
         }
 
         T Ctl<T>(string name) where T : Control
         {
             return Ctl<T>(frm, name);
-        }
-
-        static T Ctl<T>(Control c, string name) where T : Control
-        {
-            return (T)c.Controls.Find(name, true)[0];
-        }
-
-        void Okut(string barkod, frmMainSys w = null)
-        {
-            w = w ?? frm;
-            Ctl<TextBox>(w, "edtBarkod").Text = barkod;
-            w.edtBarkod_KeyDown(Ctl<TextBox>(w, "edtBarkod"), new KeyEventArgs(Keys.Enter));
         }
 
         // A second window on the same helper, as after a restart.

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -16,14 +15,9 @@ namespace dalreRex.Tests
     /// a free 127.0.0.1 port that ODEALBASEURL points at. Every dialog is closed, the text of a
     /// message box is kept.
     /// </summary>
-    public class PaymentTests : IDisposable
+    public class PaymentTests : AnaPencereTesti
     {
-        frmMainSys frm;
-        trexLib lib;
         JsonSunucu sunucu;
-        readonly Timer kapatici = new Timer { Interval = 100 };
-        Action<Form> diyalog = f => { };
-        string mesaj = "";
 
         void Ac(int cihazTipi, JsonSunucu s)
         {
@@ -34,62 +28,14 @@ namespace dalreRex.Tests
             // Until the sale sets it from ODEALBASEURL, an address where nothing answers: never the
             // provider's hosts.
             OdeAlProcess.baseUrl = "http://127.0.0.1:1";
-            string dir = Path.Combine(Path.GetTempPath(), "pay" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "Data"));
-            File.WriteAllText(Path.Combine(dir, "SYSTEM.json"), "{\"COMPANYID\":\"1\",\"VSUBEKODU\":\"1\",\"TERMINALNO\":\"1\",\"YAZARKASAMODEL\":\"0\",\"USEODEAL\":\"Checked\",\"ODEALCIHAZTIPI\":\""
-                + cihazTipi + "\",\"ODEALBASEURL\":\"" + s.Adres + "\",\"ODEALCIHAZSICILNO\":\"PAV1\",\"ODEALEMAIL\":\"kasa@magaza.com\",\"ODEALPASSWORD\":\"gizli\",\"ODEALVKN\":\"1234567890\"}");
-            File.WriteAllText(Path.Combine(dir, "printerSettings.json"), "{\"cbYazdirmaSecimi\":\"6\"}");
-            lib = Program.SrvLibHazirla(dir);
-            foreach (string sql in new[] {
-                "INSERT INTO COMPANY (COMPANYID, PARENTID, CURRCODE, COMPANYTYPE) VALUES (1, 0, 'TL', 1)",
-                "INSERT INTO COMPANY (COMPANYID, PARENTID, CURRCODE, COMPANYTYPE) VALUES (2, 1, 'TL', 2)",
-                "INSERT INTO SUBE (COMPANYID, SUBEID, DEPOTID, CASHID, ACTID, STOCKPRICETYPEID) VALUES (1, 1, 1, 1, 1, 1)",
-                "INSERT INTO ACT (COMPANYID, ACTID, ACTNO, ACTNAME, CURRCODE, STATUS) VALUES (1, 1, 'P', 'PERAKENDE', 'TL', 1)",
-                "INSERT INTO STOCKUNIT (COMPANYID, UNITID, UNITNAME) VALUES (1, 1, 'ADET')",
-                "INSERT INTO STOCK (COMPANYID, STOCKID, STOCKNO, STOCKNAME, UNITID, VATSALES, POSDEPARTMAN) VALUES (1, 1, 'S1', 'ÇAY', 1, 10, 1)",
-                "INSERT INTO STOCKBARCODES (COMPANYID, STOCKID, BARCODE, BARCODETYPE, UNITID) VALUES (1, 1, '8690001', 1, 1)",
-                "INSERT INTO STOCKPRICE (COMPANYID, STOCKID, STOCKPRICETYPEID, GRADEID, PRICE, CURRCODE) VALUES (1, 1, 1, 0, 10, 'TL')",
-                "INSERT INTO BANK (COMPANYID, BANKID, BANKNAME, CURRCODE) VALUES (1, 5, 'BANKA', 'TL')" })
-                lib.CeRunCommand(sql);
-            lib.Cperiodid = 0;
-            lib.SetCePeriodID();
-            kapatici.Tick += (o, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f != frm && f.Visible && f.Modal)
-                    {
-                        diyalog(f);
-                        // Mono's message box keeps its text in a private field.
-                        if (f.Visible && f.GetType().Name == "MessageBoxForm")
-                            mesaj += string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                                .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f)));
-                        if (f.Visible) f.Close();
-                        break;
-                    }
-            };
-            kapatici.Start();
-            frm = Program.AnaPencere(lib);
-            frm.Show();
-            Application.DoEvents();
+            Baslat(",\"USEODEAL\":\"Checked\",\"ODEALCIHAZTIPI\":\"" + cihazTipi + "\",\"ODEALBASEURL\":\"" + s.Adres
+                + "\",\"ODEALCIHAZSICILNO\":\"PAV1\",\"ODEALEMAIL\":\"kasa@magaza.com\",\"ODEALPASSWORD\":\"gizli\",\"ODEALVKN\":\"1234567890\"");
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            kapatici.Stop();
-            if (frm != null)
-            {
-                frm.ThreadDevam = false;
-                frm.Close();
-                frm.Dispose();
-            }
+            base.Dispose();
             sunucu?.Dispose();
-        }
-
-        void Okut(string barkod)
-        {
-            TextBox t = (TextBox)frm.Controls.Find("edtBarkod", true)[0];
-            t.Text = barkod;
-            frm.edtBarkod_KeyDown(t, new KeyEventArgs(Keys.Enter));
         }
 
         DataTable Faturalar()
