@@ -1033,9 +1033,9 @@ public partial class trexLib
         string result = string.Empty;
         using (DataSet ds3 = new DataSet())
         {
-            if (File.Exists(ProgramPath + "\\" + xmlfile))
+            if (File.Exists(Path.Combine(ProgramPath, xmlfile)))
             {
-                ds3.ReadXml(ProgramPath + "\\" + xmlfile);
+                ds3.ReadXml(Path.Combine(ProgramPath, xmlfile));
             }
             else
             {

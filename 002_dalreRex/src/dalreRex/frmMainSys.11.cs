@@ -604,6 +604,7 @@ namespace dalreRex
             {
                 // Promotions are evaluated before the subtotal is shown and the drawer opened.
                 PuanPromosyonDegerlendir(10, true);
+                LoadTempDetailRecord();
                 tmrZaman.Enabled = true;
                 ToplamYazVfd("ARA");
                 if (SrvLib.AraTolamCekmeceAc)

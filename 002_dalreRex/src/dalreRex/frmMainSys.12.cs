@@ -926,9 +926,9 @@ namespace dalreRex
                 }
             }
             // A waiting scale file for the current staff slot can be deleted after a prompt.
-            if (System.IO.File.Exists(DosyaYoluTerazi + @"\" + DosyaBekleyenPersonelSet.ToString() + ".xml"))
+            if (System.IO.File.Exists(System.IO.Path.Combine(DosyaYoluTerazi, DosyaBekleyenPersonelSet.ToString() + ".xml")))
             {
-                if (SrvLib.MsgSor(SrvLib.msg.msg_bekleyendosyavarsilinsinmi)) System.IO.File.Delete(DosyaYoluTerazi + @"\" + DosyaBekleyenPersonelSet.ToString() + ".xml");
+                if (SrvLib.MsgSor(SrvLib.msg.msg_bekleyendosyavarsilinsinmi)) System.IO.File.Delete(System.IO.Path.Combine(DosyaYoluTerazi, DosyaBekleyenPersonelSet.ToString() + ".xml"));
             }
           
             isEditing = false;

@@ -197,9 +197,9 @@ namespace dalreRex
                                 // parking again adds to it instead of overwriting it.
                                 if (DosyaBekleyenPersonelSet == 0)
                                 {
-                                    if (File.Exists(DosyaYoluTerazi + "\\" + FRMPersonelSecimi.EmployeeId + ".xml"))
+                                    if (File.Exists(Path.Combine(DosyaYoluTerazi, FRMPersonelSecimi.EmployeeId + ".xml")))
                                     {
-                                        dtFisDetay.ReadXml(DosyaYoluTerazi + "\\" + FRMPersonelSecimi.EmployeeId + ".xml");
+                                        dtFisDetay.ReadXml(Path.Combine(DosyaYoluTerazi, FRMPersonelSecimi.EmployeeId + ".xml"));
                                     }
                                 }
                                 // The IMAGE column is dropped before writing, so the file holds
@@ -207,7 +207,7 @@ namespace dalreRex
                                 // StokResimRefresh.
                                 if (dtFisDetay.Columns.IndexOf("IMAGE") > -1)
                                     dtFisDetay.Columns.Remove("IMAGE");
-                                dtFisDetay.WriteXml(DosyaYoluTerazi + "\\" + FRMPersonelSecimi.EmployeeId + ".xml");
+                                dtFisDetay.WriteXml(Path.Combine(DosyaYoluTerazi, FRMPersonelSecimi.EmployeeId + ".xml"));
                                 isEditing = false;
                                 // After parking, the screen is reset to an empty sale for the
                                 // default customer.
@@ -241,12 +241,12 @@ namespace dalreRex
                     if (FRMPersonelSecimi.ShowDialog() == DialogResult.OK)
                         if (FRMPersonelSecimi.EmployeeId > 0)
                         {
-                            if (File.Exists(DosyaYoluTerazi + "\\" + FRMPersonelSecimi.EmployeeId + ".xml"))
+                            if (File.Exists(Path.Combine(DosyaYoluTerazi, FRMPersonelSecimi.EmployeeId + ".xml")))
                             {
                                 // Current lines are discarded before loading, so recalling
                                 // replaces the open sale instead of merging with it.
                                 dtFisDetay.Rows.Clear();
-                                dtFisDetay.ReadXml(DosyaYoluTerazi + "\\" + FRMPersonelSecimi.EmployeeId + ".xml");
+                                dtFisDetay.ReadXml(Path.Combine(DosyaYoluTerazi, FRMPersonelSecimi.EmployeeId + ".xml"));
                                 SrvLib.ShowMesaj(this, SrvLib.msg.msg_gezgintezgahtardosyasiokundu, Color.Green, true, LoaderTheme.Default);
                                 // The recalled employee is remembered so that parking again writes
                                 // back to the same file without reading it in a second time.
@@ -285,7 +285,7 @@ namespace dalreRex
             dtLog = SrvLib.GetDataTable_("SELECT '' ZAMAN,'' ARAYANNO,'' MUSTERI");
             // The log file name joins day, month and year without padding, for example 1/12/2024
             // and 11/2/2024 both give 1122024.xml, so two dates can share one file.
-            var dosya = SrvLib.ProgramPath + "CallerLogs\\" + DateTime.Today.Day + DateTime.Today.Month + DateTime.Today.Year + ".xml";
+            var dosya = Path.Combine(SrvLib.ProgramPath, "CallerLogs", DateTime.Today.Day.ToString() + DateTime.Today.Month + DateTime.Today.Year + ".xml");
             if (!Directory.Exists(SrvLib.ProgramPath + "CallerLogs"))
                 Directory.CreateDirectory(SrvLib.ProgramPath + "CallerLogs");
             if (File.Exists(dosya))

@@ -504,7 +504,7 @@ namespace dalreRex
                 // A parked receipt is stored as SS + device id + reference + .xml in the shared
                 // folder. The same text is printed as a barcode, and it is looked up again through
                 // edtBarkod.
-                dtFisDetay.WriteXml(DosyaYoluTerazi + @"\" +  "SS" + SrvLib.Deviceid.ToString() + NumberRef+".xml");
+                dtFisDetay.WriteXml(Path.Combine(DosyaYoluTerazi, "SS" + SrvLib.Deviceid.ToString() + NumberRef+".xml"));
                 DataTable dt = SrvLib.CeGetDataTable("SELECT 'SS" + SrvLib.Deviceid.ToString() + NumberRef + "' BARCODE ," + ObjectExtension.ToFloat(lblGnlToplam.Text).ToString() + " TOTAL");
                 SrvLib.FastYazdir(null, dtFisDetay, dt, "sysSipBarkod.Frx", false, false, SrvLib.XmlDegerAl("printerSettings.json", "edtFisPortu", ""), false, false, false, 1, null);
                 isEditing = false;

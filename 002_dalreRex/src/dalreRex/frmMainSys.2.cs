@@ -217,11 +217,11 @@ namespace dalreRex
 
 
                             if (!String.IsNullOrEmpty(DosyaYoluTerazi))
-                                if (File.Exists(DosyaYoluTerazi + "\\" + edtBarkod.Text + ".xml"))
+                                if (File.Exists(Path.Combine(DosyaYoluTerazi, edtBarkod.Text + ".xml")))
                                 {
                                     // ReadXml merges the saved rows into the current receipt table
                                     // rather than replacing it.
-                                    dtFisDetay.ReadXml(DosyaYoluTerazi + "\\" + edtBarkod.Text + ".xml");
+                                    dtFisDetay.ReadXml(Path.Combine(DosyaYoluTerazi, edtBarkod.Text + ".xml"));
                                     FileList.Add(edtBarkod.Text);
                                     SatirSonuIslemleri();
                                     StokResimRefresh();

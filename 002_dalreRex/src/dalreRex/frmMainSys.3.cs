@@ -674,7 +674,7 @@ namespace dalreRex
         }
 
         /// <summary>
-        /// Shows lines loaded into dtFisDetay from a file (LASTBELGE, LastDoc.xml) and recomputes
+        /// Shows the lines of dtFisDetay (loaded from a file, or replaced by the promotion pass) and recomputes
         /// the totals.
         /// </summary>
         private void LoadTempDetailRecord()

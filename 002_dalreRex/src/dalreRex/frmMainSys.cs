@@ -566,9 +566,9 @@ namespace dalreRex
                 {
                     for (int i = 0; i < FileList.Count; i++)
                     {
-                        if (File.Exists(DosyaYoluTerazi + "\\" + FileList[i] + ".xml"))
+                        if (File.Exists(Path.Combine(DosyaYoluTerazi, FileList[i] + ".xml")))
                         {
-                            File.Delete(DosyaYoluTerazi + "\\" + FileList[i] + ".xml");
+                            File.Delete(Path.Combine(DosyaYoluTerazi, FileList[i] + ".xml"));
                         }
                     }
                 }
