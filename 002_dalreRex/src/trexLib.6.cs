@@ -45,7 +45,8 @@ public partial class trexLib
     /// DISCOUNT1..6 percentages in turn (DISCOUNTTOTAL, NETTOTAL, NETPRICE). The general discount of
     /// the header, the amount DISCOUNTTOTAL1 or else DISCOUNT1 % of the net sum, plus DISCOUNTTOTAL2,
     /// is shared over the lines by their net. VAT is taken out of the price when VATINOUT is set
-    /// (or the tables have no VATINOUT), else added on top. Header: DISCOUNTSUM, VATSUM,
+    /// (or the tables have no VATINOUT), else added on top; NETTOTAL and NETPRICE are net of VAT
+    /// either way (a VAT-inclusive line's NETTOTAL is its share of TOTAL less its VAT). Header: DISCOUNTSUM, VATSUM,
     /// TAXPRIVATESUM and TOTAL, the amount to pay.
     /// </summary>
     public void BaslikHesapla(ref DataRow Baslik, ref DataTable Detay)
@@ -61,8 +62,6 @@ public partial class trexLib
                 net -= net * Alan(r, "DISCOUNT" + k) / 100;
             netler[i] = MyRound(net);
             AlanYaz(r, "DISCOUNTTOTAL", brut - netler[i]);
-            AlanYaz(r, "NETTOTAL", netler[i]);
-            if (Alan(r, "QUANTITY") != 0) AlanYaz(r, "NETPRICE", netler[i] / Alan(r, "QUANTITY"));
             netToplam += netler[i];
             satirIndirim += brut - netler[i];
         }
@@ -77,6 +76,9 @@ public partial class trexLib
             bool kdvDahil = r.Table.Columns.Contains("VATINOUT") ? FieldToBoolean(r["VATINOUT"])
                 : !Baslik.Table.Columns.Contains("VATINOUT") || FieldToBoolean(Baslik["VATINOUT"]);
             double kdv = MyRound(kdvDahil ? tutar * Alan(r, "VAT") / (100 + Alan(r, "VAT")) : tutar * Alan(r, "VAT") / 100);
+            double matrah = kdvDahil ? tutar - kdv : netler[i];
+            AlanYaz(r, "NETTOTAL", matrah);
+            if (Alan(r, "QUANTITY") != 0) AlanYaz(r, "NETPRICE", matrah / Alan(r, "QUANTITY"));
             AlanYaz(r, "VATTOTAL", kdv);
             kdvToplam += kdv;
             otvToplam += Alan(r, "TAXPRIVATETOTAL");

@@ -123,7 +123,7 @@ namespace dalreRex.Tests
         {
             // Lines 100 - 10 % = 90 and 100; general discount 19 shared 9 / 10.
             Fis(true, 0, 19, out DataRow b, out DataTable d);
-            Assert.Equal(90.0, d.Rows[0]["NETTOTAL"]);
+            Assert.Equal(67.5, d.Rows[0]["NETTOTAL"]); // 90 less the 9 shared, less its VAT
             Assert.Equal(10.0, d.Rows[0]["DISCOUNTTOTAL"]);
             Assert.Equal(13.5, d.Rows[0]["VATTOTAL"]);
             Assert.Equal(171.0, b["TOTAL"]);

@@ -88,7 +88,7 @@ namespace dalreRex
         /// <summary>
         /// Creates the register driver for the model of the settings and connects with the
         /// SYSTEM.json register settings (IP, port, registry number, cashier and password, and
-        /// the serial port when it is switched on). The program's model numbers are one higher
+        /// the serial port when it is switched on; the Mx975's link is opened either way). The program's model numbers are one higher
         /// than YazarKasaDll's, whose first model is 0. Returns false when no register answers.
         /// </summary>
         private bool YazarKasaBaglan(bool MesajGoster)
@@ -99,7 +99,7 @@ namespace dalreRex
                 if (YAZARKASA == null) YAZARKASA = new YazarKasaDll.YazarKasa();
                 YazarKasa.YazarKasaModel YKModel = (YazarKasa.YazarKasaModel)((int)YazarKasaModel - 1);
                 YAZARKASA.SetKasa(YKModel, YazarKasaIp);
-                if (SrvLib.XmlDegerAl("SYSTEM.json", "YAZARKASAHUGINSERIPORTKULLAN", "") == "Checked")
+                if (SrvLib.XmlDegerAl("SYSTEM.json", "YAZARKASAHUGINSERIPORTKULLAN", "") == "Checked" || YKModel == YazarKasa.YazarKasaModel.OlivettiMx975)
                     YAZARKASA.YazarKasaSeriPortKullan(YKModel, SrvLib.XmlDegerAl("SYSTEM.json", "YAZARKASAHUGINSERIPORT", ""), YazarKasaSicilNo,
                         SrvLib.XmlDegerAl("SYSTEM.json", "YAZARKASAHUGINSERIBAUDRATE", ""), YazarKasaIp, SrvLib.StrToInt(YazarKasaPort));
                 YazarKasa.HataKod sonuc = YAZARKASA.YazarKasaBaglan(YazarKasaIp, SrvLib.StrToInt(YazarKasaPort), YazarKasaSicilNo, YazarKasaKasiyer);

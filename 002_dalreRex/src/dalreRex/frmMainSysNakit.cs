@@ -11,8 +11,8 @@ namespace dalreRex
     /// ParaUstu = amount given - amount due; with foreign currency the amount given is
     /// edtDovizAlinan × edtDovizKur and the change is also shown in that currency
     /// (lblDovizParaUstu). The discount can be typed as an amount (edtIskonto) or as a % of
-    /// FisToplami (edtIskontoYuzde); each fills the other. On save the cash row is added to
-    /// dtTahsilat (CASHID = CashId, BANKID 0) for the main window.
+    /// FisToplami (edtIskontoYuzde); each fills the other. On save the cash row replaces the one
+    /// of CashId in dtTahsilat (CASHID = CashId, BANKID 0) for the main window.
     /// </summary>
     public partial class frmMainSysNakit : Form
     {
@@ -257,6 +257,8 @@ namespace dalreRex
             if (doviz > 0 && ParaUstu > 0)
                 ParaUstuDoviz = SrvLib.MsgSor(SrvLib.msg.msg_paraustu + lblDovizParaUstu.Text + " " + cbDoviz.Text + SrvLib.msg.msg_paraustudovizcinsinden);
             double nakit = SrvLib.MyRound(alinan); // the cash handed over: the header keeps the change in CASHRETURNTOTAL
+            if (dtTahsilat != null)
+                foreach (DataRow eski in dtTahsilat.Select("CASHID = " + CashId)) dtTahsilat.Rows.Remove(eski);
             if (dtTahsilat != null && nakit != 0)
             {
                 DataRow dr = dtTahsilat.NewRow();
