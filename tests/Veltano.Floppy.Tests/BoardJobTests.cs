@@ -52,6 +52,22 @@ namespace Veltano.Floppy.Tests
         }
 
         [Fact]
+        public void PaymentInPartsHandsBackTheBalanceAndCountsTheReceiptOnce()
+        {
+            int iReceipt, iZ, iEJ; long lTotal, lReceiptTotal, lVat, lBalance; DailyMemoryEntry xDaily;
+            string strGuid;
+            vOk(xBoard.bEnterSalesScreen(1, "0000"));
+            vOk(xBoard.bStartDocument(ENUM_DOCUMENT_TYPE.FISCAL_RECEIPT, ENUM_SUB_DOCUMENT_TYPE.NOT_RELATED, "", "", "", "", "", "", "", 0, 0, out strGuid, out iReceipt, out iZ, out iEJ));
+            vOk(xBoard.bSaleDepartment(strGuid, 1, 4727, 1000, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
+            vOk(xBoard.bPayment(strGuid, ENUM_PAYMENT_TYPE.CREDIT_CARD, 2000, 0, 0, new List<OrderEntry>(), out iReceipt, out iZ, out iEJ, out lTotal, out lVat, out lBalance));
+            Assert.Equal(2727, lBalance);
+            vOk(xBoard.bPayment(strGuid, ENUM_PAYMENT_TYPE.CASH, 4000, 0, 0, new List<OrderEntry>(), out iReceipt, out iZ, out iEJ, out lTotal, out lVat, out lBalance));
+            Assert.Equal(-1273, lBalance);
+            vOk(xBoard.bXReport(out xDaily, out iReceipt, out iZ));
+            Assert.Equal(4727, xDaily.lTotal);
+        }
+
+        [Fact]
         public void CancelLineAndReceipt()
         {
             int iReceipt, iZ, iEJ; long lTotal, lReceiptTotal, lVat, lCanceled;

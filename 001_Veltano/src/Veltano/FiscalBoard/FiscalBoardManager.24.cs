@@ -322,7 +322,9 @@ namespace Veltano.FiscalBoard
         }
         else if (l_xTLVDataObject.strTag == Enums.FLOPPY_RESPONSE_FIELDS_PAYMENT.RECEIPT_TOTAL_BALANCE.GetStringValue())
         {
-          long.TryParse(l_xTLVDataObject.strValue, out prm_out_lReceiptRemainingPayment);
+          // An overpaid (negative) balance has a sign, so it comes as text rather than as digits.
+          if (!long.TryParse(l_xTLVDataObject.strValue, out prm_out_lReceiptRemainingPayment))
+            long.TryParse(Converter.strHexStringToStr(l_xTLVDataObject.strValue), out prm_out_lReceiptRemainingPayment);
         }
       }
 

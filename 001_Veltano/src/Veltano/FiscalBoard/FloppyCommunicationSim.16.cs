@@ -313,16 +313,10 @@ namespace Veltano.FiscalBoard
                 // already includes this payment.
                 prop_lReceiptTotalPayment += lPaymentAmount;
 
-                double dTotalPayment = (double)prop_lReceiptTotalPayment / 100d;
-                // This is the balance still owed, in whole units. For example, a total of 1500
-                // with 1500 paid gives 0.00, which makes the check value 0 and closes the receipt.
-                // A payment of 1000 gives 5.00, so the check is 500 and the receipt stays open.
-                // Overpaying makes the balance negative, which also closes it.
-                double dPaymentAmount = ((double)prop_lReceiptTotalPrice / 100d) - dTotalPayment;
-
-                // The cast truncates toward zero, so a balance that is only a fraction of a
-                // hundredth counts as settled.
-                Int64 lPaymentAmountCheck = (Int64)(dPaymentAmount * 100);
+                // This is the balance still owed, in hundredths. For example, a total of 1500
+                // with 1500 paid gives 0, which closes the receipt. A payment of 1000 gives 500,
+                // so the receipt stays open. Overpaying makes the balance negative, which also closes it.
+                Int64 lPaymentAmountCheck = prop_lReceiptTotalPrice - prop_lReceiptTotalPayment;
 
                 //Z raporu değerleri oku
                 prm_xDictionaryResponseFields.Add(Enums.FLOPPY_RESPONSE_FIELDS_PAYMENT.Z_NUMBER.ToString(), string.Format("{0}", prop_iZNumber));
@@ -350,16 +344,15 @@ namespace Veltano.FiscalBoard
 
                     prm_xDictionaryResponseFields.Add(Enums.FLOPPY_RESPONSE_FIELDS_PAYMENT.RESPONSE_CODE.ToString(), "0000");
                     prm_xDictionaryResponseFields.Add(Enums.FLOPPY_RESPONSE_FIELDS_PAYMENT.PROCESS_NUMBER.ToString(), strProcessNumber);
-                    // Daily totals grow on every accepted payment call while the total is
-                    // positive, before the code checks whether this payment settles the receipt.
-                    prop_lDailyTotalAmount += prop_lReceiptTotalPrice;
-                    prop_lDailyTotalVat += prop_lReceiptTotalVat;
+                    prm_xDictionaryResponseFields.Add(Enums.FLOPPY_RESPONSE_FIELDS_PAYMENT.RECEIPT_TOTAL_BALANCE.ToString(), string.Format("{0}", lPaymentAmountCheck));
 
-                    // The receipt closes only when the balance reaches zero or goes below it.
-                    // Until then the document stays open, so further payments keep adding to
-                    // prop_lReceiptTotalPayment.
+                    // The receipt closes only when the balance reaches zero or goes below it, and only
+                    // then is it added to the daily totals. Until then the document stays open, so
+                    // further payments keep adding to prop_lReceiptTotalPayment.
                     if (lPaymentAmountCheck <= 0)
                     {
+                        prop_lDailyTotalAmount += prop_lReceiptTotalPrice;
+                        prop_lDailyTotalVat += prop_lReceiptTotalVat;
                         // This clearing mirrors bCancelReceipt, so the next receipt starts from
                         // zero totals and no remembered last item.
                         prop_lReceiptTotalPrice = 0;
