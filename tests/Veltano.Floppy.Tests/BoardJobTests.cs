@@ -40,6 +40,7 @@ namespace Veltano.Floppy.Tests
             vOk(xBoard.bEnterSalesScreen(1, "0000"));
             string strGuid;
             vOk(xBoard.bStartDocument(ENUM_DOCUMENT_TYPE.FISCAL_RECEIPT, ENUM_SUB_DOCUMENT_TYPE.NOT_RELATED, "", "", "", "", "", "", "", 0, 0, out strGuid, out iReceipt, out iZ, out iEJ));
+            Assert.NotEqual(Guid.Empty, Guid.Parse(strGuid));
             vOk(xBoard.bSaleDepartment(strGuid, 1, 1000, 2000, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
             Assert.Equal(2000, lReceiptTotal);
             vOk(xBoard.bSalePlu(strGuid, new PluEntry { iPluId = 1, decQuantityOfProduct = 1 }, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
@@ -72,6 +73,8 @@ namespace Veltano.Floppy.Tests
         {
             int iReceipt, iZ, iEJ; long lTotal, lReceiptTotal, lVat, lCanceled;
             string strGuid;
+            vOk(xBoard.bEnterSetMode(1, "0000", "0000"));
+            vOk(xBoard.bSetPLU(new PluEntry { iPluId = 7, strName = "ELMA", strBarcode = "8690000000007", iDepartmentId = 3, decUnitPrice = 4.5 }));
             vOk(xBoard.bEnterSalesScreen(1, "0000"));
             vOk(xBoard.bStartDocument(ENUM_DOCUMENT_TYPE.FISCAL_RECEIPT, ENUM_SUB_DOCUMENT_TYPE.NOT_RELATED, "", "", "", "", "", "", "", 0, 0, out strGuid, out iReceipt, out iZ, out iEJ));
             vOk(xBoard.bSaleDepartment(strGuid, 1, 1000, 1500, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
@@ -80,8 +83,11 @@ namespace Veltano.Floppy.Tests
             Assert.Equal(1500, lReceiptTotal);
             vOk(xBoard.bDepartmentCancel(strGuid, 1, 1500, 1000, out iReceipt, out iZ, out iEJ, out lCanceled, out lReceiptTotal, out lVat));
             Assert.Equal(0, lReceiptTotal);
-            vOk(xBoard.bSalePlu(strGuid, new PluEntry { iPluId = 1, decQuantityOfProduct = 1 }, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
-            vOk(xBoard.bPluCancel(strGuid, 1, (int)lTotal, 1000, out iReceipt, out iZ, out iEJ, out lCanceled, out lReceiptTotal, out lVat));
+            // Sold without a price, the PLU takes the one it was programmed with.
+            vOk(xBoard.bSalePlu(strGuid, new PluEntry { iPluId = 7, decQuantityOfProduct = 1 }, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
+            Assert.Equal(450, lReceiptTotal);
+            vOk(xBoard.bPluCancel(strGuid, 7, 450, 1000, out iReceipt, out iZ, out iEJ, out lCanceled, out lReceiptTotal, out lVat));
+            Assert.Equal(0, lReceiptTotal);
             vOk(xBoard.bCancelReceipt(strGuid, out iReceipt, out iZ, out iEJ, out lReceiptTotal, out lVat));
         }
 

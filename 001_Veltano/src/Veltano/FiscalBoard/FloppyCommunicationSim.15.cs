@@ -412,6 +412,9 @@ namespace Veltano.FiscalBoard
                     iQuantityOfProduct = int.Parse(kvp.Value);
                 }
             }
+            // A sale without a price takes the one kept for the PLU, in the slot GET_PLU answers from.
+            if (iPriceOfOneProduct == 0)
+                iPriceOfOneProduct = (int)dFieldNumber("PluPriceOfOneProduct" + ((iPluId + 9) % 10 + 1));
 
             // Opens a fiscal receipt and advances the receipt number only when no document is open
             // yet.

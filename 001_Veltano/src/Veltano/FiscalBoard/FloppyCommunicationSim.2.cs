@@ -73,6 +73,8 @@ namespace Veltano.FiscalBoard
             // while this state is set, and bEndDocument resets it.
             if (prop_enumDocumentType != ENUM_DOCUMENT_TYPE.NONE)
             {
+                prop_strDocumentGuid = Guid.NewGuid().ToString();
+                prm_xDictionaryResponseFields.Add(DataTypes.Enums.FLOPPY_RESPONSE_FIELDS_START_DOCUMENT.DOCUMENT_GUID.ToString(), strTextToHex(prop_strDocumentGuid));
                 prm_xDictionaryResponseFields.Add(DataTypes.Enums.FLOPPY_RESPONSE_FIELDS_START_DOCUMENT.Z_NUMBER.ToString(), string.Format("{0}", prop_iZNumber));
                 prm_xDictionaryResponseFields.Add(DataTypes.Enums.FLOPPY_RESPONSE_FIELDS_START_DOCUMENT.RECEIPT_NUMBER.ToString(), string.Format("{0}", prop_iReceiptNumber));
                 prm_xDictionaryResponseFields.Add(DataTypes.Enums.FLOPPY_RESPONSE_FIELDS_START_DOCUMENT.RESPONSE_CODE.ToString(), "0000");
