@@ -127,6 +127,7 @@ namespace Veltano.Floppy.Tests
             DepartmentEntry xDepartment;
             vOk(xBoard.bGetDepartment(3, out xDepartment));
             Assert.Equal("MEYVE", xDepartment.strName);
+            Assert.Equal(3, xDepartment.iDepartmentId);
 
             vOk(xBoard.bSetPLU(new PluEntry { iPluId = 7, strName = "ELMA", strBarcode = "8690000000007", iDepartmentId = 3, decUnitPrice = 4.5 }));
             PluEntry xPlu;
@@ -146,10 +147,15 @@ namespace Veltano.Floppy.Tests
             vOk(xBoard.bSetCurrency(new CurrencyEntry { iCurrencyId = 1, strName = "EURO", decRateOfCurrency = 35.5, strCurrencyCode = "EUR", iCurrencyNumber = 978, strSign = "E", strSignDirection = "RIGHT" }));
             CurrencyEntry xCurrency;
             vOk(xBoard.bGetCurrency(1, out xCurrency));
+            Assert.Equal("EUR", xCurrency.strCurrencyCode);
+            List<CurrencyEntry> xCurrencies;
+            vOk(xBoard.bGetAllCurrencies(out xCurrencies));
+            Assert.Equal("EUR", Assert.Single(xCurrencies).strCurrencyCode);
 
             vOk(xBoard.bSetVat(new VatEntry { iVatId = 2, decVatRate = 10 }));
             VatEntry xVat;
             vOk(xBoard.bGetVat(2, out xVat));
+            Assert.Equal(2, xVat.iVatId);
 
             string[] straLines;
             vOk(xBoard.bSetRecieptHeader(new[] { "DALRE MARKET", "ANKARA", "", "", "", "", "", "", "", "" }));

@@ -405,7 +405,7 @@ namespace Veltano.FiscalBoard {
         /// <returns>결과가 Response Code 0x01일 경우 true.</returns>
         public bool bGetVat(int prm_iVatId, out VatEntry prm_out_xVatEntry)
         {
-            prm_out_xVatEntry = new VatEntry();
+            prm_out_xVatEntry = new VatEntry { iVatId = prm_iVatId };
             if (!m_bFiscalBoardManagerIsAuthorized) return false;
 
             Dictionary<string, string> l_dicRequestData = new Dictionary<string, string>();

@@ -150,7 +150,7 @@ namespace Veltano.FiscalBoard
             // The entry is created up front, like the currency entry, so every return path leaves
             // the caller with a non-null department. Fields absent from the response stay at their
             // defaults.
-            prm_out_xDepartmentEntry = new DepartmentEntry();
+            prm_out_xDepartmentEntry = new DepartmentEntry { iDepartmentId = prm_iDepartmentId };
 
             if (!this.m_bFiscalBoardManagerIsAuthorized)
             {

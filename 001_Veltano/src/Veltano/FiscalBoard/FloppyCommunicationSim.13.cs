@@ -219,94 +219,88 @@ namespace Veltano.FiscalBoard
         }
 
         /// <summary>
-        /// Currency code slot 1. This is an integer field, and unlike the other numeric fields its
-        /// reset writes "0" rather than empty text. After one failed read, the field holds "0", so
-        /// later reads parse cleanly to 0 without entering the catch again.
+        /// Currency code slot 1, kept as the text it was set with (for example "EUR").
         /// </summary>
-        private int prop_iCurrencyCode1
+        private string prop_strCurrencyCode1
         {
             get
             {
-                // Int32.Parse rejects decimals, empty text and values beyond the Int32 range. For
-                // example, "2147483648" or "12.0" both land in the catch and come back as 0.
-                try { return System.Int32.Parse(strGetFiledValue("CurrencyCode1")); }
-                catch { vSetFiledValue("CurrencyCode1", "0"); return 0; }
+                try { return strGetFiledValue("CurrencyCode1"); }
+                catch { vSetFiledValue("CurrencyCode1", ""); return ""; }
             }
-            // An int formats as plain digits, with a leading "-" for negatives. The getter parses
-            // that form back exactly.
-            set { vSetFiledValue("CurrencyCode1", string.Format("{0}", value)); }
+            set { vSetFiledValue("CurrencyCode1", value); }
         }
-        private int prop_iCurrencyCode2
+        private string prop_strCurrencyCode2
         {
             get
             {
-                try { return System.Int32.Parse(strGetFiledValue("CurrencyCode2")); }
-                catch { vSetFiledValue("CurrencyCode2", "0"); return 0; }
+                try { return strGetFiledValue("CurrencyCode2"); }
+                catch { vSetFiledValue("CurrencyCode2", ""); return ""; }
             }
-            set { vSetFiledValue("CurrencyCode2", string.Format("{0}", value)); }
+            set { vSetFiledValue("CurrencyCode2", value); }
         }
-        private int prop_iCurrencyCode3
+        private string prop_strCurrencyCode3
         {
             get
             {
-                try { return System.Int32.Parse(strGetFiledValue("CurrencyCode3")); }
-                catch { vSetFiledValue("CurrencyCode3", "0"); return 0; }
+                try { return strGetFiledValue("CurrencyCode3"); }
+                catch { vSetFiledValue("CurrencyCode3", ""); return ""; }
             }
-            set { vSetFiledValue("CurrencyCode3", string.Format("{0}", value)); }
+            set { vSetFiledValue("CurrencyCode3", value); }
         }
-        private int prop_iCurrencyCode4
+        private string prop_strCurrencyCode4
         {
             get
             {
-                try { return System.Int32.Parse(strGetFiledValue("CurrencyCode4")); }
-                catch { vSetFiledValue("CurrencyCode4", "0"); return 0; }
+                try { return strGetFiledValue("CurrencyCode4"); }
+                catch { vSetFiledValue("CurrencyCode4", ""); return ""; }
             }
-            set { vSetFiledValue("CurrencyCode4", string.Format("{0}", value)); }
+            set { vSetFiledValue("CurrencyCode4", value); }
         }
-        private int prop_iCurrencyCode5
+        private string prop_strCurrencyCode5
         {
             get
             {
-                try { return System.Int32.Parse(strGetFiledValue("CurrencyCode5")); }
-                catch { vSetFiledValue("CurrencyCode5", "0"); return 0; }
+                try { return strGetFiledValue("CurrencyCode5"); }
+                catch { vSetFiledValue("CurrencyCode5", ""); return ""; }
             }
-            set { vSetFiledValue("CurrencyCode5", string.Format("{0}", value)); }
+            set { vSetFiledValue("CurrencyCode5", value); }
         }
-        private int prop_iCurrencyCode6
+        private string prop_strCurrencyCode6
         {
             get
             {
-                try { return System.Int32.Parse(strGetFiledValue("CurrencyCode6")); }
-                catch { vSetFiledValue("CurrencyCode6", "0"); return 0; }
+                try { return strGetFiledValue("CurrencyCode6"); }
+                catch { vSetFiledValue("CurrencyCode6", ""); return ""; }
             }
-            set { vSetFiledValue("CurrencyCode6", string.Format("{0}", value)); }
+            set { vSetFiledValue("CurrencyCode6", value); }
         }
-        private int prop_iCurrencyCode7
+        private string prop_strCurrencyCode7
         {
             get
             {
-                try { return System.Int32.Parse(strGetFiledValue("CurrencyCode7")); }
-                catch { vSetFiledValue("CurrencyCode7", "0"); return 0; }
+                try { return strGetFiledValue("CurrencyCode7"); }
+                catch { vSetFiledValue("CurrencyCode7", ""); return ""; }
             }
-            set { vSetFiledValue("CurrencyCode7", string.Format("{0}", value)); }
+            set { vSetFiledValue("CurrencyCode7", value); }
         }
-        private int prop_iCurrencyCode8
+        private string prop_strCurrencyCode8
         {
             get
             {
-                try { return System.Int32.Parse(strGetFiledValue("CurrencyCode8")); }
-                catch { vSetFiledValue("CurrencyCode8", "0"); return 0; }
+                try { return strGetFiledValue("CurrencyCode8"); }
+                catch { vSetFiledValue("CurrencyCode8", ""); return ""; }
             }
-            set { vSetFiledValue("CurrencyCode8", string.Format("{0}", value)); }
+            set { vSetFiledValue("CurrencyCode8", value); }
         }
-        private int prop_iCurrencyCode9
+        private string prop_strCurrencyCode9
         {
             get
             {
-                try { return System.Int32.Parse(strGetFiledValue("CurrencyCode9")); }
-                catch { vSetFiledValue("CurrencyCode9", "0"); return 0; }
+                try { return strGetFiledValue("CurrencyCode9"); }
+                catch { vSetFiledValue("CurrencyCode9", ""); return ""; }
             }
-            set { vSetFiledValue("CurrencyCode9", string.Format("{0}", value)); }
+            set { vSetFiledValue("CurrencyCode9", value); }
         }
 
         /// <summary>

@@ -234,7 +234,7 @@ namespace Veltano.FiscalBoard
         {
             bool bReturn = true;
             int iCurrencyId = 1;
-            int iCurrencyCode = 0;
+            string strCurrencyCode = string.Empty;
             double dbRateOfCurrency = 0.0;
             string strCurrencySymbol = string.Empty;
             string strCurrencyName = string.Empty;
@@ -288,7 +288,7 @@ namespace Veltano.FiscalBoard
                 {
                     try
                     {
-                        iCurrencyCode = int.Parse(item.Value);
+                        strCurrencyCode = item.Value;
                     }
                     catch
                     {
@@ -348,7 +348,7 @@ namespace Veltano.FiscalBoard
                 case 1:
                     prop_strCurrencyName1 = strCurrencyName;
                     prop_decRateOfCurrency1 = dbRateOfCurrency;
-                    prop_iCurrencyCode1 = iCurrencyCode;
+                    prop_strCurrencyCode1 = strCurrencyCode;
                     prop_strCurrencySymbol1 = strCurrencySymbol;
                     prop_strCurrencySign1 = strCurrencySign;
                     prop_strCurrencySignDirection1 = strCurrencySignDirection;
@@ -356,7 +356,7 @@ namespace Veltano.FiscalBoard
                 case 2:
                     prop_strCurrencyName2 = strCurrencyName;
                     prop_decRateOfCurrency2 = dbRateOfCurrency;
-                    prop_iCurrencyCode2 = iCurrencyCode;
+                    prop_strCurrencyCode2 = strCurrencyCode;
                     prop_strCurrencySymbol2 = strCurrencySymbol;
                     prop_strCurrencySign2 = strCurrencySign;
                     prop_strCurrencySignDirection2 = strCurrencySignDirection;
@@ -364,7 +364,7 @@ namespace Veltano.FiscalBoard
                 case 3:
                     prop_strCurrencyName3 = strCurrencyName;
                     prop_decRateOfCurrency3 = dbRateOfCurrency;
-                    prop_iCurrencyCode3 = iCurrencyCode;
+                    prop_strCurrencyCode3 = strCurrencyCode;
                     prop_strCurrencySymbol3 = strCurrencySymbol;
                     prop_strCurrencySign3 = strCurrencySign;
                     prop_strCurrencySignDirection3 = strCurrencySignDirection;
@@ -372,7 +372,7 @@ namespace Veltano.FiscalBoard
                 case 4:
                     prop_strCurrencyName4 = strCurrencyName;
                     prop_decRateOfCurrency4 = dbRateOfCurrency;
-                    prop_iCurrencyCode4 = iCurrencyCode;
+                    prop_strCurrencyCode4 = strCurrencyCode;
                     prop_strCurrencySymbol4 = strCurrencySymbol;
                     prop_strCurrencySign4 = strCurrencySign;
                     prop_strCurrencySignDirection4 = strCurrencySignDirection;
@@ -380,7 +380,7 @@ namespace Veltano.FiscalBoard
                 case 5:
                     prop_strCurrencyName5 = strCurrencyName;
                     prop_decRateOfCurrency5 = dbRateOfCurrency;
-                    prop_iCurrencyCode5 = iCurrencyCode;
+                    prop_strCurrencyCode5 = strCurrencyCode;
                     prop_strCurrencySymbol5 = strCurrencySymbol;
                     prop_strCurrencySign5 = strCurrencySign;
                     prop_strCurrencySignDirection5 = strCurrencySignDirection;
@@ -388,7 +388,7 @@ namespace Veltano.FiscalBoard
                 case 6:
                     prop_strCurrencyName6 = strCurrencyName;
                     prop_decRateOfCurrency6 = dbRateOfCurrency;
-                    prop_iCurrencyCode6 = iCurrencyCode;
+                    prop_strCurrencyCode6 = strCurrencyCode;
                     prop_strCurrencySymbol6 = strCurrencySymbol;
                     prop_strCurrencySign6 = strCurrencySign;
                     prop_strCurrencySignDirection6 = strCurrencySignDirection;
@@ -396,7 +396,7 @@ namespace Veltano.FiscalBoard
                 case 7:
                     prop_strCurrencyName7 = strCurrencyName;
                     prop_decRateOfCurrency7 = dbRateOfCurrency;
-                    prop_iCurrencyCode7 = iCurrencyCode;
+                    prop_strCurrencyCode7 = strCurrencyCode;
                     prop_strCurrencySymbol7 = strCurrencySymbol;
                     prop_strCurrencySign7 = strCurrencySign;
                     prop_strCurrencySignDirection7 = strCurrencySignDirection;
@@ -404,7 +404,7 @@ namespace Veltano.FiscalBoard
                 case 8:
                     prop_strCurrencyName8 = strCurrencyName;
                     prop_decRateOfCurrency8 = dbRateOfCurrency;
-                    prop_iCurrencyCode8 = iCurrencyCode;
+                    prop_strCurrencyCode8 = strCurrencyCode;
                     prop_strCurrencySymbol8 = strCurrencySymbol;
                     prop_strCurrencySign8 = strCurrencySign;
                     prop_strCurrencySignDirection8 = strCurrencySignDirection;
@@ -412,7 +412,7 @@ namespace Veltano.FiscalBoard
                 case 9:
                     prop_strCurrencyName9 = strCurrencyName;
                     prop_decRateOfCurrency9 = dbRateOfCurrency;
-                    prop_iCurrencyCode9 = iCurrencyCode;
+                    prop_strCurrencyCode9 = strCurrencyCode;
                     prop_strCurrencySymbol9 = strCurrencySymbol;
                     prop_strCurrencySign9 = strCurrencySign;
                     prop_strCurrencySignDirection9 = strCurrencySignDirection;

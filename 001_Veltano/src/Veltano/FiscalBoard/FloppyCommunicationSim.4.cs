@@ -57,7 +57,7 @@ namespace Veltano.FiscalBoard
                         // zeros stored in the value are kept. For example, 2.50m is sent as
                         // "2.50", not "2.5".
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_RATE).ToString(), string.Format("{0}", prop_decRateOfCurrency1)); 
-                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_iCurrencyCode1));
+                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_strCurrencyCode1));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NUMBER).ToString(), string.Format("{0}", prop_strCurrencySymbol1)); 
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN).ToString(), string.Format("{0}", prop_strCurrencySign1)); 
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN_POSITION).ToString(), string.Format("{0}", prop_strCurrencySignDirection1));
@@ -68,7 +68,7 @@ namespace Veltano.FiscalBoard
                     case "2":
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NAME).ToString(), string.Format("{0}", prop_strCurrencyName2));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_RATE).ToString(), string.Format("{0}", prop_decRateOfCurrency2));
-                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_iCurrencyCode2));
+                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_strCurrencyCode2));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NUMBER).ToString(), string.Format("{0}", prop_strCurrencySymbol2));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN).ToString(), string.Format("{0}", prop_strCurrencySign2));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN_POSITION).ToString(), string.Format("{0}", prop_strCurrencySignDirection2));
@@ -76,7 +76,7 @@ namespace Veltano.FiscalBoard
                     case "3":
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NAME).ToString(), string.Format("{0}", prop_strCurrencyName3));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_RATE).ToString(), string.Format("{0}", prop_decRateOfCurrency3));
-                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_iCurrencyCode3));
+                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_strCurrencyCode3));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NUMBER).ToString(), string.Format("{0}", prop_strCurrencySymbol3));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN).ToString(), string.Format("{0}", prop_strCurrencySign3));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN_POSITION).ToString(), string.Format("{0}", prop_strCurrencySignDirection3));
@@ -84,7 +84,7 @@ namespace Veltano.FiscalBoard
                     case "4":
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NAME).ToString(), string.Format("{0}", prop_strCurrencyName4));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_RATE).ToString(), string.Format("{0}", prop_decRateOfCurrency4));
-                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_iCurrencyCode4));
+                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_strCurrencyCode4));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NUMBER).ToString(), string.Format("{0}", prop_strCurrencySymbol4));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN).ToString(), string.Format("{0}", prop_strCurrencySign4));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN_POSITION).ToString(), string.Format("{0}", prop_strCurrencySignDirection4));
@@ -92,7 +92,7 @@ namespace Veltano.FiscalBoard
                     case "5":
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NAME).ToString(), string.Format("{0}", prop_strCurrencyName5));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_RATE).ToString(), string.Format("{0}", prop_decRateOfCurrency5));
-                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_iCurrencyCode5));
+                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_strCurrencyCode5));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NUMBER).ToString(), string.Format("{0}", prop_strCurrencySymbol5));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN).ToString(), string.Format("{0}", prop_strCurrencySign5));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN_POSITION).ToString(), string.Format("{0}", prop_strCurrencySignDirection5));
@@ -100,7 +100,7 @@ namespace Veltano.FiscalBoard
                     case "6":
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NAME).ToString(), string.Format("{0}", prop_strCurrencyName6));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_RATE).ToString(), string.Format("{0}", prop_decRateOfCurrency6));
-                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_iCurrencyCode6));
+                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_strCurrencyCode6));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NUMBER).ToString(), string.Format("{0}", prop_strCurrencySymbol6));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN).ToString(), string.Format("{0}", prop_strCurrencySign6));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN_POSITION).ToString(), string.Format("{0}", prop_strCurrencySignDirection6));
@@ -108,7 +108,7 @@ namespace Veltano.FiscalBoard
                     case "7":
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NAME).ToString(), string.Format("{0}", prop_strCurrencyName7));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_RATE).ToString(), string.Format("{0}", prop_decRateOfCurrency7));
-                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_iCurrencyCode7));
+                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_strCurrencyCode7));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NUMBER).ToString(), string.Format("{0}", prop_strCurrencySymbol7));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN).ToString(), string.Format("{0}", prop_strCurrencySign7));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN_POSITION).ToString(), string.Format("{0}", prop_strCurrencySignDirection7));
@@ -116,7 +116,7 @@ namespace Veltano.FiscalBoard
                     case "8":
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NAME).ToString(), string.Format("{0}", prop_strCurrencyName8));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_RATE).ToString(), string.Format("{0}", prop_decRateOfCurrency8));
-                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_iCurrencyCode8));
+                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_strCurrencyCode8));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NUMBER).ToString(), string.Format("{0}", prop_strCurrencySymbol8));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN).ToString(), string.Format("{0}", prop_strCurrencySign8));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN_POSITION).ToString(), string.Format("{0}", prop_strCurrencySignDirection8));
@@ -124,7 +124,7 @@ namespace Veltano.FiscalBoard
                     case "9":
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NAME).ToString(), string.Format("{0}", prop_strCurrencyName9));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_RATE).ToString(), string.Format("{0}", prop_decRateOfCurrency9));
-                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_iCurrencyCode9));
+                        prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_CODE).ToString(), string.Format("{0}", prop_strCurrencyCode9));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_NUMBER).ToString(), string.Format("{0}", prop_strCurrencySymbol9));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN).ToString(), string.Format("{0}", prop_strCurrencySign9));
                         prm_xDictionaryResponseFields.Add((Enums.FLOPPY_RESPONSE_FIELDS_GET_CURRENCY.CURRENCY_SIGN_POSITION).ToString(), string.Format("{0}", prop_strCurrencySignDirection9));
