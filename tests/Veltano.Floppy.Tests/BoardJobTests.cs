@@ -114,7 +114,9 @@ namespace Veltano.Floppy.Tests
             vOk(xBoard.bFiscalMemorySalesReport(1, out iZ, out iReceipt, out iEJ, out xSales));
             vOk(xBoard.bEnterEjScreen(1, "0000", "0000"));
             vOk(xBoard.bEjDetailReport(out xFirstSale, out xLastSale, out xFirstZ, out xLastZ));
+            Assert.Equal(DateTime.Today, xLastZ.xDateTime.Date);
             vOk(xBoard.bEjZDetailReport(out xFirstSale, out xLastSale, out xEjEntries));
+            Assert.Equal(DateTime.Today, xLastSale.xDateTime.Date);
             vOk(xBoard.bEjReceiptDetailReport(1, 1, null, null));
             vOk(xBoard.bEjReceiptCopy(1, 1, null));
         }

@@ -247,7 +247,10 @@ namespace Veltano.Floppy.Tests
             vOk(xBoard.bSetReceiptLimit(1000));
             vOk(xBoard.bGetReceiptLimit(out decLimit));
             Assert.Equal(1000, decLimit);
-            vOk(xBoard.bUpdateDateTime(DateTime.Now.ToString("yyMMdd"), DateTime.Now.ToString("HHmmss")));
+            string strDate, strTime;
+            vOk(xBoard.bUpdateDateTime("270101", "101500"));
+            vOk(xBoard.bGetDateTime(out strDate, out strTime));
+            Assert.Equal(new[] { "270101", "101500" }, new[] { strDate, strTime });
 
             int iEJNo, iCount, iInfo, iWarning, iHigh, iUrgent;
             vOk(xBoard.bGetEJNo(out iEJNo));

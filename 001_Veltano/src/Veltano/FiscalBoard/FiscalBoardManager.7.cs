@@ -211,7 +211,7 @@ namespace Veltano.FiscalBoard
 
         #region Update Date & Time
         /// <summary>
-        /// The request goes out with no tags.
+        /// The request carries the new date and time as its process date and time.
         /// </summary>
         public bool bUpdateDateTime(string prm_strFiscalDate, string prm_strFiscalTime)
         {
@@ -219,6 +219,8 @@ namespace Veltano.FiscalBoard
                 return false;
 
             Dictionary<string, string> xMsgRequestTags = new Dictionary<string, string>();
+            xMsgRequestTags.Add(FLOPPY_REQUEST_FIELDS_SERVICE_DATE_TIME.PROCESS_DATE.ToString(), prm_strFiscalDate);
+            xMsgRequestTags.Add(FLOPPY_REQUEST_FIELDS_SERVICE_DATE_TIME.PROCESS_TIME.ToString(), prm_strFiscalTime);
             
             Dictionary<string, string> xMsgResponseTags;
             ResponseMessage.RESPONSE_CODE xCommunicationErrorCode;

@@ -252,7 +252,8 @@ namespace Veltano.FiscalBoard
         }
 
         /// <summary>
-        /// Returns the local clock of the machine running the simulation, not a stored fiscal date.
+        /// Returns the date and time SERVICE_DATE_TIME last set, or the local clock of the machine
+        /// running the simulation while none was set.
         /// </summary>
         private bool bGetDateTime(Dictionary<string, string> prm_xDictionaryRequestFields, out Dictionary<string, string> prm_xDictionaryResponseFields)
         {
@@ -272,9 +273,9 @@ namespace Veltano.FiscalBoard
             prm_xDictionaryResponseFields.Add(Enums.FLOPPY_RESPONSE_FIELDS_GET_DATE_TIME.RESPONSE_CODE.ToString(), "0000");
             // The date is six digits, two each for year, month and day. The year has two digits,
             // so the century is not sent.
-            prm_xDictionaryResponseFields.Add(Enums.FLOPPY_RESPONSE_FIELDS_GET_DATE_TIME.FISCAL_DATE.ToString(), DateTime.Now.ToString("yyMMdd"));
+            prm_xDictionaryResponseFields.Add(Enums.FLOPPY_RESPONSE_FIELDS_GET_DATE_TIME.FISCAL_DATE.ToString(), prop_iDate != 0 ? string.Format("{0:000000}", prop_iDate) : DateTime.Now.ToString("yyMMdd"));
             // The time is six digits, two each for hours, minutes and seconds, on a 24-hour clock.
-            prm_xDictionaryResponseFields.Add(Enums.FLOPPY_RESPONSE_FIELDS_GET_DATE_TIME.FISCAL_TIME.ToString(), DateTime.Now.ToString("HHmmss"));
+            prm_xDictionaryResponseFields.Add(Enums.FLOPPY_RESPONSE_FIELDS_GET_DATE_TIME.FISCAL_TIME.ToString(), prop_iDate != 0 ? string.Format("{0:000000}", prop_iTime) : DateTime.Now.ToString("HHmmss"));
 
             return bSucceed;
         }

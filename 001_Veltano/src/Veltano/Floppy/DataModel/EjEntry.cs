@@ -12,7 +12,7 @@ namespace Veltano.Floppy.DataModel
     public class EjEntry : IEjEntry
     {
         /// <summary>
-        /// Date received from the POS - DDMMYY
+        /// Date received from the POS - YYMMDD
         /// </summary>
         [ComVisible(true)]
         public string strDate { set { m_strDate = value; } }
@@ -41,11 +41,11 @@ namespace Veltano.Floppy.DataModel
             get
             {
                 // Both strings need at least six digits, so this getter throws until both are set.
-                // YY is read as 2000 + YY: "150324" and "093005" give day 15, month 3, year 2024,
+                // YY is read as 2000 + YY: "240315" and "093005" give day 15, month 3, year 2024,
                 // 09:30:05.
-                int iDay = Convert.ToInt32(m_strDate.Substring(0, 2));
+                int iYear = Convert.ToInt32(m_strDate.Substring(0, 2));
                 int iMonth = Convert.ToInt32(m_strDate.Substring(2, 2));
-                int iYear = Convert.ToInt32(m_strDate.Substring(4, 2));
+                int iDay = Convert.ToInt32(m_strDate.Substring(4, 2));
                 int iHour = Convert.ToInt32(m_strTime.Substring(0, 2));
                 int iMinute = Convert.ToInt32(m_strTime.Substring(2, 2));
                 int iSecond = Convert.ToInt32(m_strTime.Substring(4, 2));
