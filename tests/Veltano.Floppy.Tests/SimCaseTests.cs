@@ -120,7 +120,9 @@ namespace Veltano.Floppy.Tests
             vOk(xBoard.bXPluReport(1, 10, 0, out iZ, out iReceipt, out iEJ, out xPlus));
             PluEntry xMilk = Assert.Single(xPlus);
             Assert.Equal(3, xMilk.iPluId);
-            Assert.Equal(750, xMilk.decUnitPrice);
+            Assert.Equal("SUT", xMilk.strName);
+            Assert.Equal(4, xMilk.iDepartmentId);
+            Assert.Equal(7.5, xMilk.decUnitPrice);
             Assert.Equal(18, xMilk.decVatRate);
         }
 
@@ -138,6 +140,8 @@ namespace Veltano.Floppy.Tests
             vOk(xBoard.bPaymentRequest(iZ, iReceipt, iEJ, 2500, 1, 12, 7, "", "REF1", DateTime.Now, "M1", "T1", 2, 3, 949, 0, 0, out xPayment));
             Assert.Equal(2500, xPayment.lTotalPrice);
             Assert.Equal(12, xPayment.iAcquirerID);
+            Assert.Equal("M1", xPayment.strMerchantID);
+            Assert.Equal(string.Format("{0:000000}", xPayment.iStanNo), xPayment.strAuthorizationCode);
 
             int iReceiptStatus, iZStatus, iEJStatus, iIssuer, iAcquirer, iInstallments, iBatch, iStan, iDiscount;
             double decTotal, decVat, decBalance; string strCard, strApproval, strReference, strArcode, strError;

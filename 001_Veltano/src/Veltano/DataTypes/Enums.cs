@@ -4952,6 +4952,8 @@ namespace Veltano.DataTypes
             VAT_ID,
             [StringValue("AB07")]
             VAT_RATE,
+            [StringValue("AB34")]
+            DEPARTMENT_ID,
         }
 
         /// <summary>

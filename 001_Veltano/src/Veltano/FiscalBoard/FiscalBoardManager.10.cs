@@ -63,20 +63,22 @@ namespace Veltano.FiscalBoard
                 }
                 else if (xResponseData.strTag == FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT.PLU_DATA.GetStringValue())
                 {
-                    // Only product blocks with exactly seven children are read. Any other block is
-                    // skipped with nothing reported, so the list can come back shorter than the
-                    // range asked for.
-                    if (xResponseData.xChildren.Count == 7)
+                    // Only product blocks with at least seven children are read (the department is
+                    // an eighth). Any other block is skipped with nothing reported, so the list can
+                    // come back shorter than the range asked for.
+                    if (xResponseData.xChildren.Count >= 7)
                     {
                         PluEntry xPluEntry = new PluEntry();
                         // A missing tag makes First() throw, and a value that is not numeric makes
                         // int.Parse throw. Neither is caught here.
                         xPluEntry.iPluId = int.Parse(xResponseData.xChildren.Where(xPLUData => xPLUData.strTag == FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.PLU_ID.GetStringValue()).First().strValue);
                         xPluEntry.strBarcode = xResponseData.xChildren.Where(xPLUData => xPLUData.strTag == FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.BARCODE.GetStringValue()).First().strValue;
-                        xPluEntry.strName = xResponseData.xChildren.Where(xPLUData => xPLUData.strTag == FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.PLU_NAME.GetStringValue()).First().strValue;
-                        // Price, quantity and VAT rate are parsed as whole integers before they
-                        // are stored in decimal fields. A value with a decimal separator throws.
-                        xPluEntry.decUnitPrice = int.Parse(xResponseData.xChildren.Where(xPLUData => xPLUData.strTag == FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.PRICE.GetStringValue()).First().strValue);
+                        xPluEntry.strName = Converter.strHexStringToStr(xResponseData.xChildren.Where(xPLUData => xPLUData.strTag == FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.PLU_NAME.GetStringValue()).First().strValue);
+                        foreach (TLVDataObject xDepartment in xResponseData.xChildren.Where(xPLUData => xPLUData.strTag == FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.DEPARTMENT_ID.GetStringValue()))
+                            xPluEntry.iDepartmentId = int.Parse(xDepartment.strValue);
+                        // Price, quantity and VAT rate are parsed as whole integers; the price comes
+                        // in hundredths, as in GET_PLU. A value with a decimal separator throws.
+                        xPluEntry.decUnitPrice = int.Parse(xResponseData.xChildren.Where(xPLUData => xPLUData.strTag == FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.PRICE.GetStringValue()).First().strValue) / 100d;
                         xPluEntry.decQuantityOfProduct = int.Parse(xResponseData.xChildren.Where(xPLUData => xPLUData.strTag == FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.QUANTITY.GetStringValue()).First().strValue);
                         xPluEntry.iVatID = int.Parse(xResponseData.xChildren.Where(xPLUData => xPLUData.strTag == FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.VAT_ID.GetStringValue()).First().strValue);
                         xPluEntry.decVatRate = int.Parse(xResponseData.xChildren.Where(xPLUData => xPLUData.strTag == FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.VAT_RATE.GetStringValue()).First().strValue);

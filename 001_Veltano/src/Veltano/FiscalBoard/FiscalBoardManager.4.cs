@@ -5,6 +5,7 @@ using Veltano.Floppy.DataModel;
 
 using Veltano.DataTypes;
 using Veltano.GMP;
+using Veltano.CommonLibrary;
 
 namespace Veltano.FiscalBoard
 {
@@ -236,11 +237,11 @@ namespace Veltano.FiscalBoard
 					}
 					else if (xItem.strTag == StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.OTORIZATION_CODE))
 					{
-						out_xPosResponseMessageEntry.strAuthorizationCode = xItem.strValue;
+						out_xPosResponseMessageEntry.strAuthorizationCode = Converter.strHexStringToStr(xItem.strValue);
 					}
 					else if (xItem.strTag == StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.POS_RESPONSE_CODE))
 					{
-						out_xPosResponseMessageEntry.strAnswerCode = xItem.strValue;
+						out_xPosResponseMessageEntry.strAnswerCode = Converter.strHexStringToStr(xItem.strValue);
 					}
 					else if (xItem.strTag == StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.PAYMENT_AMOUNT))
 					{
@@ -275,11 +276,11 @@ namespace Veltano.FiscalBoard
 					}
 					else if (xItem.strTag == StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.MERCHANT_ID))
 					{
-						out_xPosResponseMessageEntry.strMerchantID = xItem.strValue;
+						out_xPosResponseMessageEntry.strMerchantID = Converter.strHexStringToStr(xItem.strValue);
 					}
 					else if (xItem.strTag == StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.TERMINAL_ID))
 					{
-						out_xPosResponseMessageEntry.strTerminalID = xItem.strValue;
+						out_xPosResponseMessageEntry.strTerminalID = Converter.strHexStringToStr(xItem.strValue);
 					}
 					else if (xItem.strTag == StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.BATCH_NO))
 					{
@@ -303,11 +304,11 @@ namespace Veltano.FiscalBoard
 					}
 					else if (xItem.strTag == StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.CARD_NO))
 					{
-						out_xPosResponseMessageEntry.strCardNumber = xItem.strValue;
+						out_xPosResponseMessageEntry.strCardNumber = Converter.strHexStringToStr(xItem.strValue);
 					}
 					else if (xItem.strTag == StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.REFERANCE_NUMBER))
 					{
-						out_xPosResponseMessageEntry.strReferanceNo = xItem.strValue;
+						out_xPosResponseMessageEntry.strReferanceNo = Converter.strHexStringToStr(xItem.strValue);
 					}
 					else if (xItem.strTag == StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.CARD_TYPE))
 					{
@@ -316,7 +317,7 @@ namespace Veltano.FiscalBoard
 					}
 					else if (xItem.strTag == StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.RESPONSE_MESSAGE))
 					{
-						out_xPosResponseMessageEntry.strResponseMessage = xItem.strValue;
+						out_xPosResponseMessageEntry.strResponseMessage = Converter.strHexStringToStr(xItem.strValue);
 					}
 					else if (xItem.strTag == StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.POS_ERROR_CODE))
 					{
@@ -356,10 +357,10 @@ namespace Veltano.FiscalBoard
 								 xRESPONSE_CODE_DATA => xRESPONSE_CODE_DATA.strTag ==
 								 StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST_ITEM_DATA.
 								 USAGE_POINT)).FirstOrDefault().strValue);
-							xPosBankPointInformationEntry.strDefinationPoint = xItem.xChildren.Where(
+							xPosBankPointInformationEntry.strDefinationPoint = Converter.strHexStringToStr(xItem.xChildren.Where(
 								 xRESPONSE_CODE_DATA => xRESPONSE_CODE_DATA.strTag ==
 								 StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST_ITEM_DATA.
-								 DEFINATION_POINT)).FirstOrDefault().strValue;
+								 DEFINATION_POINT)).FirstOrDefault().strValue);
 
 							out_xPosResponseMessageEntry.xListPosBankCampaignPointInfoEntry.Add(xPosBankPointInformationEntry);
 						}
@@ -380,10 +381,10 @@ namespace Veltano.FiscalBoard
 								 xRESPONSE_CODE_DATA => xRESPONSE_CODE_DATA.strTag ==
 								 StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST_ITEM_DATA.
 								 USAGE_DISCOUNT)).FirstOrDefault().strValue);
-							xPosInformationOfDiscountEntry.strDiscountDefination = xItem.xChildren.Where(
+							xPosInformationOfDiscountEntry.strDiscountDefination = Converter.strHexStringToStr(xItem.xChildren.Where(
 								 xRESPONSE_CODE_DATA => xRESPONSE_CODE_DATA.strTag ==
 								 StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST_ITEM_DATA.
-								 DEFINATION_DISCOUNT)).FirstOrDefault().strValue;
+								 DEFINATION_DISCOUNT)).FirstOrDefault().strValue);
 
 							out_xPosResponseMessageEntry.xListPosInformationOfDiscountEntry.Add(xPosInformationOfDiscountEntry);
 						}
@@ -401,7 +402,7 @@ namespace Veltano.FiscalBoard
 					}
 					else if (xItem.strTag == StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_BANK_RESPONSE_QUERY_INFO.CARD_PREFIX))
 					{
-						out_xPosResponseMessageEntry.strCardPrefix = xItem.strValue;
+						out_xPosResponseMessageEntry.strCardPrefix = Converter.strHexStringToStr(xItem.strValue);
 					}
 					else if (xItem.strTag == StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_BANK_RESPONSE_QUERY_INFO.BANK_ACQUIRER_ID))
 					{
@@ -427,10 +428,10 @@ namespace Veltano.FiscalBoard
 								xRESPONSE_CODE_DATA => xRESPONSE_CODE_DATA.strTag ==
 										StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_BANK_RESPONSE_QUERY_INFO_ITEM_DATA.
 										TRANSACTION_TYPE_VALUE)).FirstOrDefault().strValue);
-							xPosTransactionTypeEntry.strTransactionTypeName = xItem.xChildren.Where(
+							xPosTransactionTypeEntry.strTransactionTypeName = Converter.strHexStringToStr(xItem.xChildren.Where(
 								xRESPONSE_CODE_DATA => xRESPONSE_CODE_DATA.strTag ==
 								StringEnum.GetStringValue(Enums.FLOPPY_RESPONSE_FIELDS_BANK_RESPONSE_QUERY_INFO_ITEM_DATA.
-								TRANSACTION_TYPE_NAME)).FirstOrDefault().strValue;
+								TRANSACTION_TYPE_NAME)).FirstOrDefault().strValue);
 
 							out_xPosResponseMessageEntry.xListPosTransactionTypeEntry.Add(xPosTransactionTypeEntry);
 						}

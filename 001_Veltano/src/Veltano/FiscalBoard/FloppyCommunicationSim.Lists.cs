@@ -381,7 +381,8 @@ namespace Veltano.FiscalBoard
                     xTLV(FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.PRICE, (long)dFieldNumber("PluPriceOfOneProduct" + lPluId)),
                     xTLV(FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.QUANTITY, (long)dFieldNumber("PluQuantityOfProduct" + lPluId)),
                     xTLV(FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.VAT_ID, lVatId),
-                    xTLV(FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.VAT_RATE, lVatRatePercent(lVatId))));
+                    xTLV(FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.VAT_RATE, lVatRatePercent(lVatId)),
+                    xTLV(FLOPPY_RESPONSE_FIELDS_X_PLU_REPORT_PLU_DATA.DEPARTMENT_ID, (long)dFieldNumber("PluDepartmentIndex" + lPluId))));
             }
             return xFields;
         }
