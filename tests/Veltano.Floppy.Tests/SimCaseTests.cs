@@ -130,10 +130,13 @@ namespace Veltano.Floppy.Tests
         public void BankPosPaymentThenStatusAndEndOfDay()
         {
             byte byteError; int iZ, iReceipt, iEJ; long lTotal, lReceiptTotal, lVat;
-            PosResponseMessageEntry xPayment, xCancel;
+            PosResponseMessageEntry xPayment, xCancel, xQuery;
+            vOk(xBoard.bBankQueryOfInformation(1, 1, 2500, new List<PosBankPointInformationEntry>(), new List<PosInformationOfDiscountEntry>(), out xQuery));
             vOk(xBoard.bExecutePosConfiguration("01", 12, 2, new List<PosInformationOfConnectionPOSEntry>(), out byteError, out iZ, out iReceipt, out iEJ));
             vOk(xBoard.bStartMaintance(1, 12, out iZ, out iReceipt, out iEJ));
             vRefused(xBoard.bStartMaintance(1, 99, out iZ, out iReceipt, out iEJ), 12);
+            vOk(xBoard.bBankQueryOfInformation(1, 1, 2500, new List<PosBankPointInformationEntry>(), new List<PosInformationOfDiscountEntry>(), out xQuery));
+            Assert.Equal(12, xQuery.iAcquirerID);
 
             string strGuid = strOpenReceipt();
             vOk(xBoard.bSaleDepartment(strGuid, 1, 4000, 1000, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));

@@ -92,14 +92,14 @@ namespace Veltano.FiscalBoard
 
         /// <summary>
         /// Which bank would take a transaction of this type and amount: the last bank used, else
-        /// the first known one. With no known bank the answer is "0012".
+        /// the first known one. With no known bank yet the answer names none.
         /// </summary>
         private List<TLVDataObject> xBankQueryInfo(List<TLVDataObject> prm_xRequest)
         {
             Dictionary<string, string> xRequest = xReadFields(prm_xRequest, typeof(FLOPPY_REQUEST_FIELDS_BANK_RESPONSE_QUERY_INFO));
             string[] xBank = xPosBanks.FirstOrDefault(x => x[0] == strGetFiledValue("PosLastAcquirerId")) ?? xPosBanks.FirstOrDefault();
 
-            List<TLVDataObject> xFields = new List<TLVDataObject> { xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.RESPONSE_CODE, xBank == null ? "0012" : "0000") };
+            List<TLVDataObject> xFields = new List<TLVDataObject> { xTLV(FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.RESPONSE_CODE, "0000") };
             vAddPosNumbers(xFields, FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.Z_NUMBER, FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.RECEIPT_NUMBER, FLOPPY_RESPONSE_FIELDS_POS_PAYMENT_REQUEST.EJ_NUMBER);
             if (xBank != null)
             {
