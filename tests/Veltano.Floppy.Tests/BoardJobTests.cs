@@ -191,6 +191,7 @@ namespace Veltano.Floppy.Tests
             vOk(xBoard.bGetVersionInformation(out xVersion));
             List<EventLogEntry> xEvents;
             vOk(xBoard.bGetEventLogList(0, out xEvents));
+            Assert.Equal(DateTime.Today, Assert.Single(xEvents).xDateTimeEventDateTime.Date);
             string strDate, strTime;
             vOk(xBoard.bGetDateTime(out strDate, out strTime));
             vOk(xBoard.bUpdateCompanyInfo("11111111111", "1111111111", "0123456789012345", "www.ornek.com.tr", "12345"));

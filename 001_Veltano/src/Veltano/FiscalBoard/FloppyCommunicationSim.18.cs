@@ -57,8 +57,9 @@ namespace Veltano.FiscalBoard
             // property that is null is passed through as a null value.
             prm_xDictionaryResponseFields.Add((FLOPPY_RESPONSE_FIELDS_SERVICE_EVENT_LOG_LIST.EVENT_ID).ToString(), prop_strEventId);
             prm_xDictionaryResponseFields.Add((FLOPPY_RESPONSE_FIELDS_SERVICE_EVENT_LOG_LIST.EVENT_DATA).ToString(), prop_strEventData);
-            prm_xDictionaryResponseFields.Add((FLOPPY_RESPONSE_FIELDS_SERVICE_EVENT_LOG_LIST.EVENT_DATE).ToString(), prop_strEventDate);
-            prm_xDictionaryResponseFields.Add((FLOPPY_RESPONSE_FIELDS_SERVICE_EVENT_LOG_LIST.EVENT_TIME).ToString(), prop_strEventTime);
+            // An event with no saved date and time is dated now.
+            prm_xDictionaryResponseFields.Add((FLOPPY_RESPONSE_FIELDS_SERVICE_EVENT_LOG_LIST.EVENT_DATE).ToString(), prop_strEventDate ?? DateTime.Now.ToString("yyMMdd"));
+            prm_xDictionaryResponseFields.Add((FLOPPY_RESPONSE_FIELDS_SERVICE_EVENT_LOG_LIST.EVENT_TIME).ToString(), prop_strEventTime ?? DateTime.Now.ToString("HHmmss"));
             prm_xDictionaryResponseFields.Add((FLOPPY_RESPONSE_FIELDS_SERVICE_EVENT_LOG_LIST.EVENT_TYPE).ToString(), prop_strEventType);
             prm_xDictionaryResponseFields.Add((FLOPPY_RESPONSE_FIELDS_SERVICE_EVENT_LOG_LIST.EVENT_DESCRIPTION).ToString(), prop_strEventDescription);
             prm_xDictionaryResponseFields.Add((FLOPPY_RESPONSE_FIELDS_SERVICE_EVENT_LOG_LIST.EVENT_PRIORITY).ToString(), prop_strEventPriority);

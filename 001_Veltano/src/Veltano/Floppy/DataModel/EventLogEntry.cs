@@ -105,9 +105,9 @@ namespace Veltano.Floppy.DataModel
 				int iEventTimeMinute = System.Convert.ToInt32(m_strEventTime.Substring(2,2));
 				int iEventTimeSecond = System.Convert.ToInt32(m_strEventTime.Substring(4,2));
 			
-				// The two year digits are used as the year as they stand: "240315" with "093005"
-				// gives year 24, 15 March, 09:30:05.
-				DateTime xDateTimeEventDate = new DateTime(iEventDateYear,iEventDateMonth,iEventDateDay,iEventTimeHour,iEventTimeMinute,iEventTimeSecond);
+				// The two year digits are read as 2000 + YY: "240315" with "093005" gives
+				// 15 March 2024, 09:30:05.
+				DateTime xDateTimeEventDate = new DateTime(2000 + iEventDateYear,iEventDateMonth,iEventDateDay,iEventTimeHour,iEventTimeMinute,iEventTimeSecond);
 			
 				return xDateTimeEventDate;
 			}
