@@ -33,18 +33,18 @@ namespace Veltano.Floppy.Tests
         public void NonSaleDocumentsMoveTheDrawerTotalsTheXReportShows()
         {
             int iZ, iReceipt, iEJ; DailyMemoryEntry xDaily;
-            vOk(xBoard.bReceivedOnAccount(1500));
+            vOk(xBoard.bReceivedOnAccount(100));
             vOk(xBoard.bInvoiceCollection("AB", 123, 25, DateTime.Today, out iZ, out iReceipt, out iEJ));
-            vOk(xBoard.bPaidOut(500));
+            vOk(xBoard.bPaidOut(35.5));
             vOk(xBoard.bOpenCashDrawer());
             vOk(xBoard.bPrintedInvoice("", new byte[] { 1, 2 }));
             vOk(xBoard.bXReport(out xDaily, out iReceipt, out iZ));
-            Assert.Equal(1500 + 2500 - 500, xDaily.lCashInDrawerAmount);
+            Assert.Equal(10000 + 2500 - 3550, xDaily.lCashInDrawerAmount);
 
             // More than the drawer holds is refused and leaves it as it was.
-            vRefused(xBoard.bPaidOut(100000), 12);
+            vRefused(xBoard.bPaidOut(1000), 12);
             vOk(xBoard.bXReport(out xDaily, out iReceipt, out iZ));
-            Assert.Equal(3500, xDaily.lCashInDrawerAmount);
+            Assert.Equal(8950, xDaily.lCashInDrawerAmount);
         }
 
         [Fact]

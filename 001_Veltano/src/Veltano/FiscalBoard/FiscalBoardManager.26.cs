@@ -235,9 +235,8 @@ namespace Veltano.FiscalBoard
                 return false;
       
             Dictionary<string, string> xRequestMessage = new Dictionary<string, string>();
-            // Unlike the sale amounts, this value is formatted as given, with no scaling to
-            // hundredths.
-            xRequestMessage.Add(FLOPPY_REQUEST_FIELDS_RECEIVED_ON_ACCOUNT.ADVANCE_AMOUNT.ToString(), string.Format("{0:00000000}", prm_decAmount));
+            // Like the sale amounts, this value goes out in hundredths, so 100.5 is sent as "00010050".
+            xRequestMessage.Add(FLOPPY_REQUEST_FIELDS_RECEIVED_ON_ACCOUNT.ADVANCE_AMOUNT.ToString(), string.Format("{0:00000000}", (int)Math.Round((decimal)(prm_decAmount * 100), 2, MidpointRounding.AwayFromZero)));
             Dictionary<string, string> xResponseMessage;
             ResponseMessage.RESPONSE_CODE eResponseCode;
 
@@ -266,8 +265,8 @@ namespace Veltano.FiscalBoard
                 return false;
 
             Dictionary<string, string> xRequestMessage = new Dictionary<string, string>();
-            // The value is formatted as given, with no scaling to hundredths.
-            xRequestMessage.Add(FLOPPY_REQUEST_FIELDS_PAID_OUT.PAYMENT_AMOUNT.ToString(), string.Format("{0:00000000}", prm_decAmount));
+            // The value goes out in hundredths, so 35.5 is sent as "00003550".
+            xRequestMessage.Add(FLOPPY_REQUEST_FIELDS_PAID_OUT.PAYMENT_AMOUNT.ToString(), string.Format("{0:00000000}", (int)Math.Round((decimal)(prm_decAmount * 100), 2, MidpointRounding.AwayFromZero)));
             Dictionary<string, string> xResponseMessage;
             ResponseMessage.RESPONSE_CODE eResponseCode;
 
