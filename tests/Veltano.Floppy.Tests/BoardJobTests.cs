@@ -40,6 +40,7 @@ namespace Veltano.Floppy.Tests
             vOk(xBoard.bEnterSalesScreen(1, "0000"));
             string strGuid;
             vOk(xBoard.bStartDocument(ENUM_DOCUMENT_TYPE.FISCAL_RECEIPT, ENUM_SUB_DOCUMENT_TYPE.NOT_RELATED, "", "", "", "", "", "", "", 0, 0, out strGuid, out iReceipt, out iZ, out iEJ));
+            Assert.NotEqual(Guid.Empty, Guid.Parse(strGuid));
             vOk(xBoard.bSaleDepartment(strGuid, 1, 1000, 2000, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
             Assert.Equal(2000, lReceiptTotal);
             vOk(xBoard.bSalePlu(strGuid, new PluEntry { iPluId = 1, decQuantityOfProduct = 1 }, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
@@ -52,10 +53,28 @@ namespace Veltano.Floppy.Tests
         }
 
         [Fact]
+        public void PaymentInPartsHandsBackTheBalanceAndCountsTheReceiptOnce()
+        {
+            int iReceipt, iZ, iEJ; long lTotal, lReceiptTotal, lVat, lBalance; DailyMemoryEntry xDaily;
+            string strGuid;
+            vOk(xBoard.bEnterSalesScreen(1, "0000"));
+            vOk(xBoard.bStartDocument(ENUM_DOCUMENT_TYPE.FISCAL_RECEIPT, ENUM_SUB_DOCUMENT_TYPE.NOT_RELATED, "", "", "", "", "", "", "", 0, 0, out strGuid, out iReceipt, out iZ, out iEJ));
+            vOk(xBoard.bSaleDepartment(strGuid, 1, 4727, 1000, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
+            vOk(xBoard.bPayment(strGuid, ENUM_PAYMENT_TYPE.CREDIT_CARD, 2000, 0, 0, new List<OrderEntry>(), out iReceipt, out iZ, out iEJ, out lTotal, out lVat, out lBalance));
+            Assert.Equal(2727, lBalance);
+            vOk(xBoard.bPayment(strGuid, ENUM_PAYMENT_TYPE.CASH, 4000, 0, 0, new List<OrderEntry>(), out iReceipt, out iZ, out iEJ, out lTotal, out lVat, out lBalance));
+            Assert.Equal(-1273, lBalance);
+            vOk(xBoard.bXReport(out xDaily, out iReceipt, out iZ));
+            Assert.Equal(4727, xDaily.lTotal);
+        }
+
+        [Fact]
         public void CancelLineAndReceipt()
         {
             int iReceipt, iZ, iEJ; long lTotal, lReceiptTotal, lVat, lCanceled;
             string strGuid;
+            vOk(xBoard.bEnterSetMode(1, "0000", "0000"));
+            vOk(xBoard.bSetPLU(new PluEntry { iPluId = 7, strName = "ELMA", strBarcode = "8690000000007", iDepartmentId = 3, decUnitPrice = 4.5 }));
             vOk(xBoard.bEnterSalesScreen(1, "0000"));
             vOk(xBoard.bStartDocument(ENUM_DOCUMENT_TYPE.FISCAL_RECEIPT, ENUM_SUB_DOCUMENT_TYPE.NOT_RELATED, "", "", "", "", "", "", "", 0, 0, out strGuid, out iReceipt, out iZ, out iEJ));
             vOk(xBoard.bSaleDepartment(strGuid, 1, 1000, 1500, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
@@ -64,8 +83,11 @@ namespace Veltano.Floppy.Tests
             Assert.Equal(1500, lReceiptTotal);
             vOk(xBoard.bDepartmentCancel(strGuid, 1, 1500, 1000, out iReceipt, out iZ, out iEJ, out lCanceled, out lReceiptTotal, out lVat));
             Assert.Equal(0, lReceiptTotal);
-            vOk(xBoard.bSalePlu(strGuid, new PluEntry { iPluId = 1, decQuantityOfProduct = 1 }, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
-            vOk(xBoard.bPluCancel(strGuid, 1, (int)lTotal, 1000, out iReceipt, out iZ, out iEJ, out lCanceled, out lReceiptTotal, out lVat));
+            // Sold without a price, the PLU takes the one it was programmed with.
+            vOk(xBoard.bSalePlu(strGuid, new PluEntry { iPluId = 7, decQuantityOfProduct = 1 }, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
+            Assert.Equal(450, lReceiptTotal);
+            vOk(xBoard.bPluCancel(strGuid, 7, 450, 1000, out iReceipt, out iZ, out iEJ, out lCanceled, out lReceiptTotal, out lVat));
+            Assert.Equal(0, lReceiptTotal);
             vOk(xBoard.bCancelReceipt(strGuid, out iReceipt, out iZ, out iEJ, out lReceiptTotal, out lVat));
         }
 
@@ -92,7 +114,9 @@ namespace Veltano.Floppy.Tests
             vOk(xBoard.bFiscalMemorySalesReport(1, out iZ, out iReceipt, out iEJ, out xSales));
             vOk(xBoard.bEnterEjScreen(1, "0000", "0000"));
             vOk(xBoard.bEjDetailReport(out xFirstSale, out xLastSale, out xFirstZ, out xLastZ));
+            Assert.Equal(DateTime.Today, xLastZ.xDateTime.Date);
             vOk(xBoard.bEjZDetailReport(out xFirstSale, out xLastSale, out xEjEntries));
+            Assert.Equal(DateTime.Today, xLastSale.xDateTime.Date);
             vOk(xBoard.bEjReceiptDetailReport(1, 1, null, null));
             vOk(xBoard.bEjReceiptCopy(1, 1, null));
         }
@@ -105,6 +129,7 @@ namespace Veltano.Floppy.Tests
             DepartmentEntry xDepartment;
             vOk(xBoard.bGetDepartment(3, out xDepartment));
             Assert.Equal("MEYVE", xDepartment.strName);
+            Assert.Equal(3, xDepartment.iDepartmentId);
 
             vOk(xBoard.bSetPLU(new PluEntry { iPluId = 7, strName = "ELMA", strBarcode = "8690000000007", iDepartmentId = 3, decUnitPrice = 4.5 }));
             PluEntry xPlu;
@@ -124,10 +149,15 @@ namespace Veltano.Floppy.Tests
             vOk(xBoard.bSetCurrency(new CurrencyEntry { iCurrencyId = 1, strName = "EURO", decRateOfCurrency = 35.5, strCurrencyCode = "EUR", iCurrencyNumber = 978, strSign = "E", strSignDirection = "RIGHT" }));
             CurrencyEntry xCurrency;
             vOk(xBoard.bGetCurrency(1, out xCurrency));
+            Assert.Equal("EUR", xCurrency.strCurrencyCode);
+            List<CurrencyEntry> xCurrencies;
+            vOk(xBoard.bGetAllCurrencies(out xCurrencies));
+            Assert.Equal("EUR", Assert.Single(xCurrencies).strCurrencyCode);
 
             vOk(xBoard.bSetVat(new VatEntry { iVatId = 2, decVatRate = 10 }));
             VatEntry xVat;
             vOk(xBoard.bGetVat(2, out xVat));
+            Assert.Equal(2, xVat.iVatId);
 
             string[] straLines;
             vOk(xBoard.bSetRecieptHeader(new[] { "DALRE MARKET", "ANKARA", "", "", "", "", "", "", "", "" }));
@@ -161,6 +191,7 @@ namespace Veltano.Floppy.Tests
             vOk(xBoard.bGetVersionInformation(out xVersion));
             List<EventLogEntry> xEvents;
             vOk(xBoard.bGetEventLogList(0, out xEvents));
+            Assert.Equal(DateTime.Today, Assert.Single(xEvents).xDateTimeEventDateTime.Date);
             string strDate, strTime;
             vOk(xBoard.bGetDateTime(out strDate, out strTime));
             vOk(xBoard.bUpdateCompanyInfo("11111111111", "1111111111", "0123456789012345", "www.ornek.com.tr", "12345"));

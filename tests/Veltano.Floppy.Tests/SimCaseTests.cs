@@ -33,18 +33,18 @@ namespace Veltano.Floppy.Tests
         public void NonSaleDocumentsMoveTheDrawerTotalsTheXReportShows()
         {
             int iZ, iReceipt, iEJ; DailyMemoryEntry xDaily;
-            vOk(xBoard.bReceivedOnAccount(1500));
+            vOk(xBoard.bReceivedOnAccount(100));
             vOk(xBoard.bInvoiceCollection("AB", 123, 25, DateTime.Today, out iZ, out iReceipt, out iEJ));
-            vOk(xBoard.bPaidOut(500));
+            vOk(xBoard.bPaidOut(35.5));
             vOk(xBoard.bOpenCashDrawer());
             vOk(xBoard.bPrintedInvoice("", new byte[] { 1, 2 }));
             vOk(xBoard.bXReport(out xDaily, out iReceipt, out iZ));
-            Assert.Equal(1500 + 2500 - 500, xDaily.lCashInDrawerAmount);
+            Assert.Equal(10000 + 2500 - 3550, xDaily.lCashInDrawerAmount);
 
             // More than the drawer holds is refused and leaves it as it was.
-            vRefused(xBoard.bPaidOut(100000), 12);
+            vRefused(xBoard.bPaidOut(1000), 12);
             vOk(xBoard.bXReport(out xDaily, out iReceipt, out iZ));
-            Assert.Equal(3500, xDaily.lCashInDrawerAmount);
+            Assert.Equal(8950, xDaily.lCashInDrawerAmount);
         }
 
         [Fact]
@@ -120,7 +120,9 @@ namespace Veltano.Floppy.Tests
             vOk(xBoard.bXPluReport(1, 10, 0, out iZ, out iReceipt, out iEJ, out xPlus));
             PluEntry xMilk = Assert.Single(xPlus);
             Assert.Equal(3, xMilk.iPluId);
-            Assert.Equal(750, xMilk.decUnitPrice);
+            Assert.Equal("SUT", xMilk.strName);
+            Assert.Equal(4, xMilk.iDepartmentId);
+            Assert.Equal(7.5, xMilk.decUnitPrice);
             Assert.Equal(18, xMilk.decVatRate);
         }
 
@@ -128,16 +130,21 @@ namespace Veltano.Floppy.Tests
         public void BankPosPaymentThenStatusAndEndOfDay()
         {
             byte byteError; int iZ, iReceipt, iEJ; long lTotal, lReceiptTotal, lVat;
-            PosResponseMessageEntry xPayment, xCancel;
+            PosResponseMessageEntry xPayment, xCancel, xQuery;
+            vOk(xBoard.bBankQueryOfInformation(1, 1, 2500, new List<PosBankPointInformationEntry>(), new List<PosInformationOfDiscountEntry>(), out xQuery));
             vOk(xBoard.bExecutePosConfiguration("01", 12, 2, new List<PosInformationOfConnectionPOSEntry>(), out byteError, out iZ, out iReceipt, out iEJ));
             vOk(xBoard.bStartMaintance(1, 12, out iZ, out iReceipt, out iEJ));
             vRefused(xBoard.bStartMaintance(1, 99, out iZ, out iReceipt, out iEJ), 12);
+            vOk(xBoard.bBankQueryOfInformation(1, 1, 2500, new List<PosBankPointInformationEntry>(), new List<PosInformationOfDiscountEntry>(), out xQuery));
+            Assert.Equal(12, xQuery.iAcquirerID);
 
             string strGuid = strOpenReceipt();
             vOk(xBoard.bSaleDepartment(strGuid, 1, 4000, 1000, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
             vOk(xBoard.bPaymentRequest(iZ, iReceipt, iEJ, 2500, 1, 12, 7, "", "REF1", DateTime.Now, "M1", "T1", 2, 3, 949, 0, 0, out xPayment));
             Assert.Equal(2500, xPayment.lTotalPrice);
             Assert.Equal(12, xPayment.iAcquirerID);
+            Assert.Equal("M1", xPayment.strMerchantID);
+            Assert.Equal(string.Format("{0:000000}", xPayment.iStanNo), xPayment.strAuthorizationCode);
 
             int iReceiptStatus, iZStatus, iEJStatus, iIssuer, iAcquirer, iInstallments, iBatch, iStan, iDiscount;
             double decTotal, decVat, decBalance; string strCard, strApproval, strReference, strArcode, strError;
@@ -247,7 +254,10 @@ namespace Veltano.Floppy.Tests
             vOk(xBoard.bSetReceiptLimit(1000));
             vOk(xBoard.bGetReceiptLimit(out decLimit));
             Assert.Equal(1000, decLimit);
-            vOk(xBoard.bUpdateDateTime(DateTime.Now.ToString("yyMMdd"), DateTime.Now.ToString("HHmmss")));
+            string strDate, strTime;
+            vOk(xBoard.bUpdateDateTime("270101", "101500"));
+            vOk(xBoard.bGetDateTime(out strDate, out strTime));
+            Assert.Equal(new[] { "270101", "101500" }, new[] { strDate, strTime });
 
             int iEJNo, iCount, iInfo, iWarning, iHigh, iUrgent;
             vOk(xBoard.bGetEJNo(out iEJNo));
