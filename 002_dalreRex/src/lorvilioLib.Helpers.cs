@@ -314,13 +314,13 @@ public partial class trexLib
             if (Dizayn)
             {
                 FReport = new Report();
-                if (!File.Exists(ProgramPath + "\\Reports\\" + Dosya))
-                    FReport.Save(ProgramPath + "\\Reports\\" + Dosya);
+                if (!File.Exists(Path.Combine(ProgramPath, "Reports", Dosya)))
+                    FReport.Save(Path.Combine(ProgramPath, "Reports", Dosya));
             }
 
-            if (File.Exists(ProgramPath + "\\Reports\\" + Dosya))
+            if (File.Exists(Path.Combine(ProgramPath, "Reports", Dosya)))
             {
-                FReport.Load(ProgramPath + "\\Reports\\" + Dosya);
+                FReport.Load(Path.Combine(ProgramPath, "Reports", Dosya));
             }
             else
             {
@@ -390,9 +390,9 @@ public partial class trexLib
             if (Dizayn)
                 FReport = new Report();
 
-            if (File.Exists(ProgramPath + "\\Reports\\" + Dosya))
+            if (File.Exists(Path.Combine(ProgramPath, "Reports", Dosya)))
             {
-                FReport.Load(ProgramPath + "\\Reports\\" + Dosya);
+                FReport.Load(Path.Combine(ProgramPath, "Reports", Dosya));
                 if (!Dizayn)
                 {
                     FReport.PrintSettings.Printer = Yazici;
@@ -464,7 +464,7 @@ public partial class trexLib
                     export.EmptyLines = true;
                     export.Encoding = Encoding.Unicode;
                     export.PrinterName = Yazici;
-                    FReport.Export(export, (ProgramPath + "\\YaziciText.TXT"));
+                    FReport.Export(export, Path.Combine(ProgramPath, "YaziciText.TXT"));
                     winprint(210, Yazici);
                     return true;
                 }
@@ -495,7 +495,7 @@ public partial class trexLib
         PrintDocument pd = new PrintDocument();
 
         // Open the file to print.
-        fileToPrint = new StreamReader(ProgramPath + "\\YaziciText.TXT");
+        fileToPrint = new StreamReader(Path.Combine(ProgramPath, "YaziciText.TXT"));
         printFont = new Font("Courier New", 12, FontStyle.Bold);
 
         pd.DefaultPageSettings.Landscape = false;

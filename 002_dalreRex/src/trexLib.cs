@@ -588,7 +588,7 @@ public partial class trexLib
         {
             ++frameCounter;
             hatayeri = "Sayı : " + frameCounter.ToString() + " File : " + frame.GetFileName()
-                       + " Metod : " + frame.GetMethod().Name + " Line : " + frame.GetFileLineNumber().ToString() +
+                       + " Metod : " + frame.GetMethod()?.Name + " Line : " + frame.GetFileLineNumber().ToString() +
                        " Col Number" + frame.GetFileColumnNumber().ToString();
 
             WriteLog(UserMesaj+" Exception "+ex.Message +  " Hata : " + hatayeri,ex);
@@ -689,7 +689,7 @@ public partial class trexLib
         {
             ++frameCounter;
             hatayeri = "Sayı : " + frameCounter.ToString() + " File : " + frame.GetFileName()
-                       + " Metod : " + frame.GetMethod().Name + " Line : " + frame.GetFileLineNumber().ToString() +
+                       + " Metod : " + frame.GetMethod()?.Name + " Line : " + frame.GetFileLineNumber().ToString() +
                        " Col Number" + frame.GetFileColumnNumber().ToString();
 
             WriteLog("Exception "+ex.Message +  " Hata : " + hatayeri, ex);
