@@ -67,6 +67,7 @@ public partial class trexLib
         LokasyonCihalari = XmlDegerAl("SYSTEM.json", "KOLASYONCIHAZLARI");
         GostergeTipi = XmlDegerAl("SYSTEM.json", "GOSTERGETIPI");
         TeraziModel = XmlDegerAl("SYSTEM.json", "TERAZIMODEL", "0");
+        TeraziliSatis = StrToInt(TeraziModel) >= 0;
         langid = XmlDegerAl("SYSTEM.json", "LANGID", "1");
         MusteriKoduBaslangic = XmlDegerAl("SYSTEM.json", "MUSTERIKODUBASLA");
         // Any stored language id other than "0" is shifted up by one. Example: "1", the default,

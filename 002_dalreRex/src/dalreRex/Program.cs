@@ -7,13 +7,13 @@ namespace dalreRex
 {
     /// <summary>
     /// Start of the program: builds the helper class every form receives as SrvLib, logs the
-    /// employee in and runs the main window. Logging out restarts the exe (frmMainSys
-    /// btnkilit_Click), so the login happens here.
+    /// employee in and runs the main window, or the label screen with the argument ETIKET.
+    /// Logging out restarts the exe (frmMainSys btnkilit_Click), so the login happens here.
     /// </summary>
     public static class Program
     {
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
@@ -21,7 +21,8 @@ namespace dalreRex
             if (SrvLib == null) return;
             IlkKurulum(SrvLib);
             if (!Giris(SrvLib)) return;
-            Application.Run(AnaPencere(SrvLib));
+            if (args.Length > 0 && args[0] == "ETIKET") SrvLib.EtiketEkRanıAc(SrvLib);
+            else Application.Run(AnaPencere(SrvLib));
         }
 
         /// <summary>

@@ -564,12 +564,12 @@ namespace dalreRex
         private void btnPuanKullan_Click(object sender, EventArgs e)
         {
             // Points cannot be used with the default account. The balance is the sum of DEBIT
-            // minus CREDIT for the header's account in the current company and period.
+            // minus CREDIT for the chosen account (ActId) in the current company and period.
             if (SrvLib.DefaultActId == ActId) return;
             try
             {
                 tmrZaman.Enabled = false;
-                using (DataTable dt = SrvLib.GetDataTable_("SELECT SUM(DEBIT - CREDIT) PUAN FROM PUANPROMOSYONTRANS  WHERE " + SrvLib.CompPeriodWhere() + " AND ACTID = " + SrvLib.FieldToInt(drBaslik["ACTID"]).ToString()))
+                using (DataTable dt = SrvLib.GetDataTable_("SELECT SUM(DEBIT - CREDIT) PUAN FROM PUANPROMOSYONTRANS  WHERE " + SrvLib.CompPeriodWhere() + " AND ACTID = " + ActId.ToString()))
                 {
                     if (SrvLib.KayitVarmi(dt))
                         if(SrvLib.FieldToFloat(dt.Rows[0]["PUAN"]) >0 )

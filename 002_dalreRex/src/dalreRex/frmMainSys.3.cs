@@ -560,6 +560,7 @@ namespace dalreRex
                 // can be restored.
                 if (SrvLib.SaveLastBelge)
                     dtFisDetay.WriteXml(SrvLib.ProgramPath + "LASTBELGE");
+                dtFisDetay.WriteXml(SrvLib.ProgramPath + Root + "LastDoc.xml");
             }
         }
 

@@ -814,7 +814,7 @@ namespace dalreRex
         private void btnCariNoAra_Click(object sender, EventArgs e)
         {
             string vResult = "";
-            vResult = SrvLib.AlanAra("ACT", "ACTNO;ACTNAME;REMTOTAL;REMTYPENAME;WEBPASS", "ACTNO", "200;300;100;100;0", "Cari No;Cari Adı;Bakiye;;", "ACTNO", this.edtCariNo.Text, false);
+            vResult = SrvLib.AlanAra("ACT", "ACTNO;ACTNAME;REMTOTAL;REMTYPENAME;WEBPASS", "ACTNO", "200;300;100;100;5", "Cari No;Cari Adı;Bakiye;;", "ACTNO", this.edtCariNo.Text, false);
             if (vResult != "")
             {
                 this.edtCariNo.Text = vResult;
@@ -832,9 +832,9 @@ namespace dalreRex
                 q.SrvLib = SrvLib;
                 if (q.ShowDialog() == DialogResult.OK)
                 {
-                    // The QR text is split on CRLF; each non-empty line is entered as if typed in
-                    // the barcode box and Enter pressed.
-                    string[] StockList = q.barkodno.Split(new[] { "\r\n" }, StringSplitOptions.None);
+                    // The QR text is split into lines (CRLF or LF); each non-empty line is entered
+                    // as if typed in the barcode box and Enter pressed.
+                    string[] StockList = q.barkodno.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
                     for (int i = 0; i < StockList.Length; i++)
                     {
                         if (!string.IsNullOrEmpty(StockList[i]))
