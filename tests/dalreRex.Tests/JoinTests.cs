@@ -96,13 +96,17 @@ namespace dalreRex.Tests
         public void CariNoAra_ListsAccountsAndTheChosenOneIsTaken()
         {
             Baslat("", "INSERT INTO ACT (COMPANYID, ACTID, ACTNO, ACTNAME, CURRCODE, STATUS) VALUES (1, 7, 'C7', 'ALİ', 'TL', 1)");
+            Exception hata = null;
             diyalog = f =>
             {
-                if (!(f is frmArama a)) return;
-                a.dgArama.CurrentCell = a.dgArama.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ACTNO"].Value.ToString() == "C7").Cells["ACTNO"];
-                a.btnGiris.PerformClick();
+                if (f is frmArama a) hata = Record.Exception(() =>
+                {
+                    a.dgArama.CurrentCell = a.dgArama.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ACTNO"].Value.ToString() == "C7").Cells["ACTNO"];
+                    a.btnGiris.PerformClick();
+                });
             };
             Tikla("trxGradientObject12");
+            Assert.Null(hata);
             Assert.Equal("", mesaj);
             Assert.Equal("C7", Ctl<TextBox>(frm, "edtCariNo").Text);
             Assert.Equal(7, frm.ActId);
