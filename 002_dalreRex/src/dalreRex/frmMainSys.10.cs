@@ -134,19 +134,22 @@ namespace dalreRex
             }
         }
 
-        private void AlacakKartiIslemleri(int tmpActID, string AlacakKartNo, double AlacakKartiDebit, double AlacakKartiCredit, string AciklAma = "Değişim Kartı")
+        private void AlacakKartiIslemleri(int tmpActID, string AlacakKartNo, double AlacakKartiDebit, double AlacakKartiCredit, string AciklAma = "Değişim Kartı", string FisNo = "")
         {
             // A zero movement on both sides writes nothing, so no empty receipt is created.
             if (AlacakKartiDebit == 0 && AlacakKartiCredit == 0)
                 return;
-            // A new receipt takes the next id, but an existing receipt with the same card number
-            // and the same amounts is reused. This lets a repeated call overwrite the same record
-            // instead of booking the same movement twice.
+            // A new receipt takes the next id, but an existing receipt with the same card number,
+            // the same amounts and the same sale (RECEIPTNO: the id of the sale that spends the
+            // card, empty when a card is made) is reused. This lets a repeated call overwrite the
+            // same record instead of booking the same movement twice.
             int _ReceiptId = SrvLib.CeGetTableMaxValue("PUBLICRECEIPT", "RECEIPTID");
             bool ReceiptVarmi = false;
             // Amounts are written into the SQL with the culture's ToString, so under a locale with
             // a comma decimal separator a fractional amount can fail to match an existing row.
-            using (DataTable dt = SrvLib.CeGetDataTable("SELECT RECEIPTID FROM PUBLICRECEIPT  WHERE " + SrvLib.CompPeriodWhere() + " AND DOCUMENTNO = '" + (AlacakKartNo ?? "").Replace("'", "''") + "' AND DEBIT = " + AlacakKartiDebit.ToString() + " AND CREDIT = " + AlacakKartiCredit.ToString()))
+            ArrayList FisNoParam = new ArrayList();
+            SrvLib.CeAddParams(FisNoParam, "RECEIPTNO", FisNo);
+            using (DataTable dt = SrvLib.CeGetDataTableForParams("SELECT RECEIPTID FROM PUBLICRECEIPT  WHERE " + SrvLib.CompPeriodWhere() + " AND DOCUMENTNO = '" + (AlacakKartNo ?? "").Replace("'", "''") + "' AND DEBIT = " + AlacakKartiDebit.ToString() + " AND CREDIT = " + AlacakKartiCredit.ToString() + " AND IFNULL(RECEIPTNO, '') = @RECEIPTNO", FisNoParam))
                 if (SrvLib.KayitVarmi(dt))
                 {
                     _ReceiptId = SrvLib.FieldToInt(dt.Rows[0]["RECEIPTID"]);
@@ -157,6 +160,7 @@ namespace dalreRex
             SrvLib.CeAddParams(LocalParams, "CPERIODID", SrvLib.Cperiodid);
             SrvLib.CeAddParams(LocalParams, "RECEIPTID", _ReceiptId);
             SrvLib.CeAddParams(LocalParams, "DOCUMENTNO", AlacakKartNo);
+            SrvLib.CeAddParams(LocalParams, "RECEIPTNO", FisNo);
             SrvLib.CeAddParams(LocalParams, "TRANSDATE", SrvLib.GetDate());
             SrvLib.CeAddParams(LocalParams, "EMPLOYEEID", SrvLib.EmployeeId);
             SrvLib.CeAddParams(LocalParams, "CURRCODE", SrvLib.SystemDoviz);

@@ -226,7 +226,7 @@ namespace dalreRex
                         IadeIslemleriniKaydet();
 
                         double _alacakTutari = FRMMainSysNakit.AlacakKartiTutari;
-                        AlacakKartiIslemleri(__actId, FRMMainSysNakit.edtAlacakKarti.Text, _alacakTutari, 0, "Değişim Kartı");
+                        AlacakKartiIslemleri(__actId, FRMMainSysNakit.edtAlacakKarti.Text, _alacakTutari, 0, "Değişim Kartı", BasariliFisRef.ToString());
 
                         KartOkut();
                     }
