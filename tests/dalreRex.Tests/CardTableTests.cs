@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -33,6 +34,31 @@ namespace dalreRex.Tests
                 frm.btnNakit.PerformClick();
             }
             Assert.Equal(40, lib.FieldToFloat(Sorgu("SELECT SUM(CREDIT) - SUM(DEBIT) FROM PUBLICRECEIPT WHERE DOCUMENTNO = 'KART1'").Rows[0][0]), 2);
+        }
+
+        [Fact]
+        public void Puan_OnceForTheChosenCustomer()
+        {
+            Baslat("", "INSERT INTO ACT (COMPANYID, ACTID, ACTNO, ACTNAME, CURRCODE, STATUS) VALUES (1, 2, 'K2', 'ALİ', 'TL', 1)",
+                "INSERT INTO PUANPROMOSYON (COMPANYID, CPERIODID, RECEIPTID, STATUS, PROMOSYONTYPE, STARTDATE, ENDDATE, CAMPDAYS, PUANSCOREZONE, PUANLIMIT, PUANLIMITCASH) VALUES (1, 2, 7, 2, 2, '2000-01-01', '2100-01-01', '1;1;1;1;1;1;1', 10, 1, 0.1)",
+                "INSERT INTO SUBECARDS (COMPANYID, SUBEID, ROOT, CARDID) VALUES (1, 1, 131, 7)");
+            Okut("3*8690001");
+            diyalog = f => { if (f is frmMainSysNakit n) n.btnKaydet_Click(null, null); };
+            // Cari (F1) shows the customer window beside the sale.
+            Ctl<Button>(frm, "btnCariAdiAra").PerformClick();
+            frmActMain a = Application.OpenForms.OfType<frmActMain>().Single();
+            a.edtCariAdi.Text = "K2";
+            a.edtactno_KeyDown(a.edtCariAdi, new KeyEventArgs(Keys.Return));
+            a.btnDevam_Click(null, null);
+            Assert.Equal(2, frm.ActId);
+            Ctl<Button>(frm, "btnAraToplam").PerformClick();
+            Ctl<Button>(frm, "btnAraToplam").PerformClick();
+            frm.btnNakit.PerformClick();
+            DataTable puan = Sorgu("SELECT * FROM PUANPROMOSYONTRANS");
+            Assert.Single(puan.Rows);
+            Assert.Equal(2, lib.FieldToInt(puan.Rows[0]["ACTID"]));
+            Assert.Equal(3, lib.FieldToFloat(puan.Rows[0]["POINTS"]), 2);
+            Assert.Equal(lib.FieldToInt(Sorgu("SELECT RECEIPTID FROM INVOICE").Rows[0][0]), lib.FieldToInt(puan.Rows[0]["ROOTID"]));
         }
     }
 }

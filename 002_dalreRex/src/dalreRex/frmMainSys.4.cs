@@ -98,7 +98,7 @@ namespace dalreRex
 		{
 			using (DataTable dacts = CeGetDataTableForId(@"SELECT * FROM PUANPROMOSYONACTTARGET WHERE " + SrvLib.CompPeriodWhere() + " AND RECEIPTID = @ID", dr["RECEIPTID"]))
 			{
-				using (DataTable dact = CeGetDataTableForId(@"SELECT * FROM ACT WHERE " + SrvLib.CompanyWhere() + " AND ACTID = @ID", drBaslik["ACTID"]))
+				using (DataTable dact = CeGetDataTableForId(@"SELECT * FROM ACT WHERE " + SrvLib.CompanyWhere() + " AND ACTID = @ID", ActId))
 				{
 
 					// A promotion with no customer target rows applies to every customer.
@@ -414,11 +414,13 @@ namespace dalreRex
 
 
 				SrvLib.CeAddParams(FieldList, "PROMOSYONID", drPromo["RECEIPTID"]);
-				SrvLib.CeAddParams(FieldList, "ACTID", drBaslik["ACTID"]);
+				SrvLib.CeAddParams(FieldList, "ACTID", ActId);
 				SrvLib.CeAddParams(FieldList, "ROOT", 101);
-				// ROOTID is taken as the current highest RECEIPTID of the master table. This
-				// relies on the receipt already having been saved before points are recorded.
+				// Points are written before the sale is saved, so ROOTID is the RECEIPTID the sale
+				// will take (the highest one plus 1). A sale earns a promotion's points once: a row
+				// it wrote before (Ara Toplam, a payment cancelled) is replaced.
 				SrvLib.CeAddParams(FieldList, "ROOTID", SrvLib.CeGetTableMaxValue(MasterTableName, "RECEIPTID"));
+				SrvLib.CeRunCommand("DELETE FROM PUANPROMOSYONTRANS WHERE COMPANYID = @COMPANYID AND CPERIODID = @CPERIODID AND PROMOSYONID = @PROMOSYONID AND ROOT = @ROOT AND ROOTID = @ROOTID", FieldList);
 
 				SrvLib.CeAddParams(FieldList, "TOTAL", ToplamTutar);
 				SrvLib.CeAddParams(FieldList, "POINTS", ToplamTutar * SrvLib.FieldToFloat(drPromo["PUANLIMIT"]) / SrvLib.FieldToFloat(drPromo["PUANSCOREZONE"]));
