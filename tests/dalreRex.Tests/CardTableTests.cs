@@ -60,5 +60,22 @@ namespace dalreRex.Tests
             Assert.Equal(3, lib.FieldToFloat(puan.Rows[0]["POINTS"]), 2);
             Assert.Equal(lib.FieldToInt(Sorgu("SELECT RECEIPTID FROM INVOICE").Rows[0][0]), lib.FieldToInt(puan.Rows[0]["ROOTID"]));
         }
+
+        [Fact]
+        public void EFis_TakesTheNextEfsNumber()
+        {
+            Baslat(",\"EISLEMLER\":\"Checked\",\"EFIS\":\"Checked\",\"EFISONAYEKRANI\":\"Checked\"",
+                "INSERT INTO ELTERMINALI (COMPANYID, ELTERMINALINO, GROUPCODEEFIS) VALUES (1, '1', 'EFS')");
+            diyalog = f =>
+            {
+                if (f is frmYKasaEvrakSec e) { e.btneFis.PerformClick(); Ctl<Button>(e, "btnTamam").PerformClick(); }
+                if (f is frmMainSysNakit n) n.btnKaydet_Click(null, null);
+            };
+            Okut("8690001");
+            frm.btnNakit.PerformClick();
+            DataRow inv = Sorgu("SELECT * FROM INVOICE").Rows[0];
+            Assert.Equal(6, lib.FieldToInt(inv["SALESTYPE"]));
+            Assert.Equal("EFS" + DateTime.Now.Year + "000000001", inv["RECEIPTNO"]);
+        }
     }
 }
