@@ -77,5 +77,30 @@ namespace dalreRex.Tests
             Assert.Equal(6, lib.FieldToInt(inv["SALESTYPE"]));
             Assert.Equal("EFS" + DateTime.Now.Year + "000000001", inv["RECEIPTNO"]);
         }
+
+        [Fact]
+        public void KKarti_OnlyTheWholeAmountGoesToTheCard()
+        {
+            Baslat("");
+            Okut("3*8690001");
+            DialogResult sonuc = DialogResult.Abort;
+            diyalog = f =>
+            {
+                if (!(f is frmKKTahsilat k)) return;
+                k.KartSec(5);
+                k.edtTutar.Text = "20";
+                k.btnKaydet_Click_1(null, null);
+                sonuc = k.DialogResult;
+            };
+            // The fixture's timer waits in the dialog while the refusal's message box is open.
+            using (Timer t = new Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) => Application.OpenForms.Cast<Form>().FirstOrDefault(m => m.GetType().Name == "MessageBoxForm")?.Close();
+                t.Start();
+                frm.btnKKarti.PerformClick();
+            }
+            Assert.Equal(DialogResult.None, sonuc);
+            Assert.Empty(Sorgu("SELECT * FROM INVOICE").Rows);
+        }
     }
 }

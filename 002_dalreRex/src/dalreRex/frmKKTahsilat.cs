@@ -27,7 +27,8 @@ namespace dalreRex
         public int TaksitBanka = 1;
         public BankResponseData BankResPonseData;
         public string BankResponseJson = "";
-        // Amount handed in by the caller, in the company currency; more than this is refused.
+        // Amount handed in by the caller, in the company currency; the caller books all of it to
+        // the card, so any other amount is refused.
         private double IlkKartTutar = 0;
 
         public NumericUpDown edtTaksitSayisi => edttaksit;
@@ -100,8 +101,8 @@ namespace dalreRex
             if (SrvLib.StrToFloat(edtTutar.Text) < 0) SrvLib.MsgUyar(SrvLib.msg.msg_eksirakamgirilmez);
             else if (YemekCekimi ? selectedYemekCekId == 0 : selectedBankId == 0)
                 SrvLib.MsgUyar(YemekCekimi ? SrvLib.msg.msg_cariseciniz : SrvLib.msg.msg_kkartiseciniz);
-            else if (IlkKartTutar > 0 && SrvLib.MyRound(SirketDovizTutari()) > SrvLib.MyRound(IlkKartTutar))
-                SrvLib.MsgUyar(SrvLib.msg.msg_fistoplamindanfazlakartcekilmez);
+            else if (IlkKartTutar > 0 && SrvLib.MyRound(KartTutar) != SrvLib.MyRound(Kur > 0 ? IlkKartTutar / Kur : IlkKartTutar))
+                SrvLib.MsgUyar(SrvLib.MyRound(SirketDovizTutari()) > SrvLib.MyRound(IlkKartTutar) ? SrvLib.msg.msg_fistoplamindanfazlakartcekilmez : SrvLib.msg.msg_eksiktahsilatyaptiniz);
             else
             {
                 TaksitBanka = Math.Max(1, (int)edttaksit.Value);
