@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -101,6 +102,45 @@ namespace dalreRex.Tests
             }
             Assert.Equal(DialogResult.None, sonuc);
             Assert.Empty(Sorgu("SELECT * FROM INVOICE").Rows);
+        }
+
+        // A sale with ÇAY, then the MENÜ tile (its group button opens at the start) with KAHVE
+        // chosen as its part; every payment is cash.
+        void MenuSat()
+        {
+            Baslat(",\"AcilistaGrupYukle\":\"Checked\"",
+                "INSERT INTO STOCK (COMPANYID, STOCKID, STOCKNO, STOCKNAME, UNITID, VATSALES, POSDEPARTMAN) VALUES (1, 2, 'S2', 'KAHVE', 1, 10, 1)",
+                "INSERT INTO STOCK (COMPANYID, STOCKID, STOCKNO, STOCKNAME, UNITID, VATSALES, POSDEPARTMAN, SPECCODE6, SPECCODE10) VALUES (1, 3, 'S3', 'MENÜ', 1, 10, 1, 'MENU', 'MENÜLER')",
+                "INSERT INTO STOCKPRICE (COMPANYID, STOCKID, STOCKPRICETYPEID, GRADEID, PRICE, CURRCODE) VALUES (1, 3, 1, 0, 50, 'TL')",
+                "INSERT INTO SUBECARDS (COMPANYID, SUBEID, ROOT, CARDID) VALUES (1, 1, 301, 3)",
+                "INSERT INTO STOCKMIXEDPACKAGE (COMPANYID, STOCKID, STOCKIDOTHER, QUANTITY) VALUES (1, 3, 2, 1)");
+            diyalog = f =>
+            {
+                if (f is frmmenudegis m) ((Button)m.pnlUrun.Controls[0]).PerformClick();
+                if (f is frmMainSysNakit n) n.btnKaydet_Click(null, null);
+            };
+            Okut("8690001");
+            Ctl<Button>(frm, "btnGrup1").PerformClick();
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ctl<Control>(frm, "pnlStokKisayol_3"), new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void Menu_PartPointsAtItsOwnLine()
+        {
+            MenuSat();
+            frm.btnNakit.PerformClick();
+            DataRow parca = Sorgu("SELECT * FROM STOCKMIXEDPACKAGEADD").Rows[0];
+            Assert.Equal(2, lib.FieldToInt(parca["STOCKOTHERID"]));
+            Assert.Equal(3, lib.FieldToInt(Sorgu("SELECT STOCKID FROM INVOICEITEM WHERE ITEMNO = " + parca["ITEMNO"]).Rows[0][0]));
+        }
+
+        [Fact]
+        public void Menu_NextScanIsAPlainLine()
+        {
+            MenuSat();
+            Okut("8690001");
+            Assert.Equal("ÇAY", frm.dtFisDetay.Rows[0]["DESCRIPTION"]);
+            Assert.Equal(3, frm.dtFisDetay.Rows.Count);
         }
     }
 }

@@ -553,10 +553,15 @@ namespace dalreRex
                             dtFisDetay.Rows[i]["COMPANYID"] = drBaslik["COMPANYID"];
                             dtFisDetay.Rows[i]["CPERIODID"] = drBaslik["CPERIODID"];
                             dtFisDetay.Rows[i]["RECEIPTID"] = drBaslik["RECEIPTID"];
-                            // New documents are numbered 1..n. Edited lines keep their ITEMNO so
-                            // they match rows that already exist.
+                            // New documents are numbered 1..n, and the menu parts of a line move
+                            // to its new number (RECEIPTID marks a part already moved). Edited
+                            // lines keep their ITEMNO so they match rows that already exist.
                             if (!isEditing)
+                            {
+                                foreach (DataRow parca in dtMenuEkle.Select("ISNULL(RECEIPTID, 0) = 0 AND ITEMNO = " + dtFisDetay.Rows[i]["ITEMNO"]))
+                                { parca["ITEMNO"] = i + 1; parca["RECEIPTID"] = drBaslik["RECEIPTID"]; }
                                 dtFisDetay.Rows[i]["ITEMNO"] = (i + 1);
+                            }
                             dtFisDetay.Rows[i]["DEPOTID"] = DepotId;
                             if (SrvLib.TableAlanAra(dtFisDetay, "STATUS"))
                                 dtFisDetay.Rows[i]["STATUS"] = 2;//Satıştan geldiğini gösterir
