@@ -139,8 +139,9 @@ namespace dalreRex.Tests
         {
             MenuSat();
             Okut("8690001");
-            Assert.Equal("ÇAY", frm.dtFisDetay.Rows[0]["DESCRIPTION"]);
-            Assert.Equal(3, frm.dtFisDetay.Rows.Count);
+            // It joins the ÇAY line, as a plain scan does.
+            Assert.Equal(2, frm.dtFisDetay.Rows.Count);
+            Assert.Equal(2, lib.FieldToFloat(frm.dtFisDetay.Rows[1]["QUANTITY"]), 2);
         }
     }
 }

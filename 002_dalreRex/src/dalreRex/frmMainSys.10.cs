@@ -745,6 +745,8 @@ namespace dalreRex
                     }
 
                 SatirEkle();
+                // The menu name belongs to this line only; the next product is a plain line.
+                MenuLuUrun = "";
                 SatirSonuIslemleri();
             }
             catch (Exception ex)
