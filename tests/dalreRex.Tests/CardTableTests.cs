@@ -143,5 +143,33 @@ namespace dalreRex.Tests
             Assert.Equal(2, frm.dtFisDetay.Rows.Count);
             Assert.Equal(2, lib.FieldToFloat(frm.dtFisDetay.Rows[1]["QUANTITY"]), 2);
         }
+
+        [Fact]
+        public void Masa_StaysWithItsOwnReceipt()
+        {
+            Baslat("", "INSERT INTO GLBSPECDEF (COMPANYID, ROOT, ROOTFIELD, CODE, DESCRIPTION) VALUES (1, 'VE_INVOICE', 'GROUPCODE', 'M1', 'MASA 1')",
+                "INSERT INTO GLBSPECDEF (COMPANYID, ROOT, ROOTFIELD, CODE, DESCRIPTION) VALUES (1, 'VE_INVOICE', 'GROUPCODE', 'M2', 'MASA 2')");
+            string masa = "";
+            int ilk = 0;
+            diyalog = f =>
+            {
+                if (f is frmBekleyenMasaSec b) Ctl<Button>(b, "btnMasa" + masa).PerformClick();
+                if (f is frmSpecSecim sp) { sp.SecilenRef = ilk; sp.DialogResult = DialogResult.OK; }
+                if (f is frmMainSysNakit n) n.btnKaydet_Click(null, null);
+            };
+            foreach (string m in new[] { "M1", "M2" })
+            {
+                masa = m;
+                Okut("8690001");
+                frm.btnAskiyaAl.PerformClick();
+            }
+            ilk = lib.FieldToInt(Sorgu("SELECT RECEIPTID FROM INVOICE WHERE GROUPCODE = 'M1'").Rows[0][0]);
+            frm.btnAskidakiler.PerformClick();
+            frm.btnNakit.PerformClick();
+            Okut("8690001");
+            frm.btnNakit.PerformClick();
+            DataTable satis = Sorgu("SELECT IFNULL(GROUPCODE, '') FROM INVOICE WHERE STATUS = 2 ORDER BY RECEIPTID");
+            Assert.Equal(new object[] { "M1", "" }, satis.Rows.Cast<DataRow>().Select(r => r[0]));
+        }
     }
 }

@@ -135,8 +135,13 @@ namespace dalreRex
                         drBaslik["ACTID"] = ActId;
                         drBaslik["DEPOTID"] = DepotId;
                         drBaslik["SID"] = SrvLib.SubeId;
-                        drBaslik["GROUPCODE"] = EvrakGrupKodu;
-                        drBaslik["DESCRIPTION2"] = SecilenMasaAciklama;
+                        // Only a receipt being parked takes the table chosen for it; any other
+                        // keeps its own (a recalled order its table, a new sale none).
+                        if (AskiyaAl)
+                        {
+                            drBaslik["GROUPCODE"] = EvrakGrupKodu;
+                            drBaslik["DESCRIPTION2"] = SecilenMasaAciklama;
+                        }
                         // Cuts the name to 49 characters, not 50, whenever it is longer than 50.
                         if (Belge_Descrition_Name1.Length > 50) Belge_Descrition_Name1 = Belge_Descrition_Name1.Substring(0, 49);
                         drBaslik["NAME1"] = Belge_Descrition_Name1;
