@@ -18,6 +18,12 @@ namespace dalreRex.Tests
             return lib.CeGetDataTable(sql);
         }
 
+        // A click on a tile or on a button of the hidden menu panel.
+        void Tikla(string ad)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ctl<Control>(frm, ad), new object[] { EventArgs.Empty });
+        }
+
         [Fact]
         public void AlacakKarti_EachSaleSpendsItsOwnAmount()
         {
@@ -121,7 +127,7 @@ namespace dalreRex.Tests
             };
             Okut("8690001");
             Ctl<Button>(frm, "btnGrup1").PerformClick();
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ctl<Control>(frm, "pnlStokKisayol_3"), new object[] { EventArgs.Empty });
+            Tikla("pnlStokKisayol_3");
         }
 
         [Fact]
@@ -170,6 +176,26 @@ namespace dalreRex.Tests
             frm.btnNakit.PerformClick();
             DataTable satis = Sorgu("SELECT IFNULL(GROUPCODE, '') FROM INVOICE WHERE STATUS = 2 ORDER BY RECEIPTID");
             Assert.Equal(new object[] { "M1", "" }, satis.Rows.Cast<DataRow>().Select(r => r[0]));
+        }
+
+        [Fact]
+        public void Resim_ColumnShownWhileSelling()
+        {
+            Baslat("");
+            // Tablo Tasarımı: the picture column (Resim) is ticked.
+            diyalog = f =>
+            {
+                if (!(f is frmdgdesign d)) return;
+                d.FieldList.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "IMAGE").Checked = true;
+                Ctl<Button>(d, "btnTamam").PerformClick();
+            };
+            Tikla("trxGradientObject14");
+            Okut("8690001");
+            frm.dgSatis.Refresh();
+            Application.DoEvents();
+            // The window goes on; its line without a picture shows no image.
+            Assert.True(frm.dgSatis.Columns["IMAGE"].Visible);
+            Assert.Null(frm.dgSatis.Rows[0].Cells["IMAGE"].FormattedValue);
         }
     }
 }

@@ -744,6 +744,19 @@ namespace dalreRex
             }
 
         }
+        /// <summary>
+        /// A line without a picture gets the column's empty image in the Resim column, as .NET's
+        /// grid gives it by itself for DBNull. Mono's grid hands DBNull to the image converter,
+        /// which throws and ends the program; it has no empty image, so the cell stays blank.
+        /// </summary>
+        private void dgSatis_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.Value == DBNull.Value && dgSatis.Columns[e.ColumnIndex] == IMAGE)
+            {
+                e.Value = e.CellStyle.NullValue as Image;
+                e.FormattingApplied = true;
+            }
+        }
         private void evrakAçıklamaGirişiToolStripMenuItem_Click(object sender, EventArgs e)
         {
             using (frmNotesInput frmNotesInputx = new frmNotesInput())

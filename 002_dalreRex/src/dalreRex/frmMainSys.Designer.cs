@@ -935,6 +935,7 @@ namespace dalreRex
             this.dgSatis.CurrentCellChanged += new EventHandler(this.dgFisDetay_CurrentCellChanged);
             this.dgSatis.DataError += new DataGridViewDataErrorEventHandler(this.dgSatis_DataError);
             this.dgSatis.CellPainting += new DataGridViewCellPaintingEventHandler(this.dgSatis_CellPainting);
+            this.dgSatis.CellFormatting += new DataGridViewCellFormattingEventHandler(this.dgSatis_CellFormatting);
             this.dgSatis.Resize += new EventHandler(this.dgSatis_Resize);
 
             this.contextMenuStrip1 = new ContextMenuStrip(this.components);
