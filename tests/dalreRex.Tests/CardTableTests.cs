@@ -193,7 +193,7 @@ namespace dalreRex.Tests
             Okut("8690001");
             frm.dgSatis.Refresh();
             Application.DoEvents();
-            // The window goes on; its line without a picture shows no image.
+            // The window goes on; its line without a picture gets no image.
             Assert.True(frm.dgSatis.Columns["IMAGE"].Visible);
             Assert.Null(frm.dgSatis.Rows[0].Cells["IMAGE"].FormattedValue);
         }

@@ -747,7 +747,8 @@ namespace dalreRex
         /// <summary>
         /// A line without a picture gets the column's empty image in the Resim column, as .NET's
         /// grid gives it by itself for DBNull. Mono's grid hands DBNull to the image converter,
-        /// which throws and ends the program; it has no empty image, so the cell stays blank.
+        /// which throws and ends the program; it has no empty image, so it gets none and draws its
+        /// missing-image mark.
         /// </summary>
         private void dgSatis_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
