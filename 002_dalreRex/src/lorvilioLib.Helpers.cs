@@ -305,6 +305,7 @@ public partial class trexLib
     {
         try
         {
+            string sablon = Path.Combine(ProgramPath, "Reports", Dosya);
             if (FReport == null)
                 FReport = new Report();
             // Design mode works on a fresh Report. A missing file is first saved empty so that the
@@ -314,13 +315,13 @@ public partial class trexLib
             if (Dizayn)
             {
                 FReport = new Report();
-                if (!File.Exists(Path.Combine(ProgramPath, "Reports", Dosya)))
-                    FReport.Save(Path.Combine(ProgramPath, "Reports", Dosya));
+                if (!File.Exists(sablon))
+                    FReport.Save(sablon);
             }
 
-            if (File.Exists(Path.Combine(ProgramPath, "Reports", Dosya)))
+            if (File.Exists(sablon))
             {
-                FReport.Load(Path.Combine(ProgramPath, "Reports", Dosya));
+                FReport.Load(sablon);
             }
             else
             {
@@ -384,15 +385,16 @@ public partial class trexLib
     {
         try
         {
+            string sablon = Path.Combine(ProgramPath, "Reports", Dosya);
             if (FReport == null)
                 FReport = new Report();
             FReport.Clear();
             if (Dizayn)
                 FReport = new Report();
 
-            if (File.Exists(Path.Combine(ProgramPath, "Reports", Dosya)))
+            if (File.Exists(sablon))
             {
-                FReport.Load(Path.Combine(ProgramPath, "Reports", Dosya));
+                FReport.Load(sablon);
                 if (!Dizayn)
                 {
                     FReport.PrintSettings.Printer = Yazici;
