@@ -60,9 +60,11 @@ namespace dalreRex.Tests
         }
 
         [Fact]
-        public void SonEvrak_BringsBackTheLastReceiptsLines()
+        public void SonEvrak_BringsBackTheLastSoldReceipt_NotADraft()
         {
             Baslat("");
+            Okut("8690001");
+            frm.btnPesin.PerformClick();
             Okut("8690001");
             Okut("8690001");
             // As after a restart: a new window on the same terminal.
@@ -75,7 +77,7 @@ namespace dalreRex.Tests
                 Assert.Empty(w.dtFisDetay.Rows);
                 Tikla("lollipopButton17", w);
                 Tikla("trxGradientObject15", w);
-                Assert.Equal(2, lib.FieldToFloat(w.dtFisDetay.Select("STOCKID = 1").Single()["QUANTITY"]));
+                Assert.Equal(1, lib.FieldToFloat(w.dtFisDetay.Select("STOCKID = 1").Single()["QUANTITY"]));
             }
             finally { w.Close(); w.Dispose(); }
         }

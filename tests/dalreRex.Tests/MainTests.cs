@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using dalreRex;
 using Xunit;
@@ -301,6 +302,24 @@ namespace dalreRex.Tests
             Assert.Single(lib.CeGetDataTable("SELECT * FROM STOCKDEPARTMAN WHERE VAT > 0").Rows);
             Assert.True(Program.Giris(lib));
             Assert.True(lib.UserAdminmi);
+            // A slip's company block names the company; the label screen offers the price type.
+            Directory.CreateDirectory(Path.Combine(dir, "Reports"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "SysFis.frx"), Path.Combine(dir, "Reports", "SysFis.frx"));
+            lib.FastYazdir(null, null, null, "SysFis.frx", false, false, "", false, false);
+            object rapor = typeof(trexLib).GetField("FReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lib);
+            string metin = (string)rapor.GetType().GetProperty("PreparedText", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(rapor);
+            Assert.Contains("Merkez", metin.Substring(metin.IndexOf("[Qcompany]")));
+            string fiyat = null;
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is frmEtiket et) { fiyat = et.cbFiyat.Text; et.Close(); break; }
+            };
+            t.Start();
+            lib.EtiketEkRanıAc(lib);
+            t.Stop();
+            Assert.Equal("Perakende", fiyat);
         }
     }
 }

@@ -47,6 +47,7 @@ namespace dalreRex.Tests
             {
                 timer.Tick += (s, e) =>
                 {
+                    if (!dialog.Visible) return;   // a loaded machine may tick before the dialog shows
                     timer.Stop();
                     try { act(); }
                     catch (Exception ex) { failure = failure ?? ex; }

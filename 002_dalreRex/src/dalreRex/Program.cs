@@ -66,12 +66,12 @@ namespace dalreRex
                 if (SrvLib.KayitVarmi(dt)) return;
             int donemId = SrvLib.CeGetTableMaxValue("COMPANY", "COMPANYID");
             if (donemId <= SrvLib.Companyid) donemId = SrvLib.Companyid + 1;
-            Ekle(SrvLib, "COMPANY", "COMPANYID", SrvLib.Companyid, "PARENTID", 0, "COMPANYNAME", "Merkez", "CURRCODE", SrvLib.SystemDoviz);
+            Ekle(SrvLib, "COMPANY", "COMPANYID", SrvLib.Companyid, "PARENTID", 0, "COMPANYNO", SrvLib.Companyid.ToString(), "COMPANYTYPE", 1, "COMPANYNAME", "Merkez", "CURRCODE", SrvLib.SystemDoviz);
             Ekle(SrvLib, "COMPANY", "COMPANYID", donemId, "PARENTID", SrvLib.Companyid, "COMPANYNAME", DateTime.Today.Year.ToString(), "CURRCODE", SrvLib.SystemDoviz);
             Ekle(SrvLib, "SUBE", "COMPANYID", SrvLib.Companyid, "SUBEID", SrvLib.SubeId, "SUBEADI", "Merkez", "DEPOTID", 1, "CASHID", 1, "ACTID", 1, "STOCKPRICETYPEID", 1);
             Ekle(SrvLib, "DEPOT", "COMPANYID", SrvLib.Companyid, "DEPOTID", 1, "DEPOTNAME", "Merkez");
             Ekle(SrvLib, "ACT", "COMPANYID", SrvLib.Companyid, "ACTID", 1, "ACTNO", "1", "ACTNAME", "Perakende Müşteri", "CURRCODE", SrvLib.SystemDoviz, "STATUS", 1);
-            Ekle(SrvLib, "STOCKPRICETYPE", "COMPANYID", SrvLib.Companyid, "STOCKPRICETYPEID", 1, "STOCKPRICETYPENAME", "Perakende");
+            Ekle(SrvLib, "STOCKPRICETYPE", "COMPANYID", SrvLib.Companyid, "STOCKPRICETYPEID", 1, "STOCKPRICETYPENAME", "Perakende", "STOCKPRICETYPETYPE", 1700);
             Ekle(SrvLib, "ELTERMINALI", "COMPANYID", SrvLib.Companyid, "ELTERMINALINO", SrvLib.Deviceid);
             Ekle(SrvLib, "STOCKUNIT", "COMPANYID", SrvLib.Companyid, "UNITID", 1, "UNITNAME", "ADET");
             Ekle(SrvLib, "STOCKDEPARTMAN", "COMPANYID", SrvLib.Companyid, "POSDEPARTMAN", 1, "DESCRIPTION", "Genel", "VAT", 20);

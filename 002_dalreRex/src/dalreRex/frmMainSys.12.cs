@@ -924,6 +924,7 @@ namespace dalreRex
             // When the setting requires it, or a register is attached, clearing a non-empty sale
             // needs a password and confirmation. It is then saved as status 6 instead of being
             // dropped.
+            int satisId = SrvLib.CeGetTableMaxValue(MasterTableName, "RECEIPTID");
             if (SrvLib.XmlDegerAl("SYSTEM.json", "YENIBTNIPTAL", "") == "Checked" || YazarKasaModel != YazarKasaModelEnum.YazarKasaYok)
             {
                 if (dtFisDetay.Rows.Count > 0 && DosyaBekleyenPersonelSet == 0)
@@ -945,6 +946,12 @@ namespace dalreRex
                 if (SrvLib.MsgSor(SrvLib.msg.msg_bekleyendosyavarsilinsinmi)) System.IO.File.Delete(System.IO.Path.Combine(DosyaYoluTerazi, DosyaBekleyenPersonelSet.ToString() + ".xml"));
             }
           
+            // A receipt that is not sold earns no points: the row Ara Toplam wrote for it goes.
+            FieldList.Clear();
+            SrvLib.CeAddParams(FieldList, "COMPANYID", SrvLib.Companyid);
+            SrvLib.CeAddParams(FieldList, "CPERIODID", SrvLib.Cperiodid);
+            SrvLib.CeAddParams(FieldList, "ROOTID", satisId);
+            SrvLib.CeRunCommand("DELETE FROM PUANPROMOSYONTRANS WHERE COMPANYID = @COMPANYID AND CPERIODID = @CPERIODID AND ROOT = 101 AND ROOTID = @ROOTID", FieldList);
             isEditing = false;
             // The screen always returns to mode 101. The last-document marker is deleted and the
             // opening data is rebuilt before a card or customer is asked for.

@@ -560,7 +560,6 @@ namespace dalreRex
                 // can be restored.
                 if (SrvLib.SaveLastBelge)
                     dtFisDetay.WriteXml(SrvLib.ProgramPath + "LASTBELGE");
-                dtFisDetay.WriteXml(SrvLib.ProgramPath + Root + "LastDoc.xml");
             }
         }
 

@@ -645,6 +645,8 @@ namespace dalreRex
 
                         SrvLib.CeCommitTransaction();
                         BasariliFisRef = SrvLib.FieldToInt(drBaslik["RECEIPTID"]);
+                        // The saved receipt is what Son Evrak brings back.
+                        dtFisDetay.WriteXml(SrvLib.ProgramPath + Root + "LastDoc.xml");
 
                         // Mixed package selections are written after commit, so a failure here
                         // reports an error but does not undo the invoice.
@@ -695,9 +697,9 @@ namespace dalreRex
                         // sets the marker to 0.
                         if (DosyaBekleyenPersonelSet >= 0)
                         {
-                            if (System.IO.File.Exists(DosyaYoluTerazi + @"\" + DosyaBekleyenPersonelSet.ToString() + ".xml"))
+                            if (System.IO.File.Exists(System.IO.Path.Combine(DosyaYoluTerazi, DosyaBekleyenPersonelSet.ToString() + ".xml")))
                             {
-                                System.IO.File.Delete(DosyaYoluTerazi + @"\" + DosyaBekleyenPersonelSet.ToString() + ".xml");
+                                System.IO.File.Delete(System.IO.Path.Combine(DosyaYoluTerazi, DosyaBekleyenPersonelSet.ToString() + ".xml"));
                                 DosyaBekleyenPersonelSet = 0;
                             }
                         }
