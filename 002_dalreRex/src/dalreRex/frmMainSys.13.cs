@@ -282,7 +282,7 @@ namespace dalreRex
             lbtitle.Text = "Hat:" + e.line + "Gelen Arama";
             DataTable dtLog = new DataTable();
             // This query only builds the three empty string columns the XML log is read into.
-            dtLog = SrvLib.GetDataTable_("SELECT '' ZAMAN,'' ARAYANNO,'' MUSTERI");
+            dtLog = SrvLib.CeGetDataTable("SELECT '' ZAMAN,'' ARAYANNO,'' MUSTERI");
             // The log file name joins day, month and year without padding, for example 1/12/2024
             // and 11/2/2024 both give 1122024.xml, so two dates can share one file.
             var dosya = Path.Combine(SrvLib.ProgramPath, "CallerLogs", DateTime.Today.Day.ToString() + DateTime.Today.Month + DateTime.Today.Year + ".xml");
