@@ -1,6 +1,4 @@
-using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,12 +7,6 @@ namespace dalreRex.Tests
     /// <summary>Issue 23 on the main window: a recalled employee receipt once sold, and the points of a dropped receipt.</summary>
     public class AfterSaleTests : AnaPencereTesti
     {
-        // A click on a line button, shown or not at the test screen's size.
-        void Tikla(string ad)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ctl<Control>(frm, ad), new object[] { EventArgs.Empty });
-        }
-
         [Fact]
         public void Cagir_SoldEmployeeReceiptIsGone_AndCannotBeRecalled()
         {

@@ -81,6 +81,12 @@ namespace dalreRex.Tests
             return (T)c.Controls.Find(name, true)[0];
         }
 
+        /// <summary>A click on a tile or button of the main window, shown or not at the test screen's size.</summary>
+        protected void Tikla(string ad)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ctl<Control>(frm, ad), new object[] { EventArgs.Empty });
+        }
+
         protected void Okut(string barkod, frmMainSys w = null)
         {
             w = w ?? frm;

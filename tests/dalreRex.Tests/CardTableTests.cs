@@ -18,12 +18,6 @@ namespace dalreRex.Tests
             return lib.CeGetDataTable(sql);
         }
 
-        // A click on a tile or on a button of the hidden menu panel.
-        void Tikla(string ad)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ctl<Control>(frm, ad), new object[] { EventArgs.Empty });
-        }
-
         [Fact]
         public void AlacakKarti_EachSaleSpendsItsOwnAmount()
         {
