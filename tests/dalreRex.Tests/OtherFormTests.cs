@@ -311,14 +311,22 @@ namespace dalreRex.Tests
         {
             DataTable dt = new DataTable();
             foreach (string c in new[] { "DESCRIPTION", "QUANTITY", "PRICE", "DISCOUNT1", "TOTAL", "VAT" }) dt.Columns.Add(c);
-            dt.Rows.Add("ÇAY", "2", "10", "0", "20", "10");
+            dt.Rows.Add("8690001\nÇAY", "2", "10", "0", "20", "10");
             using (frmMusteriEkrani f = Goster(new frmMusteriEkrani()))
             {
                 f.dtFisDetay = dt;
                 f.dgSatis.DataSource = f.dtFisDetay;
+                // Without an advert folder the main window's tick collapses the lines' panel, then the
+                // advert's: as on .NET, the lines come back and fill the display.
+                f.splitContainer1.Panel2Collapsed = true;
+                f.splitContainer1.Panel1Collapsed = true;
                 Application.DoEvents();
-                Assert.Equal("ÇAY", f.dgSatis.Rows[0].Cells["DESCRIPTION"].Value);
+                Assert.False(f.splitContainer1.Panel2Collapsed);
+                Assert.True(f.dgSatis.Visible);
+                Assert.Equal("8690001\nÇAY", f.dgSatis.Rows[0].Cells["DESCRIPTION"].Value);
                 Assert.Equal("20", f.dgSatis.Rows[0].Cells["TOTAL"].Value);
+                // Mono draws no text in a cell whose lines do not fit: the barcode and the name both fit.
+                Assert.True(f.dgSatis.Rows[0].Height >= 2 * f.dgSatis.DefaultCellStyle.Font.Height);
             }
         }
 

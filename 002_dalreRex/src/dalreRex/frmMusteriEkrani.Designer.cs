@@ -32,7 +32,7 @@ namespace dalreRex
 
         private void InitializeComponent()
         {
-            splitContainer1 = new SplitContainer();
+            splitContainer1 = new TekKapananSplitContainer();
             panel1 = new Panel();
             sysPosSliderShow1 = new POS.Controls.SysPosSliderShow();
             pboxInfo = new PictureBox();
@@ -78,9 +78,13 @@ namespace dalreRex
             dgSatis.AutoGenerateColumns = false;
             dgSatis.BackgroundColor = Color.White;
             dgSatis.Columns.AddRange(new DataGridViewColumn[] {
-                Kolon("DESCRIPTION", "Ürün", 50, ""), Kolon("QUANTITY", "Miktar", 12, "0.###"),
-                Kolon("PRICE", "Fiyat", 13, "0.00"), Kolon("DISCOUNT1", "İnd. %", 10, "0.##"), Kolon("TOTAL", "Tutar", 15, "0.00") });
+                Kolon("DESCRIPTION", "Ürün", 34, ""), Kolon("QUANTITY", "Miktar", 14, "0.###"),
+                Kolon("PRICE", "Fiyat", 18, "0.00"), Kolon("DISCOUNT1", "İnd. %", 14, "0.##"), Kolon("TOTAL", "Tutar", 20, "0.00") });
             dgSatis.DefaultCellStyle.Font = new Font("Tahoma", 14F);
+            // A line is the barcode, a newline and the name: rows are two lines high, as mono draws no
+            // text in a cell whose line does not fit.
+            dgSatis.Columns["DESCRIPTION"].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+            dgSatis.RowTemplate.Height = 2 * dgSatis.DefaultCellStyle.Font.Height + 8;
             dgSatis.Dock = DockStyle.Fill;
             dgSatis.Name = "dgSatis";
             dgSatis.ReadOnly = true;
@@ -140,7 +144,7 @@ namespace dalreRex
 
         #endregion
 
-        public SplitContainer splitContainer1;
+        public TekKapananSplitContainer splitContainer1;
         public Panel panel1;
         public POS.Controls.SysPosSliderShow sysPosSliderShow1;
         public PictureBox pboxInfo;

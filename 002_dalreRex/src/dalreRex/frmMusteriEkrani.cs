@@ -34,4 +34,33 @@ namespace dalreRex
             }
         }
     }
+
+    /// <summary>
+    /// A SplitContainer that never has both panels collapsed, as on .NET: collapsing one panel
+    /// brings the other back (mono lets both collapse and leaves the form empty).
+    /// </summary>
+    public class TekKapananSplitContainer : SplitContainer
+    {
+        public new bool Panel1Collapsed
+        {
+            get { return base.Panel1Collapsed; }
+            set
+            {
+                if (value && base.Panel2Collapsed)
+                    base.Panel2Collapsed = false;
+                base.Panel1Collapsed = value;
+            }
+        }
+
+        public new bool Panel2Collapsed
+        {
+            get { return base.Panel2Collapsed; }
+            set
+            {
+                if (value && base.Panel1Collapsed)
+                    base.Panel1Collapsed = false;
+                base.Panel2Collapsed = value;
+            }
+        }
+    }
 }
