@@ -116,7 +116,8 @@ namespace dalreRex
             splitContainer1.Panel1.Controls.Add(panel1);
             splitContainer1.Panel2.Controls.Add(dgSatis);
             splitContainer1.Size = new Size(1024, 678);
-            splitContainer1.SplitterDistance = 560;
+            // The slide show takes a quarter of the width, so that beside it a line's barcode fits on one line.
+            splitContainer1.SplitterDistance = 256;
             // 
             // frmMusteriEkrani
             // 
