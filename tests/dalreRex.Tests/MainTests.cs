@@ -319,6 +319,9 @@ namespace dalreRex.Tests
             t.Start();
             lib.EtiketEkRanıAc(lib);
             t.Stop();
+            // The label screen ends the program (Application.Exit): its quit message is taken here, so
+            // that it does not close a later test's dialog on this thread.
+            for (DateTime bitis = DateTime.Now.AddMilliseconds(200); DateTime.Now < bitis;) Application.DoEvents();
             Assert.Equal("Perakende", fiyat);
         }
     }
