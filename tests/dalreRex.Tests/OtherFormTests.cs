@@ -327,7 +327,7 @@ namespace dalreRex.Tests
                 Assert.Equal("20", f.dgSatis.Rows[0].Cells["TOTAL"].Value);
                 // Mono draws no text in a cell whose lines do not fit: the barcode and the name both fit.
                 Assert.True(f.dgSatis.Rows[0].Height >= 2 * f.dgSatis.DefaultCellStyle.Font.Height);
-                // Beside the slide show on an 800x600 display, a weighed line's barcode fits on one line.
+                // Beside the slide show on an 800x600 display, a line typed with a quantity (2*barcode) fits on one line.
                 f.Bounds = new System.Drawing.Rectangle(0, 0, 800, 600);
                 f.splitContainer1.Panel1Collapsed = false;
                 Application.DoEvents();
