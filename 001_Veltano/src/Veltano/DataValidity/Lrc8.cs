@@ -19,7 +19,7 @@ namespace Veltano.DataValidity
         {
             byte xor = 0x00;
 
-            if (prm_iStartIndex > prm_iLength || prm_iStartIndex > bytes.Length)
+            if (prm_iStartIndex > bytes.Length || prm_iLength > bytes.Length - prm_iStartIndex)
                 throw new Exception("Start index is out of range");
 
             for (int i = prm_iStartIndex; i < (prm_iStartIndex+prm_iLength); ++i)
