@@ -286,11 +286,11 @@ namespace Veltano.FiscalBoard
             List<TLVDataObject> xResponseDataList;
             ResponseMessage.RESPONSE_CODE e_ResponseCode;
 
-            // The return value of this call is ignored, so on a communication failure the method
-            // goes on to read xResponseDataList rather than returning the communication error as
-            // the other reports do.
-            m_iFloppyCommunication.bSendRequestAndReceiveResponseTLV(FLOPPY_MESSAGE_TYPES.FISCAL_MEMORY_REPORT,
-                xRequestDataList, out xResponseDataList, out e_ResponseCode, TLVParserV2.PARSER_TYPE.PARSE_FLOPPY);
+            // On a communication failure the method returns the communication error, as the
+            // other reports do.
+            if (!m_iFloppyCommunication.bSendRequestAndReceiveResponseTLV(FLOPPY_MESSAGE_TYPES.FISCAL_MEMORY_REPORT,
+                xRequestDataList, out xResponseDataList, out e_ResponseCode, TLVParserV2.PARSER_TYPE.PARSE_FLOPPY))
+                return ResponseMessage.bCommunicationError(e_ResponseCode);
 
             string strStatusFieldValue = string.Empty;
 
