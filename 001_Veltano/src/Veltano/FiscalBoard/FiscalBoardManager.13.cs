@@ -57,7 +57,8 @@ namespace Veltano.FiscalBoard
 
 			List<TLVDataObject> xTLVResponseMessage;
 			ResponseMessage.RESPONSE_CODE enumResponseCode;
-			m_iFloppyCommunication.bSendRequestAndReceiveResponseTLV(FLOPPY_MESSAGE_TYPES.FISCAL_MEMORY_SALES_REPORT, xTlvMessage, out xTLVResponseMessage, out enumResponseCode, TLVParserV2.PARSER_TYPE.PARSE_FLOPPY);
+			if (!m_iFloppyCommunication.bSendRequestAndReceiveResponseTLV(FLOPPY_MESSAGE_TYPES.FISCAL_MEMORY_SALES_REPORT, xTlvMessage, out xTLVResponseMessage, out enumResponseCode, TLVParserV2.PARSER_TYPE.PARSE_FLOPPY))
+				return ResponseMessage.bCommunicationError(enumResponseCode);
 
 			string strResponseCode = string.Empty;
 
@@ -65,6 +66,7 @@ namespace Veltano.FiscalBoard
 			//kullanıcı arayüzü bu bilgileri kullanacak
 
 			if (FloppyKeys.xGetInstance().iGetGMP3Version == 2 &&
+				xTLVResponseMessage.Count > 0 &&
 				xTLVResponseMessage.First().xChildren.Count > 0)
 			{
 				// With GMP3 version 2, the fields can arrive wrapped in one outer container. When
@@ -166,7 +168,8 @@ namespace Veltano.FiscalBoard
 
 			List<TLVDataObject> xTLVResponseMessage;
 			ResponseMessage.RESPONSE_CODE enumResponseCode;
-			m_iFloppyCommunication.bSendRequestAndReceiveResponseTLV(FLOPPY_MESSAGE_TYPES.MONTHLY_FISCAL_MEMORY_REPORT, xTlvMessage, out xTLVResponseMessage, out enumResponseCode, TLVParserV2.PARSER_TYPE.PARSE_FLOPPY);
+			if (!m_iFloppyCommunication.bSendRequestAndReceiveResponseTLV(FLOPPY_MESSAGE_TYPES.MONTHLY_FISCAL_MEMORY_REPORT, xTlvMessage, out xTLVResponseMessage, out enumResponseCode, TLVParserV2.PARSER_TYPE.PARSE_FLOPPY))
+				return ResponseMessage.bCommunicationError(enumResponseCode);
 
 			string strResponseCode = string.Empty;
 
@@ -174,6 +177,7 @@ namespace Veltano.FiscalBoard
 			//kullanıcı arayüzü bu bilgileri kullanacak
 
 			if (FloppyKeys.xGetInstance().iGetGMP3Version == 2 &&
+					xTLVResponseMessage.Count > 0 &&
 					xTLVResponseMessage.First().xChildren.Count > 0)
 			{
 				xTLVResponseMessage = xTLVResponseMessage.First().xChildren;
