@@ -108,9 +108,9 @@ namespace Veltano.FiscalBoard
 
                 // On protocol version 2 the fields arrive nested under a single root node, so the
                 // list is replaced by that root's children; on other versions the top-level list
-                // is used as is. First() throws if the response list is empty, so this check runs
-                // before the emptiness test below.
-                if (FloppyKeys.xGetInstance().iGetGMP3Version == 2 && liResponseTLVData.First().xChildren.Count > 0)
+                // is used as is. An empty response list is left as is for the emptiness test
+                // below.
+                if (FloppyKeys.xGetInstance().iGetGMP3Version == 2 && liResponseTLVData.Count > 0 && liResponseTLVData.First().xChildren.Count > 0)
                 {
                     liResponseTLVData = liResponseTLVData.First().xChildren;
                 }
