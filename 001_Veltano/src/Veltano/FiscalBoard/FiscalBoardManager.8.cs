@@ -197,18 +197,17 @@ namespace Veltano.FiscalBoard
             ilistRequestMessage.Add(Enum.GetName(typeof(FLOPPY_REQUEST_FIELDS_SERVICE_TAKEOVER_PROCESS), 
                                                  FLOPPY_REQUEST_FIELDS_SERVICE_TAKEOVER_PROCESS.REVOLVING_VAT_AMOUNT),
                                                  string.Format("{0:000000000000}", prm_iRevolvingVatAmount));
-            // The custom numeric pattern applies only to formattable values. A string argument is
-            // inserted as it stands, with no padding. The same holds for the tax, Mersis and
-            // registration numbers below.
+            // String arguments are left-padded with zeros to the field width. The same holds for
+            // the tax, Mersis and registration numbers below.
             ilistRequestMessage.Add(Enum.GetName(typeof(FLOPPY_REQUEST_FIELDS_SERVICE_TAKEOVER_PROCESS), 
                                                  FLOPPY_REQUEST_FIELDS_SERVICE_TAKEOVER_PROCESS.NATIONAL_ID_NUMBER), 
-                                                 string.Format("{0:000000000000}", prm_strNationalIdNumber));
+                                                 string.Format("{0}", prm_strNationalIdNumber).PadLeft(12, '0'));
             ilistRequestMessage.Add(Enum.GetName(typeof(FLOPPY_REQUEST_FIELDS_SERVICE_TAKEOVER_PROCESS), 
                                                  FLOPPY_REQUEST_FIELDS_SERVICE_TAKEOVER_PROCESS.TAX_ID_NUMBER), 
-                                                 string.Format("{0:0000000000}", prm_strTaxIdNumber));
+                                                 string.Format("{0}", prm_strTaxIdNumber).PadLeft(10, '0'));
             ilistRequestMessage.Add(Enum.GetName(typeof(FLOPPY_REQUEST_FIELDS_SERVICE_TAKEOVER_PROCESS), 
                                                  FLOPPY_REQUEST_FIELDS_SERVICE_TAKEOVER_PROCESS.MERSIS_ID_NUMBER), 
-                                                 string.Format("{0:0000000000000000}", prm_strMersisIdNumber));
+                                                 string.Format("{0}", prm_strMersisIdNumber).PadLeft(16, '0'));
             // The web address is added without formatting. Dictionary.Add throws on a duplicate
             // key, so each request field name must appear once.
             ilistRequestMessage.Add(Enum.GetName(typeof(FLOPPY_REQUEST_FIELDS_SERVICE_TAKEOVER_PROCESS), 
@@ -216,7 +215,7 @@ namespace Veltano.FiscalBoard
                                                  prm_strWebAdress);
             ilistRequestMessage.Add(Enum.GetName(typeof(FLOPPY_REQUEST_FIELDS_SERVICE_TAKEOVER_PROCESS), 
                                                  FLOPPY_REQUEST_FIELDS_SERVICE_TAKEOVER_PROCESS.REGISTRATION_NUMBER), 
-                                                 string.Format("{0:000000}", prm_strRegistrationNumber));
+                                                 string.Format("{0}", prm_strRegistrationNumber).PadLeft(6, '0'));
             
             Dictionary<string, string> lRequestFields = new Dictionary<string, string>();
             ResponseMessage.RESPONSE_CODE objResponseCode;
@@ -265,8 +264,8 @@ namespace Veltano.FiscalBoard
             // field raises it by one.
             foreach (KeyValuePair<string, string> iTemp in lRequestFields)
             {
-                // Nine event fields make one entry. The entry is appended only when a further
-                // field arrives after the ninth, and a fresh one is started. A response whose
+                // Nine event fields make one entry. The entry is appended when a further field
+                // arrives after the ninth, or when the fields end, and a fresh one is started. A response whose
                 // entries carry more or fewer than nine fields shifts every later boundary.
                 if( iSection == 9 )
                 {
@@ -343,6 +342,8 @@ namespace Veltano.FiscalBoard
                     strResponseCode = iTemp.Value;
                 }
             }
+            if( iSection == 9 )
+                prm_out_xListEventLogEntry.Add(xEventLogEntryTemp);
             return ResponseMessage.Parse(ref strResponseCode);
         }
 
