@@ -346,10 +346,10 @@ namespace Veltano.FiscalBoard
             double dPriceOfProduct = ((double)iPriceOfOneProduct / 100) * ((double)iQuantityOfProduct / 1000);
             double dVatOfProduct = dPriceOfProduct * 0.08;
 
-            // The cast to long truncates toward zero instead of rounding. With the example above,
+            // Both amounts truncate toward zero instead of rounding. With the example above,
             // the amount is 2500 and the VAT is 200. Price 199 and quantity 1500 give 2.985, which
             // stores as 298 and VAT 23.
-            long lPriceOfProduct = (long)(dPriceOfProduct * 100);
+            long lPriceOfProduct = (long)iPriceOfOneProduct * iQuantityOfProduct / 1000;
             long lVatOfProduct = (long)(dVatOfProduct * 100);
 
             prop_lReceiptTotalPrice += lPriceOfProduct;
@@ -434,7 +434,7 @@ namespace Veltano.FiscalBoard
             double dPriceOfProduct = ((double)iPriceOfOneProduct / 100) * ((double)iQuantityOfProduct / 1000);
             double dVatOfProduct = dPriceOfProduct * 0.08;
 
-            long lPriceOfProduct = (long)(dPriceOfProduct * 100);
+            long lPriceOfProduct = (long)iPriceOfOneProduct * iQuantityOfProduct / 1000;
             long lVatOfProduct = (long)(dVatOfProduct * 100);
 
             prop_lReceiptTotalPrice += lPriceOfProduct;
@@ -612,7 +612,7 @@ namespace Veltano.FiscalBoard
                 double dPriceOfProduct = ((double)iPriceOfOneProduct / 100) * ((double)iQuantityOfProduct / 1000);
                 double dVatOfProduct = dPriceOfProduct * 0.08;
 
-                long lPriceOfProduct = (long)(dPriceOfProduct * 100);
+                long lPriceOfProduct = (long)iPriceOfOneProduct * iQuantityOfProduct / 1000;
                 long lVatOfProduct = (long)(dVatOfProduct * 100);
 
                 prop_lReceiptTotalPrice -= lPriceOfProduct;
@@ -676,7 +676,7 @@ namespace Veltano.FiscalBoard
                 double dPriceOfProduct = ((double)iPriceOfOneProduct / 100) * ((double)iQuantityOfProduct / 1000);
                 double dVatOfProduct = dPriceOfProduct * 0.08;
 
-                long lPriceOfProduct = (long)(dPriceOfProduct * 100);
+                long lPriceOfProduct = (long)iPriceOfOneProduct * iQuantityOfProduct / 1000;
                 long lVatOfProduct = (long)(dVatOfProduct * 100);
 
                 prop_lReceiptTotalPrice -= lPriceOfProduct;
