@@ -99,6 +99,8 @@ namespace Veltano.FiscalBoard
             prm_xDictionaryResponseFields = new Dictionary<string, string>();
 
             string strAN = string.Empty;
+            string strStartPluId = string.Empty;
+            string strEndPluId = string.Empty;
             foreach (KeyValuePair<string, string> xPair in prm_xDictionaryRequestFields)
             {
                 if (xPair.Key == FLOPPY_REQUEST_FIELDS_Z_PLU_REPORT.PROCESS_NUMBER.ToString())
@@ -107,11 +109,11 @@ namespace Veltano.FiscalBoard
                 }
                 else if (xPair.Key == FLOPPY_REQUEST_FIELDS_Z_PLU_REPORT.START_PLU_ID.ToString())
                 {
-                    strAN = xPair.Value;
+                    strStartPluId = xPair.Value;
                 }
                 else if (xPair.Key == FLOPPY_REQUEST_FIELDS_Z_PLU_REPORT.END_PLU_ID.ToString())
                 {
-                    strAN = xPair.Value;
+                    strEndPluId = xPair.Value;
                 }
             }
 
