@@ -251,6 +251,15 @@ namespace Veltano.Floppy
             chainToValidate.ChainPolicy.ExtraStore.Add(xITCCert);
             //Cihazdan gelen ÖKC Server sertifikası Build ediliyor..
             bool bIsChainValid = chainToValidate.Build(certificateToValidate);
+            if (bIsChainValid)
+            {
+                X509Certificate2 xChainRoot = chainToValidate.ChainElements[chainToValidate.ChainElements.Count - 1].Certificate;
+                if (xChainRoot.Thumbprint != xCACert.Thumbprint && xChainRoot.Thumbprint != xITCCert.Thumbprint)
+                {
+                    prm_out_strResultMessage = "Certificate chain does not end at a known CA certificate.";
+                    return false;
+                }
+            }
 
             // if chain isn't valid then check the errors.
             if (!bIsChainValid) {
