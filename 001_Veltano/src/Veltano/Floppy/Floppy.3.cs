@@ -579,10 +579,11 @@ namespace Veltano.Floppy
             ENUM_SCREEN enumScreen;
             m_xFiscalBoardManager.bGetScreen(out enumScreen);
 
-            // If the board is already in EJ, this returns early without checking the cashier id or
-            // setting the cached screen mode.
+            // If the board is already in EJ, this caches the screen mode and returns early without
+            // checking the cashier id.
             if (enumScreen == ENUM_SCREEN.EJ)
             {
+                FloppyKeys.xGetInstance().iScreenMode = (int)ENUM_SCREEN.EJ;
                 return true;
             }
             // Cashier ids share their upper bound with the money multiplier field
