@@ -341,6 +341,18 @@ namespace Veltano.Floppy
                 enDocType = DataModel.ENUM_DOCUMENT_TYPE.NONE;
             }
 
+            if ((enDocType != DataModel.ENUM_DOCUMENT_TYPE.FISCAL_RECEIPT) &&
+                (enDocType != DataModel.ENUM_DOCUMENT_TYPE.NONE_FISCAL_INVOICE) &&
+                (enDocType != DataModel.ENUM_DOCUMENT_TYPE.NONE_FISCAL_WAYBILL) &&
+                (enDocType != DataModel.ENUM_DOCUMENT_TYPE.NONE_FISCAL_ADVANCED) &&
+                (enDocType != DataModel.ENUM_DOCUMENT_TYPE.NONE_FISCAL_RETURN) &&
+                (enDocType != DataModel.ENUM_DOCUMENT_TYPE.NONE_FISCAL_FOODCARD_RECEIPT_8) &&
+                (enDocType != DataModel.ENUM_DOCUMENT_TYPE.NONE_FISCAL_FOODCARD_RECEIPT_8_18))
+            {
+                DataModel.ResponseMessage.enumResponse = DataModel.ResponseMessage.RESPONSE_CODE.INVALID_DOCUMENT_TYPE;
+                return false;
+            }
+
             /************ Обработка на транзакция. **************/
             if (m_xFiscalBoardManager.bGetPluState(prm_iPluId, "") == false)
             {
@@ -426,6 +438,18 @@ namespace Veltano.Floppy
             catch
             {
                 enDocType = DataModel.ENUM_DOCUMENT_TYPE.NONE;
+            }
+
+            if ((enDocType != DataModel.ENUM_DOCUMENT_TYPE.FISCAL_RECEIPT) &&
+                (enDocType != DataModel.ENUM_DOCUMENT_TYPE.NONE_FISCAL_INVOICE) &&
+                (enDocType != DataModel.ENUM_DOCUMENT_TYPE.NONE_FISCAL_WAYBILL) &&
+                (enDocType != DataModel.ENUM_DOCUMENT_TYPE.NONE_FISCAL_ADVANCED) &&
+                (enDocType != DataModel.ENUM_DOCUMENT_TYPE.NONE_FISCAL_RETURN) &&
+                (enDocType != DataModel.ENUM_DOCUMENT_TYPE.NONE_FISCAL_FOODCARD_RECEIPT_8) &&
+                (enDocType != DataModel.ENUM_DOCUMENT_TYPE.NONE_FISCAL_FOODCARD_RECEIPT_8_18))
+            {
+                DataModel.ResponseMessage.enumResponse = DataModel.ResponseMessage.RESPONSE_CODE.INVALID_DOCUMENT_TYPE;
+                return false;
             }
 
             int iPluId = 0;
