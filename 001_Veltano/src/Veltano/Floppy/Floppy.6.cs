@@ -461,9 +461,9 @@ namespace Veltano.Floppy
             #endregion
 
             // Revolving amounts cross to the board as int hundredths, so 1234.50 becomes 123450.
-            // The cast to int drops any fraction left after the multiply. The identity strings go
+            // The product is rounded to the nearest hundredth before the cast to int. The identity strings go
             // through unchecked; only the fiscal code and number are tested for null or empty.
-            return m_xFiscalBoardManager.bChangeToFiscalMode(prm_strFiscalCode, prm_strFiscalNumber, (int)(prm_decRevolvingTotalAmount * 100), (int)(prm_decRevolvingVatAmount * 100),
+            return m_xFiscalBoardManager.bChangeToFiscalMode(prm_strFiscalCode, prm_strFiscalNumber, (int)Math.Round(prm_decRevolvingTotalAmount * 100), (int)Math.Round(prm_decRevolvingVatAmount * 100),
                                                                     prm_strNationalIdNumber, prm_strTaxIdNumber, prm_strMersisIdNumber, 
                                                                         prm_strWebAdress, prm_strRegistrationNumber);
         }
@@ -756,7 +756,7 @@ namespace Veltano.Floppy
             // Both revolving amounts are sent as int hundredths, so 10.25 becomes 1025. Unlike
             // bChangeToFiscalMode, no argument here is tested for null or empty before the board
             // call.
-            return m_xFiscalBoardManager.bTakeOverProcess((int)(prm_decRevolvingTotalAmount * 100), (int)(prm_decRevolvingVatAmount * 100), 
+            return m_xFiscalBoardManager.bTakeOverProcess((int)Math.Round(prm_decRevolvingTotalAmount * 100), (int)Math.Round(prm_decRevolvingVatAmount * 100), 
                                                            prm_strNationalIdNumber, prm_strTaxIdNumber, prm_strMersisIdNumber, 
                                                            prm_strWebAdress, prm_strRegistrationNumber);
         }
