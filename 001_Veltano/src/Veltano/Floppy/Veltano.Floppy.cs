@@ -689,10 +689,9 @@ namespace Veltano.Floppy {
 			// Price is sent in hundredths and quantity in thousandths as whole numbers. For
 			// example, 12.345 at quantity 1.5 becomes 1234.5, which rounds away from zero to 1235,
 			// and 1500. The decimal cast happens before rounding so that binary double error in
-			// the product is carried into an exact decimal value first. The rounding digit count
-			// has no effect once the value is truncated to int, so any fraction left over is
-			// dropped.
-			if (this.m_xFiscalBoardManager.bSaleDepartment(prm_strDocumentGUID, prm_iDepartmentId, (int) Math.Round((decimal) (prm_decPriceOfOneProduct * 100.0), 2, MidpointRounding.AwayFromZero), (int) Math.Round((decimal) (prm_decQuantityOfProduct * 1000.0), 3, MidpointRounding.AwayFromZero),
+			// the product is carried into an exact decimal value first. Rounding to zero digits
+			// leaves no fraction for the int cast to drop.
+			if (this.m_xFiscalBoardManager.bSaleDepartment(prm_strDocumentGUID, prm_iDepartmentId, (int) Math.Round((decimal) (prm_decPriceOfOneProduct * 100.0), 0, MidpointRounding.AwayFromZero), (int) Math.Round((decimal) (prm_decQuantityOfProduct * 1000.0), 0, MidpointRounding.AwayFromZero),
 
 
 				out prm_out_iReceiptNumber, out prm_out_iZNumber, out prm_out_iEJNo, out lTotalPrice, out lReceiptTotalPrice, out lReceiptTotalVat) == false) {
