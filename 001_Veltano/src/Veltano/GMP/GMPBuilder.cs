@@ -354,7 +354,7 @@ namespace Veltano.GMP
                 //Build the GMP packet for encrypted data
                 sb.Append(Converter.ToHexStr(msgType, 0, msgType.Length));
                 if (encryptedBytes.Length <= 127)
-                    baTemp[0] = (byte)encryptedBytes.Length;
+                    baTemp = new byte[] { (byte)encryptedBytes.Length };
                 else if (encryptedBytes.Length > 127 && encryptedBytes.Length <= 255)
                 {
                     baTemp = Converter.HexToByteArray(encryptedBytes.Length.ToString("X2"));
