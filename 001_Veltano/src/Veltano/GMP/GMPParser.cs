@@ -55,6 +55,8 @@ namespace Veltano.GMP
                 clsGmpParser.Parse(clsGmpPacketStructureParser.baGMPMessageData, TLVParserV2.PARSER_TYPE.PARSE_FLOPPY);
                 bIsParsingSucceeded = true;
             }
+            else
+                bIsParsingSucceeded = false;
             return clsGmpParser;
         }
 
