@@ -53,7 +53,7 @@ namespace Veltano.GMP
           else // BCD, most of the cases
             baMessageValue = Converter.StrToBcd(xMessages.Value);
           // 2. create message length
-          baMessageLength =  Converter.HexToByte( baMessageValue.Length.ToString("X2") ); 
+          baMessageLength =  Converter.HexToByte( baMessageValue.Length.ToString(baMessageValue.Length > 255 ? "X4" : "X2") ); 
           // Lengths up to 127 stay a single byte. From 128 to 255 the byte gets a 0x81 prefix, so
           // a 200-byte value gets the length 81 C8.
           if (baMessageValue.Length > 127 && baMessageValue.Length <= 255)
@@ -256,7 +256,7 @@ namespace Veltano.GMP
 
           }
           // Wraps the accumulated child TLVs in the top-level object's tag.
-          bCalculateAndAddMessageValuesToArray(Veltano.CommonLibrary.Converter.HexToByte(xFirstParentTLV.strTag), baMessageValue, baMessagesBytes, 0, out baMessageTag, out baMessagesBytes, out iTotalLength);
+          bCalculateAndAddMessageValuesToArray(Veltano.CommonLibrary.Converter.HexToByte(xFirstParentTLV.strTag), baMessageValue, baMessagesBytes, baMessagesBytes.Length, out baMessageTag, out baMessagesBytes, out iTotalLength);
           iTotalLengthOld = iTotalLength;
 
           // Version 2 encrypts only the child TLVs, that is, the top-level value. Version 3
