@@ -66,10 +66,11 @@ namespace Veltano.GMP
 
         private bool _bParse(byte[] prm_baSubject, ref List<TLVDataObject> prm_xTLVList, Int32 prm_iLevel = 0)
         {
-            // Remainders too short to hold a tag plus a length byte end the recursion silently.
-            // The minimum differs by parser type and depth, and these checks never test PARSE_GMP2
-            // or level 0.
-            if (m_eParserType == PARSER_TYPE.PARSE_FLOPPY && prm_iLevel >= 2 && prm_baSubject.Length < 4)
+            // Remainders too short to hold a tag end the recursion silently.
+            // The minimum differs by parser type and depth.
+            if (prm_iLevel == 0 && prm_baSubject.Length < 3)
+                return true;
+            else if (m_eParserType == PARSER_TYPE.PARSE_FLOPPY && prm_iLevel >= 2 && prm_baSubject.Length < 4)
                 return true;
             else if (m_eParserType == PARSER_TYPE.PARSE_FLOPPY && prm_iLevel == 1 && prm_baSubject.Length < 5)
                 return true;
@@ -77,7 +78,7 @@ namespace Veltano.GMP
                 return true;
             else if (m_eParserType == PARSER_TYPE.PARSE_GMP && prm_iLevel == 1 && prm_baSubject.Length < 4)
                 return true;
-            else if (m_eParserType == PARSER_TYPE.PARSE_GMP && prm_iLevel >= 2 && prm_baSubject.Length < 5)
+            else if (m_eParserType == PARSER_TYPE.PARSE_GMP2 && prm_baSubject.Length < (prm_iLevel == 1 ? 2 : 3))
                 return true;
             else
             {
@@ -363,9 +364,9 @@ namespace Veltano.GMP
             {
                 tmpTLV.baValue = new byte[prm_strValue.Length / 2];
                 tmpTLV.baValue = Converter.HexToByteArray(prm_strValue);
-                // Here iLength is the number of hex characters, which is twice the byte count. For
-                // example, "0A1B" gives 2 bytes with iLength 4.
-                tmpTLV.iLength = prm_strValue.Length;
+                // Here iLength is the byte count, half the number of hex characters. For
+                // example, "0A1B" gives 2 bytes with iLength 2.
+                tmpTLV.iLength = prm_strValue.Length / 2;
             }
             else
             {
