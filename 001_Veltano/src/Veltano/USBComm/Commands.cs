@@ -49,7 +49,7 @@ namespace Veltano.USBComm
         /// </summary>
         public void vStartCommunication()
         {
-            if (m_xSerialCommunication == null) m_xSerialCommunication.Open();
+            if (m_xSerialCommunication != null) m_xSerialCommunication.Open();
         }
 
         public void Dispose()
@@ -164,8 +164,10 @@ namespace Veltano.USBComm
                         if (prm_baResult[0] == (Byte)FE_MAIN_COMMAND_CODES.TAG_CONTROL_CHAR_ACK)
                         {
                             // A lone ACK means the reply follows as a separate message, so it is
-                            // read here. The next loop check then classifies that reply.
+                            // read here and returned as the result.
                             prm_baResult = this.m_xSerialCommunication.ReceiveMessage(prm_iReadTimeout, true);
+                            blnResult = true;
+                            break;
                         }
                         else if (prm_baResult[0] == (Byte)FE_MAIN_COMMAND_CODES.TAG_CONTROL_CHAR_NAK)
                         {
