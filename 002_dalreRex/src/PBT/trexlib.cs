@@ -11,7 +11,7 @@ using System.Collections;
         public void KarsilikliAlanYaz(DataRow Source, DataRow Dest)
         {
             int i, j;
-            for (j = 0; j < Dest.Table.Columns.Count - 1; j++)
+            for (j = 0; j < Dest.Table.Columns.Count; j++)
             {
                 var alanadi = Dest.Table.Columns[j].ColumnName;
                 // Matches on DataType.Name, the CLR type name ("Int32", "Double", "String"), so
@@ -28,12 +28,11 @@ using System.Collections;
                 if (Dest.Table.Columns[j].DataType.Name == "String") Dest[alanadi] = "";
             }
 
-            // Both loops stop at Count - 1, so the last column of Source and the last column of
-            // Dest are neither reset nor copied.
-            for (i = 0; i < Source.Table.Columns.Count - 1; i++)
+            // Both loops cover every column of Source and Dest.
+            for (i = 0; i < Source.Table.Columns.Count; i++)
             {
                 var alanadi = Source.Table.Columns[i].ColumnName;
-                for (j = 0; j < Dest.Table.Columns.Count - 1; j++)
+                for (j = 0; j < Dest.Table.Columns.Count; j++)
                 {
                     // Copies only columns whose names match exactly, case-sensitively, so Source
                     // columns with no same-named Dest column are ignored. Dest columns with no
@@ -65,7 +64,7 @@ using System.Collections;
                 // header and all its items share this one value.
                 int VPpackaheId = GetTableMaxValue_("PPACKAGE", "PPACKAGEID");
                 AddParams_(Vparam, "PPACKAGEID", VPpackaheId);
-                string VPPackageNo = GetLastEvrakFisNo_(VPpackaheId, receiptTypeID);
+                string VPPackageNo = GetLastEvrakFisNo_(VRoot, receiptTypeID);
                 AddParams_(Vparam, "PPACKAGENO", VPPackageNo);
                 AddParams_(Vparam, "TRANSDATE", GetDate());
                 AddParams_(Vparam, "INSERTDATE", DateTime.Now);
@@ -97,10 +96,8 @@ using System.Collections;
                     if (dRow.Table.Columns["PPACKAGEIDSOURCE"] != null) AddParams_(Vparam, "PPACKAGEIDSOURCE", dRow["PPACKAGEIDSOURCE"]);
                     AddParams_(Vparam, "STOCKSERIESID", dRow["STOCKSERIESID"]);
                     InsertTable_("PPACKAGEITEM", Vparam);
-                    itemno++;
 
-                    // itemno has already been incremented here, so the stock movement carries the
-                    // next line's number. The first item's movements get 2.
+                    // The stock movement carries the same item number as the package line.
                     if (doPaketStokhareket)
                     {
 
@@ -110,6 +107,7 @@ using System.Collections;
                         if (cDepotID != -1)  PaketStokHareketOlustur(dRow, VRoot, VPpackaheId, VPPackageNo, itemno, StrToInt(dspaketDetay.Rows[0]["ACTID"].ToString()), cDepotID, 3539, false);
                         if (gDepotID != -1)  PaketStokHareketOlustur(dRow, VRoot, VPpackaheId, VPPackageNo, itemno, StrToInt(dspaketDetay.Rows[0]["ACTID"].ToString()), gDepotID, 3539, true);
                     }
+                    itemno++;
                 }
                 paketNo = VPPackageNo;
                 return VPpackaheId;
