@@ -457,13 +457,13 @@ namespace POS.Controls
             // grid carries no leftover offset.
             dataGridView.Dock = DockStyle.Fill;
             dataGridView.Location = new Point(0, 0);
+            Control originalParent = dataGridView.Parent;
+            int originalIndex = originalParent != null ? originalParent.Controls.GetChildIndex(dataGridView) : -1;
             borderPanel.Controls.Add(dataGridView);
-            if (dataGridView.Parent != null)
+            if (originalParent != null)
             {
-                int originalIndex = dataGridView.Parent.Controls.GetChildIndex(dataGridView);
-                dataGridView.Parent.Controls.RemoveAt(originalIndex);
-                dataGridView.Parent.Controls.Add(borderPanel);
-                dataGridView.Parent.Controls.SetChildIndex(borderPanel, originalIndex);
+                originalParent.Controls.Add(borderPanel);
+                originalParent.Controls.SetChildIndex(borderPanel, originalIndex);
             }
             return borderPanel;
         }
