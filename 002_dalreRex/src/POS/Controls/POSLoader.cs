@@ -175,6 +175,8 @@ namespace POS.Controls
             loaderForm.Region = GetRoundedRegion(loaderForm.ClientRectangle, 20);
 
             // Create animation box
+            loaderForm.Controls.Remove(animationBox);
+            animationBox.Dispose();
             animationBox = new PictureBox
             {
                 Size = new Size(40, 40),
