@@ -301,12 +301,11 @@ namespace POS.Helpers
                     }
 
                     // Alt kontrollere de uygula
-                    if (control.Controls.Count > 0)
+                    if (control.Controls.Count > 0 && !(control is TabControlExtender))
                     {
-                        // Special-case controls also reach here. The children of cards, grids and
-                        // tab controls are visited again through this recursion. Children of a
-                        // TabControlExtender's pages are therefore processed twice, once in
-                        // ApplyFontToTabControl and once here.
+                        // Special-case controls also reach here. The children of cards and grids
+                        // are visited through this recursion. A TabControlExtender's pages are
+                        // processed only in ApplyFontToTabControl.
                         ApplyFontToControls(control.Controls, fontFamily);
                     }
                 }
@@ -616,9 +615,10 @@ namespace POS.Helpers
                             fontFamily = new FontFamily(currentFontName);
                         }
 
-                        // Each tab switch rescales the grids on the newly selected page again,
-                        // compounding the size on every visit until the 24 pt clamp is reached.
-                        ApplyFontToDataGridView((DataGridView)control, fontFamily);
+                        // Grids already using the current family were scaled earlier and are left
+                        // as they are, so a tab switch does not rescale them.
+                        if (((DataGridView)control).Font.FontFamily.Name != fontFamily.Name)
+                            ApplyFontToDataGridView((DataGridView)control, fontFamily);
                     }
                 }
             }
