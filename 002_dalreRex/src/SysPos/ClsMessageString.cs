@@ -578,9 +578,9 @@ namespace SysPos
             lbl_degisenverileraliniyor = "Değişen Veriler Alınıyor...";
             lbl_degisenverileralindi = "Değişen Veriler Alındı...";
             lbl_degisenverileralinamadi = "Değişen Veriler Alındınamadı...";
-            lbl_aktarilacakveri = "Veriler Entegre Ediliyor...\r\nAktatarılacak Belge {{0}}";
-            lbl_aktarilmayanveri = "Veriler Entegre Edildi...\r\nAktarılmayan Belge {{0}}";
-            lbl_aktarilmayanverisunucuyok = "Sunucu Bağlantısı Yok.\r\nAktarılmayan Belge {{0}}";
+            lbl_aktarilacakveri = "Veriler Entegre Ediliyor...\r\nAktatarılacak Belge {0}";
+            lbl_aktarilmayanveri = "Veriler Entegre Edildi...\r\nAktarılmayan Belge {0}";
+            lbl_aktarilmayanverisunucuyok = "Sunucu Bağlantısı Yok.\r\nAktarılmayan Belge {0}";
             lbl_gunluklimit = "Günlük Harcama Limiti";
             lbl_tanimlikkartibulunamadi = "!!! TANIMLI KREDİ KARTI BULUNAMADI !!!";
             // The trailing % sign labels a field where the rate is entered as a plain number.
