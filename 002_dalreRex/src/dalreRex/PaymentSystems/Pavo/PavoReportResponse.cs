@@ -11,18 +11,18 @@ namespace dalreRex.PaymentSystems.Pavo
     {
         public PavoReportResponse() { }
 
-        public class Data
+        public class Data : Data2
         {
             public string reportResult { get; set; }
             public List<string> images { get; set; }
             /// <summary>
-            /// Typed as the Data class itself, so nested entries share this shape, not Data2.
+            /// Typed as the Data class itself, so nested entries share this shape, including the Data2 fields.
             /// </summary>
             public List<Data> datas { get; set; }
         }
 
         /// <summary>
-        /// Not referenced by Data or ReportRespons, so deserialization never fills it.
+        /// Base of Data, so deserialization fills these fields on nested report entries.
         /// </summary>
         public class Data2
         {
