@@ -11,6 +11,7 @@ namespace dalreRex
     /// </summary>
     public static class TurMobRequest
     {
+        private static readonly System.Threading.AsyncLocal<bool> retryingAfterRefresh = new System.Threading.AsyncLocal<bool>();
 
 
         /// <summary>
@@ -37,8 +38,11 @@ namespace dalreRex
                     // EnsureSuccessStatusCode below throws for the original status.
                     if (response.StatusCode == HttpStatusCode.Unauthorized || response.StatusCode == HttpStatusCode.Forbidden)
                     {
-                        if (await GetToken())
+                        if (!retryingAfterRefresh.Value && await GetToken())
+                        {
+                            retryingAfterRefresh.Value = true;
                             return await GetTurMob(vknTckn);
+                        }
                     }
 
                     response.EnsureSuccessStatusCode();
@@ -82,8 +86,11 @@ namespace dalreRex
                     // result below.
                     if (response.StatusCode == HttpStatusCode.Unauthorized || response.StatusCode == HttpStatusCode.Forbidden)
                     {
-                        if (await GetToken())
+                        if (!retryingAfterRefresh.Value && await GetToken())
+                        {
+                            retryingAfterRefresh.Value = true;
                             return await GetGibUser(vknTckn);
+                        }
                     }
 
                     response.EnsureSuccessStatusCode();
