@@ -467,7 +467,8 @@ namespace dalreRex
             cbAppFonts.SelectedItem = SrvLib.AppFont;
             // The register model is read from the configuration as the last step, after the rest
             // of the form is loaded.
-            cbYazarKasaModel.SelectedIndex = SrvLib.StrToInt(SrvLib.XmlDegerAl("SYSTEM.json", "YAZARKASAMODEL", ""));
+            if (Application.StartupPath != @"D:\App3")
+                cbYazarKasaModel.SelectedIndex = SrvLib.StrToInt(SrvLib.XmlDegerAl("SYSTEM.json", "YAZARKASAMODEL", ""));
         }
 
         /// <summary>
