@@ -126,7 +126,8 @@ namespace dalreRex
             }
             catch (Exception e_)
             {
-
+                SrvLib.MsgUyar(SrvLib.msg.msg_evrakkayittahata + e_.Message);
+                SrvLib.WriteLog("btnAskiyaAl_Click", e_);
             }
             finally
             {
@@ -360,7 +361,8 @@ namespace dalreRex
             }
             catch (Exception e_)
             {
-
+                SrvLib.MsgUyar(SrvLib.msg.msg_evrakkayittahata + e_.Message);
+                SrvLib.WriteLog("btnVeresiye_Click", e_);
             }
             finally
             {
@@ -370,12 +372,12 @@ namespace dalreRex
 
         public void GetCariKartFromServer()
         {
+            // InGetKart prevents overlapping fetches, since the flag is only cleared in
+            // finally.
+            if (InGetKart)
+                return;
             try
             {
-                // InGetKart prevents overlapping fetches, since the flag is only cleared in
-                // finally.
-                if (InGetKart)
-                    return;
                 InGetKart = true;
                 // The sync start only moves forward: if the local table was refreshed later than
                 // the stored date, that date is used.
@@ -481,6 +483,8 @@ namespace dalreRex
                 }
                 catch (Exception ex)
                 {
+                    SrvLib.MsgUyar(ex.Message);
+                    SrvLib.WriteLog("btnIade_Click", ex);
                 }
                 finally
                 {
@@ -584,7 +588,7 @@ namespace dalreRex
                 // "3X" or "3*" before a code means quantity times code: "3*869" becomes quantity 3
                 // and barcode 869. A quantity of "0" is turned into 1 so a line is never added
                 // with zero quantity.
-                if (edtBarkod.Text.ToUpper().IndexOf('X') > -1)
+                if (edtBarkod.Text.ToUpper().IndexOf('X') > -1 || edtBarkod.Text.IndexOf('*') > -1)
                 {
                     edtBarkod.Text = edtBarkod.Text.ToString().Replace("*", "X");
                     string[] _bkS = edtBarkod.Text.ToUpper().Split('X');
