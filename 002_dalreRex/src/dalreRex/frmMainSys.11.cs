@@ -32,14 +32,19 @@ namespace dalreRex
                 if (FRMSpecSecim.ShowDialog() == DialogResult.OK && FRMSpecSecim.SecilenRef != -1)
                 {
                     var _bslik = SrvLib.CeGetDataTable("SELECT * FROM INVOICE WHERE COMPANYID = " + SrvLib.Companyid.ToString() + " AND CPERIODID = " + SrvLib.Cperiodid.ToString() + " AND RECEIPTID = " + FRMSpecSecim.SecilenRef);
+                    if (_bslik.Rows.Count == 0)
+                    {
+                        SrvLib.MsgUyar(SrvLib.msg.msg_hataolustu);
+                        return;
+                    }
                     var _ditem = SrvLib.CeGetDataTable("SELECT * FROM INVOICEITEM WHERE COMPANYID = " + SrvLib.Companyid.ToString() + " AND CPERIODID = " + SrvLib.Cperiodid.ToString() + " AND RECEIPTID = " + FRMSpecSecim.SecilenRef);
                     // Header and line rows are read into memory before the delete, so the held
                     // receipt lives only in the loaded tables until it is saved again.
                     SrvLib.CeRunCommand("DELETE INVOICE WHERE COMPANYID = " + SrvLib.Companyid.ToString() + " AND CPERIODID = " + SrvLib.Cperiodid.ToString() + " AND RECEIPTID = " + FRMSpecSecim.SecilenRef);
                     SrvLib.CeRunCommand("DELETE INVOICEITEM WHERE COMPANYID = " + SrvLib.Companyid.ToString() + " AND CPERIODID = " + SrvLib.Cperiodid.ToString() + " AND RECEIPTID = " + FRMSpecSecim.SecilenRef);
                     // The header is re-saved with STATUS 2 after its stored rows are deleted;
-                    // Rows[0] assumes the chosen reference still exists, otherwise the exception
-                    // is swallowed and the held receipt is already gone.
+                    // A missing header row stops the recall before anything is deleted, and
+                    // errors are reported and logged.
                     _bslik.Rows[0]["STATUS"] = 2;
                     Edit(_bslik, _ditem, 0, 101);
                     // Bank payments already booked on the held receipt are copied into the
@@ -61,8 +66,10 @@ namespace dalreRex
                     StokResimRefresh();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                SrvLib.MsgUyar(SrvLib.msg.msg_hataolustu + ex.Message);
+                SrvLib.WriteLog("btnAskidakiler_Click: " + ex.Message, ex);
             }
             finally
             {
@@ -660,10 +667,10 @@ namespace dalreRex
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
-
+                SrvLib.MsgUyar(SrvLib.msg.msg_hataolustu + ex.Message);
+                SrvLib.WriteLog("btnkasaavans_Click: " + ex.Message, ex);
             }
             finally
             {
