@@ -269,11 +269,18 @@ namespace dalreRex
             {
                 // Clicking the grand total sells at once for cash, but only when electronic
                 // receipts are on and their confirmation screen is off. OnlyCash is cleared again
-                // in btnPesin_Click's finally block.
+                // once btnPesin_Click returns.
                 if (SrvLib.EFis && !SrvLib.EfisOnayEkraniGelsin)
                 {
                     OnlyCash = true;
-                    btnPesin_Click(btnPesin, e);
+                    try
+                    {
+                        btnPesin_Click(btnPesin, e);
+                    }
+                    finally
+                    {
+                        OnlyCash = false;
+                    }
                 }
             }
         }
@@ -475,6 +482,7 @@ namespace dalreRex
                                 if (ObjectExtension.ToDateTime(dtFisBaslik.Rows[0]["TRANSDATE"]).Date != DateTime.Now.Date)
                                 {
                                     SrvLib.MsgUyar("Bugüne ait olmayan bir evrağı yazarkasaya gönderemezsiniz.");
+                                    AcilisDataSetleriniOlustur(SrvLib.DefaultActId);
                                     return;
                                 }
                             }
@@ -518,8 +526,10 @@ namespace dalreRex
                                     }
 
                                 }
-                                catch (Exception)
+                                catch (Exception ex)
                                 {
+                                    SrvLib.WriteLog("lollipopButton18_Click_1" + ex.Message, ex);
+                                    SrvLib.MsgUyar("İşlem Sırasında Hata oluştu :" + ex.Message);
                                 }
                                 finally
                                 {
