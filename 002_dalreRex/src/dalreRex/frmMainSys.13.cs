@@ -88,14 +88,13 @@ namespace dalreRex
                                 {
                                     drBaslik["POSRESPONSE"] = frm.BankResponseJson;
                                     drBaslik["POSTERMINALNO"] = frm.BankResPonseData.TerminalSerialNumber;
-                                    // Each tag lookup calls .value on FirstOrDefault, so a
-                                    // completed response missing DFEE06, DFEE0B, DFEE0A or DFEE30
-                                    // throws and lands in the catch, which logs and returns false
-                                    // after the payment row was already added.
-                                    drBaslik["POSACQUIRERBANKID"] = frm.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE06").FirstOrDefault().value;
-                                    drBaslik["POSSTANTNO"] = frm.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE0B").FirstOrDefault().value;
-                                    drBaslik["POSBATCHNO"] = frm.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE0A").FirstOrDefault().value;
-                                    drBaslik["POSREFERANCENUMBER"] = frm.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE30").FirstOrDefault().value;
+                                    // A completed response missing DFEE06, DFEE0B, DFEE0A or
+                                    // DFEE30 leaves that field empty instead of stopping the
+                                    // payment.
+                                    drBaslik["POSACQUIRERBANKID"] = frm.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE06").FirstOrDefault()?.value ?? (object)DBNull.Value;
+                                    drBaslik["POSSTANTNO"] = frm.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE0B").FirstOrDefault()?.value ?? (object)DBNull.Value;
+                                    drBaslik["POSBATCHNO"] = frm.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE0A").FirstOrDefault()?.value ?? (object)DBNull.Value;
+                                    drBaslik["POSREFERANCENUMBER"] = frm.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE30").FirstOrDefault()?.value ?? (object)DBNull.Value;
                                 }
                             drBaslik["BANKTOTAL"] = Total - GetIadeToplam();
                             drBaslik["CASHTRANSTOTAL"] = 0;
@@ -375,7 +374,7 @@ namespace dalreRex
         {
             // Manual price editing is allowed only when MANUELPRICE is enabled in the system
             // settings.
-            if (SrvLib.XmlDegerAl("SYSTEM.json", "MANUELPRICE", "") == "Checked")
+            if (dgSatis.CurrentRow != null && SrvLib.XmlDegerAl("SYSTEM.json", "MANUELPRICE", "") == "Checked")
             {
                 frmStokFiyat frm = new frmStokFiyat();
                 frm.SrvLib = SrvLib;
