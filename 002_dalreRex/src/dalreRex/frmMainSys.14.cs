@@ -134,8 +134,9 @@ namespace dalreRex
                                       // When the line's currency is not the system currency, the
                                       // foreign price is derived from the new local price. For
                                       // example, PRICE 100 and CURREXC 4 give CURRPRICE 25.
-                                      // CURRTOTAL is not recomputed on this path.
+                                      // CURRTOTAL is recomputed from the new foreign price.
                                       dtFisDetay.Rows[dgSatis.CurrentRow.Index]["CURRPRICE"] = SrvLib.MyRound(SrvLib.FieldToFloat(dtFisDetay.Rows[dgSatis.CurrentRow.Index]["PRICE"]) / SrvLib.FieldToFloat(dtFisDetay.Rows[dgSatis.CurrentRow.Index]["CURREXC"]));
+                                      dtFisDetay.Rows[dgSatis.CurrentRow.Index]["CURRTOTAL"] = SrvLib.FieldToFloat(dtFisDetay.Rows[dgSatis.CurrentRow.Index]["CURRPRICE"]) * SrvLib.FieldToFloat(dtFisDetay.Rows[dgSatis.CurrentRow.Index][Alan]);
                                   }
                                   edtBarkod.Text = "";
                                   edtStokAdi.Text = "";
@@ -505,7 +506,7 @@ namespace dalreRex
                 // folder. The same text is printed as a barcode, and it is looked up again through
                 // edtBarkod.
                 dtFisDetay.WriteXml(Path.Combine(DosyaYoluTerazi, "SS" + SrvLib.Deviceid.ToString() + NumberRef+".xml"));
-                DataTable dt = SrvLib.CeGetDataTable("SELECT 'SS" + SrvLib.Deviceid.ToString() + NumberRef + "' BARCODE ," + ObjectExtension.ToFloat(lblGnlToplam.Text).ToString() + " TOTAL");
+                DataTable dt = SrvLib.CeGetDataTable("SELECT 'SS" + SrvLib.Deviceid.ToString() + NumberRef + "' BARCODE ," + ObjectExtension.ToFloat(lblGnlToplam.Text).ToString(System.Globalization.CultureInfo.InvariantCulture) + " TOTAL");
                 SrvLib.FastYazdir(null, dtFisDetay, dt, "sysSipBarkod.Frx", false, false, SrvLib.XmlDegerAl("printerSettings.json", "edtFisPortu", ""), false, false, false, 1, null);
                 isEditing = false;
                 btnPesin.Visible = false;
@@ -659,14 +660,14 @@ namespace dalreRex
                         using (frmGider f = new frmGider()) { SrvLib.ScaleControl(f); f.SrvLib = SrvLib; f.ShowDialog(); }
                     if (btnval == "miTalepFisi")
                         using (frmTalepFisi f = new frmTalepFisi()) { SrvLib.ScaleControl(f); f.SrvLib = SrvLib; f.ShowDialog(); }
-                    // Register keys are blocked again and threads resume only when the menu
-                    // returns OK. Cancelling leaves the keys unblocked and the threads stopped.
-                    if (YazarKasaModel != YazarKasaModelEnum.YKNone)
-                    {
-                        YAZARKASA.BlockEcrKeys();
-                    }
-                    ThreadDevamEttir();
                 }
+                // Register keys are blocked again and threads resume once the menu closes,
+                // whether it returns OK or is cancelled.
+                if (YazarKasaModel != YazarKasaModelEnum.YKNone)
+                {
+                    YAZARKASA.BlockEcrKeys();
+                }
+                ThreadDevamEttir();
             }
         }
 
