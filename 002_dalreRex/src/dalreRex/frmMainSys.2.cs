@@ -147,11 +147,9 @@ namespace dalreRex
                         {
                             if (SrvLib.TabloVarmi("TICKET_DETAIL"))
                             {
-                                // The ticket number is taken from the scanned text with only the
-                                // upper-case "MAR" removed; a lower-case "mar" prefix is left in,
-                                // so the number parsed for it depends on how StrToInt handles a
-                                // non-numeric prefix.
-                                using (DataTable dt = SrvLib.GetDataTable_("SELECT PLUNO,WEIGHT FROM TICKET_DETAIL WHERE TICKETNO= " + SrvLib.StrToInt(edtBarkod.Text.Replace("MAR", "")).ToString() + " AND CANCEL = 0"))
+                                // The ticket number is taken from the scanned text with the
+                                // three-character prefix removed, whether it is "MAR" or "mar".
+                                using (DataTable dt = SrvLib.GetDataTable_("SELECT PLUNO,WEIGHT FROM TICKET_DETAIL WHERE TICKETNO= " + SrvLib.StrToInt(edtBarkod.Text.Substring(3)).ToString() + " AND CANCEL = 0"))
                                 {
                                     if (SrvLib.KayitVarmi(dt))
                                     {
@@ -417,6 +415,7 @@ namespace dalreRex
             {
                 // USD
                 double currrate = SrvLib.GetCurrExc("USD", false);
+                bool dovizVar = currrate > 1;
                 // A rate of 1 or less is treated as "no rate configured" and that currency is not
                 // shown.
                 if (currrate > 1)
@@ -429,6 +428,7 @@ namespace dalreRex
 
                 // EURO
                 currrate = SrvLib.GetCurrExc("EUR", false);
+                dovizVar = dovizVar || currrate > 1;
                 if (currrate > 1)
                 {
                     PanelDovizInfo.Visible = true;
@@ -448,9 +448,8 @@ namespace dalreRex
                     lblCurrGBP.Text = (SrvLib.StrToFloat(lblGnlToplam.Text) / currrate).ToString("###,###0.00");
                 }
 
-                // Panel height depends only on the last rate checked, so a missing last currency
-                // collapses the panel even after an earlier currency made it visible.
-                if (currrate > 1)
+                // Panel height depends on whether any of the checked currencies has a rate.
+                if (dovizVar || currrate > 1)
                 {
                     PanelDovizInfo.Visible = true;
                     pnlCurrsTotals.Visible = true;
