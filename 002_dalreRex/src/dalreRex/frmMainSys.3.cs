@@ -461,11 +461,10 @@ namespace dalreRex
                     if (SrvLib.FieldToFloat(drDetay["DISCOUNT1"]) > 0)
                         _tutar = BirimFiyat - ((BirimFiyat * SrvLib.StrToFloat(edtMiktar.Text) * SrvLib.FieldToFloat(drDetay["DISCOUNT1"]))/100);
 
-                    // Customers without open credit are refused once the receipt total exceeds
-                    // their balance. The line amount appears on both sides of this comparison and
-                    // cancels out.
+                    // Customers without open credit are refused once the receipt total plus this
+                    // line exceeds their balance.
                     if (!AcikHesapMusterisimi)
-                        if (bakiye + _tutar < (SrvLib.FieldToFloat(drBaslik["TOTAL"]) + _tutar))
+                        if (bakiye < (SrvLib.FieldToFloat(drBaslik["TOTAL"]) + _tutar))
                         {
                             SrvLib.MsgUyar("Yetersiz Bakiye.\r\n\r\nMevcut Bakiyeniz:" + String.Format("{0:0.00}", bakiye) + "\r\n\r\nLütfen Kredi Yükleyiniz..");
                             return;
