@@ -79,9 +79,9 @@ namespace dalreRex
 			// so it maps to the last flag.
 			string[] daycheck = dr["CAMPDAYS"].ToString().Split(';');
 			int xday = (int)SrvLib.GetDateTime().DayOfWeek;
-			if (daycheck.Length < xday) return true;
 			if (xday == 0)
 				xday = 7;
+			if (daycheck.Length < xday) return true;
 			if (daycheck[xday - 1] != "1")
 				return true;
 			// Empty start and end times for the day mean the whole day is valid. Otherwise the
@@ -485,6 +485,7 @@ namespace dalreRex
 					else
 					{
 						bool gz=false;
+						bool[] sayildi = new bool[dtFisDetay.Rows.Count];
 						for (int i = 0; i < dt.Rows.Count; i++)
 						{
 							for (int ij = 0; ij < dtFisDetay.Rows.Count; ij++)
@@ -492,8 +493,9 @@ namespace dalreRex
 								using (DataTable dtst = CeGetDataTableForId(@"SELECT * FROM STOCK WHERE " + SrvLib.CompanyWhere() + " AND STOCKID = @ID", dtFisDetay.Rows[ij]["STOCKID"]))
 								{
 									gz = PromosyonaUygunStok(SrvLib.FieldToBoolean(drPromo["NOTUSESTOCKSOURCE"]), dtst.Rows[0], dt.Rows[i]);
-									if (gz)
+									if (gz && !sayildi[ij])
 									{
+										sayildi[ij] = true;
 										toptutar += SrvLib.FieldToFloat(dtFisDetay.Rows[ij]["TOTAL"]);
 										topmiktar += SrvLib.FieldToFloat(dtFisDetay.Rows[ij]["QUANTITY"]);
 									}
@@ -545,12 +547,14 @@ namespace dalreRex
 												// price guard, so a zero PRICE gives an infinite or
 												// NaN percentage.
 												dtFisDetay.Rows[ij]["DISCOUNT1"] =  Math.Round( SrvLib.FieldToFloat(drPromo["APPDISCOUNT"]) / SrvLib.FieldToFloat(dtFisDetay.Rows[ij]["PRICE"]) * 100,5);
+												prmvr = true;
 												dtFisDetay.Rows[ij]["REZERVE4"] = "1";
 												dtFisDetay.Rows[ij]["REZERVE3"] = (  SrvLib.FieldToInt(drPromo["RECEIPTID"]));
 											}
 											else if (SrvLib.FieldToFloat(dtFisDetay.Rows[ij]["PRICE"]) > 0)
 											{
 												dtFisDetay.Rows[ij]["DISCOUNT1"] = Math.Round( SrvLib.FieldToFloat(drPromo["APPDISCOUNT"]) / SrvLib.FieldToFloat(dtFisDetay.Rows[ij]["PRICE"]) * 100 ,5 );
+												prmvr = true;
 												dtFisDetay.Rows[ij]["REZERVE4"] = "1";
 												dtFisDetay.Rows[ij]["REZERVE3"] = (  SrvLib.FieldToInt(drPromo["RECEIPTID"]));
 											}
@@ -592,6 +596,7 @@ namespace dalreRex
 												if (gz)
 												{
 													qorj--;
+													prmvr = true;
 													dtFisDetay.Rows[i]["REZERVE4"] = "1";
 													dtFisDetay.Rows[i]["REZERVE3"] = ( SrvLib.FieldToInt(drPromo["RECEIPTID"]));
 													dtFisDetay.Rows[i]["DISCOUNT1"] = SrvLib.FieldToFloat(drPromo["APPDISCOUNT"]);
@@ -718,11 +723,10 @@ namespace dalreRex
 
 															dtFisDetay.Rows.Add(dr);
 															qorj = 0;
-															// continue moves on to the next target rule for the
-															// same line and does not leave the line loop. The
+															// break leaves the target rules for this line. The
 															// qorj == 0 check after the target loop then ends
 															// the line loop.
-															continue;
+															break;
 														}
 														else
 														{
@@ -738,6 +742,7 @@ namespace dalreRex
 													dtFisDetay.Rows[i]["REZERVE3"] = drPromo["RECEIPTID"];
 
 													dtFisDetay.Rows[i]["DISCOUNT1"] = SrvLib.FieldToFloat(drPromo["APPDISCOUNT"]);
+													break;
 
 												}
 												}
