@@ -438,12 +438,13 @@ namespace dalreRex
                         }
 
                         // A cancelled sale is still sent to the register. If that fails, the
-                        // method returns with the transaction still open, and the finally block
-                        // still runs.
+                        // transaction is rolled back before the method returns, and the finally
+                        // block still runs.
                         if (Root == 101 && SrvLib.FieldToInt(drBaslik["STATUS"]) == 4)
                             if (YazarKasaModel != YazarKasaModelEnum.Yok)
                                 if (!YazarKasaSatis(dtFisBaslik, dtFisDetay))
                                 {
+                                    SrvLib.CeRollBackTransaction();
                                     SrvLib.ShowMesaj(this, SrvLib.msg.msg_tekrardeneyiniz, Color.Red, true);
                                     return;
                                 }
@@ -507,10 +508,11 @@ namespace dalreRex
                                                 }
                                             }
                                         }
-                                        // The method returns without commit or rollback, so the
-                                        // transaction opened above is left open when this happens.
+                                        // The transaction opened above is rolled back before the
+                                        // method returns when this happens.
                                         if (!tahsilatTamamlandi)
                                         {
+                                            SrvLib.CeRollBackTransaction();
                                             SrvLib.ShowMesaj(this, SrvLib.msg.msg_tekrardeneyiniz, Color.Red, true);
                                             return;
                                         }
@@ -653,11 +655,11 @@ namespace dalreRex
                         if (SrvLib.CeTabloVarmi("STOCKMIXEDPACKAGEADD")) //Miks Paketlerdeki Secilen Ürünler kayıt Ediliyor
                             if (SrvLib.KayitVarmi(dtMenuEkle))
                             {
-                                // FieldList is cleared once, before the loop, so parameters from
-                                // every row pile up across the inserts.
-                                FieldList.Clear();
+                                // FieldList is cleared for each row, so every insert carries only
+                                // that row's parameters.
                                 for (int j = 0; j < dtMenuEkle.Rows.Count; j++)
                                 {
+                                    FieldList.Clear();
                                     dtMenuEkle.Rows[j]["RECEIPTID"] = BasariliFisRef;//Fatura referansını burada da paket içindeki ürünlere veriyoruz.
                                     for (int i = 0; i < dtMenuEkle.Columns.Count; i++)
                                         if (dtMenuEkle.Rows[j][dtMenuEkle.Columns[i].ColumnName].ToString() != "")
@@ -707,8 +709,8 @@ namespace dalreRex
                         {
                             // Canteen balance files get the amount in hundredths, and it is
                             // negative for returns. Example: total 12.5 becomes "1250".
-                            if (Root == 101) SrvLib.CariDosyaOlustur(dtFisBaslik.Rows[0]["ACTID"].ToString(), DateTime.Now.ToString("ddMMHHSSmm"), "-", SrvLib.LokasyonCihalari, (SrvLib.FieldToFloat(dtFisBaslik.Rows[0]["TOTAL"]) * 100).ToString());
-                            if (Root == 104) SrvLib.CariDosyaOlustur(dtFisBaslik.Rows[0]["ACTID"].ToString(), DateTime.Now.ToString("ddMMHHSSmm"), "-", SrvLib.LokasyonCihalari, ((SrvLib.FieldToFloat(dtFisBaslik.Rows[0]["TOTAL"]) * 100) * -1).ToString());
+                            if (Root == 101) SrvLib.CariDosyaOlustur(dtFisBaslik.Rows[0]["ACTID"].ToString(), DateTime.Now.ToString("ddMMHHssmm"), "-", SrvLib.LokasyonCihalari, (SrvLib.FieldToFloat(dtFisBaslik.Rows[0]["TOTAL"]) * 100).ToString());
+                            if (Root == 104) SrvLib.CariDosyaOlustur(dtFisBaslik.Rows[0]["ACTID"].ToString(), DateTime.Now.ToString("ddMMHHssmm"), "-", SrvLib.LokasyonCihalari, ((SrvLib.FieldToFloat(dtFisBaslik.Rows[0]["TOTAL"]) * 100) * -1).ToString());
                         }
                         if (Root == 103)
                         {
