@@ -621,9 +621,9 @@ namespace dalreRex
                 dtBaslik.Rows[0]["SALESTYPE"] = 5;
             dtBaslik.Rows[0]["DOCUMENTURL"] = p1.Data.SaleInquieryLink;
             dtBaslik.Rows[0]["EINVSTATUS"] = "VUK507";
-            // This comparison reads Type.Name without the null check used above, so a document
-            // with a null Type throws here.
-            if (p1.Data.FinancialDocuments.FirstOrDefault().Type.Name == "E-Arşiv")
+            // A document with a null Type is treated as E-Arşiv, matching the SALESTYPE choice
+            // above.
+            if (p1.Data.FinancialDocuments.FirstOrDefault().Type == null || p1.Data.FinancialDocuments.FirstOrDefault().Type.Name == "E-Arşiv")
                 dtBaslik.Rows[0]["EARCHGUID"] = p1.Data.FinancialDocuments.FirstOrDefault().DocumentNo;
             else
                 dtBaslik.Rows[0]["EINVGUID"] = p1.Data.FinancialDocuments.FirstOrDefault().DocumentNo;
