@@ -452,10 +452,9 @@ namespace dalreRex
                     }
                     TahsilatParam.FisSonuMesaji = BelgeKapat.FisSonuMesaji;
                     // Only for a sale (Root 101) the stored tag is split into Z, receipt and
-                    // optional EJ numbers. The tag must have at least two '|' parts here, or
-                    // indexing [1] throws.
+                    // optional EJ numbers. A tag without '|' is not split.
                     if (Root == 101)
-                        if (TAG.Length > 2)
+                        if (TAG.Length > 2 && TAG.IndexOf('|') >= 0)
                         {
                             string[] FISNOs = TAG.Split('|');
                             TahsilatParam.ZNo = FISNOs[0].Trim();
@@ -589,9 +588,10 @@ namespace dalreRex
                             TahsilatParam.OdemeTipi = YazarKasa.OdemeTipi.KrediKarti;
                             TahsilatParam.Tutar = Convert.ToDecimal(GetIadeToplam());
                         }
-                        // Only -1 is treated as a failure here. It sets both error flags and
-                        // returns false.
-                        if (YAZARKASA.YazarKasaTahsilat(TahsilatParam) == "-1")
+                        // -1 and -99 are treated as failures here. They set both error flags and
+                        // return false.
+                        string KayitNo = YAZARKASA.YazarKasaTahsilat(TahsilatParam);
+                        if (KayitNo == "-1" || KayitNo == "-99")
                         {
                             YazarKasaSatisHata = true;
                             YazarKasaFisIptal("Nakit");
