@@ -580,7 +580,7 @@ namespace dalreRex
                         if (!ThreadDevam) return;
 
                         yenilemezaman = 90;
-                        if (dtFisDetay.Rows.Count > 0) { return; }
+                        if (dtFisDetay.Rows.Count > 0) { continue; }
 
                         if (SrvLib.inYazarKasaFisi)
                         {
