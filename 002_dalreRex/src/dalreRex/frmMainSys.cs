@@ -37,7 +37,7 @@ namespace dalreRex
                 }
                 // No send runs while the current receipt has lines; the loop goes back to a full
                 // wait rather than retrying sooner.
-                if (this.dtFisDetay.Rows.Count > 0)
+                if (this.FisDetaySatirSayisi() > 0)
                 {
                     continue;
 
@@ -60,7 +60,7 @@ namespace dalreRex
                         this.SrvLibGonder.Connectdb();
                         if (this.SrvLibGonder.Online)
                         {
-                            this.lbl_Connection.Image = FontAwesome.Sharp.IconChar.NetworkWired.ToBitmap(Color.GreenYellow, 30, 0, FontAwesome.Sharp.FlipOrientation.Normal);
+                            this.BeginInvoke(new Action(() => this.lbl_Connection.Image = FontAwesome.Sharp.IconChar.NetworkWired.ToBitmap(Color.GreenYellow, 30, 0, FontAwesome.Sharp.FlipOrientation.Normal)));
                             // _lock and ThreadsBusy cover the count and the send together, so
                             // other code can tell that a send is in progress.
                             lock (this._lock)
@@ -72,12 +72,12 @@ namespace dalreRex
                                 this.SrvLibGonder.KantinUygulamasi = SrvLib.KantinUygulamasi;
                                 // dtFisDetay is checked again inside the lock, because lines may
                                 // have been added since the check at the top of the loop.
-                                if (kalan > 0 && this.dtFisDetay.Rows.Count == 0)
+                                if (kalan > 0 && this.FisDetaySatirSayisi() == 0)
                                 {
 
                                     // Purple marks a send in progress; green alone means online
                                     // with nothing pending.
-                                    this.lbl_Connection.Image = FontAwesome.Sharp.IconChar.NetworkWired.ToBitmap(Color.Purple, 30, 0, FontAwesome.Sharp.FlipOrientation.Normal);
+                                    this.BeginInvoke(new Action(() => this.lbl_Connection.Image = FontAwesome.Sharp.IconChar.NetworkWired.ToBitmap(Color.Purple, 30, 0, FontAwesome.Sharp.FlipOrientation.Normal)));
                                     this.SrvLibGonder.EntegrasyonSendRecordToServer(true, false, true, false);
                                 }
                                 kalan = SrvLib.CeGetDataTable("SELECT COUNT(RECEIPTID) FROM INVOICE WHERE COMPANYID <> -1").Rows[0][0].ToInt();
@@ -86,7 +86,7 @@ namespace dalreRex
                         else
                         {
                             int kalan = SrvLib.CeGetDataTable("SELECT COUNT(RECEIPTID) FROM INVOICE WHERE COMPANYID <> -1").Rows[0][0].ToInt();
-                            this.lbl_Connection.Image = FontAwesome.Sharp.IconChar.NetworkWired.ToBitmap(Color.Red, 30, 0, FontAwesome.Sharp.FlipOrientation.Normal);
+                            this.BeginInvoke(new Action(() => this.lbl_Connection.Image = FontAwesome.Sharp.IconChar.NetworkWired.ToBitmap(Color.Red, 30, 0, FontAwesome.Sharp.FlipOrientation.Normal)));
                         }
                     }
                     catch (Exception ex)
@@ -103,6 +103,12 @@ namespace dalreRex
                     }
                 }
             }
+        }
+        private int FisDetaySatirSayisi()
+        {
+            if (!this.InvokeRequired)
+                return this.dtFisDetay.Rows.Count;
+            return (int)this.Invoke(new Func<int>(() => this.dtFisDetay.Rows.Count));
         }
         #endregion
         /// <summary>
