@@ -159,14 +159,13 @@ namespace dalreRex
                                 drBaslik["POSRESPONSE"] = FRMMainSysNakit.BankResponseJson;
                                 drBaslik["POSTERMINALNO"] = FRMMainSysNakit.BankResPonseData.TerminalSerialNumber;
                                 // FirstOrDefault returns null when the terminal leaves out a tag,
-                                // so each of these reads assumes the tag is present in a completed
-                                // payment.
-                                drBaslik["POSACQUIRERBANKID"] = FRMMainSysNakit.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE06").FirstOrDefault().value;
-                                drBaslik["POSSTANTNO"] = FRMMainSysNakit.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE0B").FirstOrDefault().value;
-                                drBaslik["POSBATCHNO"] = FRMMainSysNakit.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE0A").FirstOrDefault().value;
+                                // and the field is then left empty.
+                                drBaslik["POSACQUIRERBANKID"] = FRMMainSysNakit.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE06").FirstOrDefault()?.value ?? (object)DBNull.Value;
+                                drBaslik["POSSTANTNO"] = FRMMainSysNakit.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE0B").FirstOrDefault()?.value ?? (object)DBNull.Value;
+                                drBaslik["POSBATCHNO"] = FRMMainSysNakit.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE0A").FirstOrDefault()?.value ?? (object)DBNull.Value;
 
 
-                                drBaslik["POSREFERANCENUMBER"] = FRMMainSysNakit.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE30").FirstOrDefault().value;
+                                drBaslik["POSREFERANCENUMBER"] = FRMMainSysNakit.BankResPonseData.PaymentDataList.Where(x => x.tag == "DFEE30").FirstOrDefault()?.value ?? (object)DBNull.Value;
 
                             }
                         }
