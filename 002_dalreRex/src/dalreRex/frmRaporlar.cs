@@ -441,9 +441,9 @@ FROM(SELECT COMPANYID,
                 edtirsliye.Text = mIrsaliyeToplam.ToString("##0.00");
                 edtToplamKart.Text = (mKartTahToplam + mKrediKartiToplam).ToString("##0.00");
                 edtToplamNakit.Text =
-                    (mNakitTahToplam + mNakitToplam - mMasrafToplam - mIadeToplam).ToString("##0.00");
+                    (mNakitTahToplam + mNakitToplam - mMasrafToplam - mIadeToplam - mTediyeToplam).ToString("##0.00");
                 edtToplamKasa.Text = (mKartTahToplam + mKrediKartiToplam + mNakitToplam + mCariToplam -
-                                      mMasrafToplam - mIadeToplam).ToString("##0.00");
+                                      mMasrafToplam - mIadeToplam - mTediyeToplam).ToString("##0.00");
 
                 SetKartDetayliSatislar(mWhere);
 
@@ -620,12 +620,12 @@ FROM(SELECT COMPANYID,
                     dgSatisFisDetay.DataSource = dtFisDetay;
                     if (dtFisDetay != null)
                     {
-                        if (dtFis != null)
+                        if (dtFisDetay != null)
                         {
-                            lblsatis.Text = dtFis.Compute("SUM(TOTAL)", "DURUM = 'Satış'").ToString();
-                            lbliade.Text = dtFis.Compute("SUM(TOTAL)", "DURUM = 'İade'").ToString();
-                            lblsiparis.Text = dtFis.Compute("SUM(TOTAL)", "DURUM = 'Sipariş'").ToString();
-                            lblirsaliye.Text = dtFis.Compute("SUM(TOTAL)", "DURUM = 'İrsaliye'").ToString();
+                            lblsatis.Text = dtFisDetay.Compute("SUM(TOTAL)", "DURUM = 'Satış'").ToString();
+                            lbliade.Text = dtFisDetay.Compute("SUM(TOTAL)", "DURUM = 'İade'").ToString();
+                            lblsiparis.Text = dtFisDetay.Compute("SUM(TOTAL)", "DURUM = 'Sipariş'").ToString();
+                            lblirsaliye.Text = dtFisDetay.Compute("SUM(TOTAL)", "DURUM = 'İrsaliye'").ToString();
                         }
                     }
                 }
