@@ -68,7 +68,7 @@ namespace dalreRex
             if (edtFiyat.Tag?.ToString() == "Price")
             {
                 // Decimal.TryParse ile stringi sayı formatına dönüştürme
-                if (decimal.TryParse(edtFiyat.Text, out decimal fiyat))
+                if (decimal.TryParse(edtFiyat.Text.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out decimal fiyat))
                 {
                     // Değeri "N2" formatıyla biçimlendiriyoruz
                     edtFiyat.Text = fiyat.ToString("N2").Replace(".", "");
@@ -158,7 +158,7 @@ namespace dalreRex
             else
             {
                 var discountrate = (RowPrice - edtSalesPrice.Text.ToFloat()) / RowPrice * 100;
-                edtFiyat.Text = Math.Round(discountrate, 5).ToString();
+                edtFiyat.Text = Math.Round(discountrate, edtFiyat.Tag?.ToString() == "Isk" ? 0 : 5).ToString();
             }
         }
 
