@@ -298,11 +298,11 @@ namespace dalreRex
         {
             // An empty request is never saved; the check comes before the transaction is opened.
             if (dtFisDetay.Rows.Count == 0) return;
+            bool VStockReqAdd = false;
             try
             {
                 SrvLib.CeBeginTransaction();
                 ArrayList cmdparams = new ArrayList();
-                bool VStockReqAdd = false;
                 // VStockReqId 0 marks a new request. VStockReqAdd records that before the id is
                 // replaced by the value from CeGetTableMaxValue, so the insert-or-update choice
                 // below still sees it.
@@ -349,8 +349,8 @@ namespace dalreRex
                 cbDepo_SelectedValueChanged(sender, e);
                 this.btnGeri_Click(sender, e);
             }
-            catch (SqlException sqlex) { SrvLib.WriteLog("btnKaydet_Click Sql : " + sqlex.Message, sqlex); SrvLib.CeRollBackTransaction(); }
-            catch (Exception ex) { SrvLib.WriteLog("btnKaydet_Click: " + ex.Message, ex); SrvLib.CeRollBackTransaction(); }
+            catch (SqlException sqlex) { SrvLib.WriteLog("btnKaydet_Click Sql : " + sqlex.Message, sqlex); SrvLib.CeRollBackTransaction(); if (VStockReqAdd) VStockReqId = 0; }
+            catch (Exception ex) { SrvLib.WriteLog("btnKaydet_Click: " + ex.Message, ex); SrvLib.CeRollBackTransaction(); if (VStockReqAdd) VStockReqId = 0; }
         }
 
         private void cbDepo_SelectedValueChanged(object sender, EventArgs e)
