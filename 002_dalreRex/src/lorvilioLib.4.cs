@@ -183,8 +183,8 @@ public partial class trexLib
                             // id in INSERTUSERID; the delivery loop below reads these two columns
                             // back to find which ORDERSITEM row each invoice line delivers
                             // against.
-                            AddParams_(fields, "EDITUSERID", rOrdersItem["ITEMNO"]);
-                            AddParams_(fields, "INSERTUSERID", rOrdersItem["RECEIPTID"]);
+                            AddParams_(fields, "EDITUSERID", rOrdersItem != null ? rOrdersItem["ITEMNO"] : (object)StrToInt(nItemNoOrders));
+                            AddParams_(fields, "INSERTUSERID", rOrdersItem != null ? rOrdersItem["RECEIPTID"] : (object)StrToInt(nReceiptOrdersId));
                             InsertTable_("INVOICEITEM", fields);
                             itemNo++;
                         }
