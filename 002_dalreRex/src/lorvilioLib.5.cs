@@ -203,14 +203,14 @@ public partial class trexLib
 
                                 AddParams_(sqlList, "NETTOTAL",
                                     Quantity * StrToFloat(drOrders["CURRPRICE"].ToString()) -
-                                    (StrToFloat(drOrders["DISCOUNTTOTAL"].ToString()) / StrToFloat(drOrders["QUANTITY"].ToString())));
+                                    (StrToFloat(drOrders["DISCOUNTTOTAL"].ToString()) / StrToFloat(drOrders["QUANTITY"].ToString()) * Quantity));
 
                                 if (Quantity == 0)
                                     AddParams_(sqlList, "NETPRICE", 0);
                                 else
                                     AddParams_(sqlList, "NETPRICE",
                                     (Quantity * StrToFloat(drOrders["CURRPRICE"].ToString()) -
-                                    (StrToFloat(drOrders["DISCOUNTTOTAL"].ToString()) / StrToFloat(drOrders["QUANTITY"].ToString()))
+                                    (StrToFloat(drOrders["DISCOUNTTOTAL"].ToString()) / StrToFloat(drOrders["QUANTITY"].ToString()) * Quantity)
                                      ) / Quantity);
 
                                 // VAT is charged on the price after the per-unit discount. For
@@ -246,10 +246,11 @@ public partial class trexLib
                             AddParams_(sqlList, "GLBALERTID", sOrdersId);
                             AddParams_(sqlList, "EDITUSERID", sOrdersItemNo);
 
-                            // This takes INSERTUSERID from row i of the delivery-plan items,
-                            // matched only by position. A value other than "0" later decides
+                            // This takes INSERTUSERID from the delivery-plan item with the same
+                            // stock. A value other than "0" later decides
                             // whether lot movements are posted for this line.
-                            AddParams_(sqlList, "INSERTUSERID", dsPdeliverItem.Rows[i]["INSERTUSERID"]);
+                            DataRow[] planRows = dsPdeliverItem.Select("STOCKID = " + dsDeliveryItem.Rows[i]["STOCKID"].ToString());
+                            AddParams_(sqlList, "INSERTUSERID", planRows.Length > 0 ? planRows[0]["INSERTUSERID"] : (object)0);
 
                             InsertTable_("DELIVERYITEM", sqlList);
 
@@ -387,7 +388,7 @@ public partial class trexLib
 
                         // The next PDELIVERYTRANS item number is the highest one for this plan and
                         // date plus one.
-                        dsTemp = GetDataTableForParams_("SELECT MAX(ITEMNO) MAXTRANSITEMNO FROM PDELIVERYTRANS WHERE " + CompPeriodWhere() + " AND TRANSDATE = @TRANSDATE AND RECEIPTID = @RECEIPTID", sqlList);
+                        dsTemp = GetDataTableForParams_("SELECT MAX(TRANSITEMNO) MAXTRANSITEMNO FROM PDELIVERYTRANS WHERE " + CompPeriodWhere() + " AND TRANSDATE = @TRANSDATE AND RECEIPTID = @RECEIPTID", sqlList);
 
                         sqlList.Clear();
                         AddParams_(sqlList, "COMPANYID", Companyid);
