@@ -169,11 +169,15 @@ public partial class trexLib
         ArrayList Params = new ArrayList();
         CeAddParams(Params, "TRANSTYPE", TransType);
         CeAddParams(Params, "RECEIPTNO", res);
-        // When the number already exists for this type, the method calls itself again. The counter
-        // moves forward only if Identity caused it to be written back.
+        // When the number already exists for this type, the counter is moved past it and the
+        // method calls itself again.
         using (DataTable dt2 = CeGetDataTableForParams("SELECT RECEIPTNO FROM INVOICE WHERE TRANSTYPE=@TRANSTYPE AND RECEIPTNO=@RECEIPTNO", Params))
             if (KayitVarmi(dt2))
+            {
+                if (!Identity)
+                    ini.IniWriteValue("FISNOLAR", TransType, (Number + 1).ToString());
                 return GetFisNoXml(TransType, Identity, false);
+            }
 
         return res;
     }
@@ -758,7 +762,7 @@ public partial class trexLib
 
         ArrayList Params = new ArrayList();
         CeAddParams(Params, "GROUPCODE", SGK ?? "");
-        using (DataTable dt2 = CeGetDataTableForParams("SELECT PRINTER FROM STOCKPRINTERS WHERE COMPANYID = " + Companyid + " AND GROUPCODE = @GROUPCODE", Params))
+        using (DataTable dt2 = CeGetDataTableForParams("SELECT PRINTER FROM STOCKPRINTERS WHERE COMPANYID = " + Companyid + " AND GROUPCODE = @GROUPCODE AND GROUPCODE <> ''", Params))
             if (KayitVarmi(dt2))
                 return dt2.Rows[0]["PRINTER"].ToString();
         return "";
