@@ -60,15 +60,14 @@ public partial class trexLib
                 // KALAN is the undelivered remainder of an open line (STATUS=2). For example, 10
                 // ordered with DQUANTITY 4 leaves 6. A line that is already closed returns no row,
                 // and then nothing below changes.
-                System.Data.DataTable dtritem = GetDataTable_("SELECT (QUANTITY-ISNULL(DQUANTITY,0)) KALAN FROM " + masterTransTableName + "ITEM WHERE STATUS=2 AND COMPANYID =" + Companyid + " AND CPERIODID =" + Cperiodid + " AND RECEIPTID = " + VReceiptId + " AND ITEMNO=" + StrToInt(fisrow["ITEMNO"].ToString()));
+                System.Data.DataTable dtritem = GetDataTable_("SELECT (QUANTITY-ISNULL(DQUANTITY,0)) KALAN FROM " + masterTransTableName + "ITEM WHERE STATUS=2 AND COMPANYID =" + Companyid + " AND CPERIODID =" + Cperiodid + " AND RECEIPTID = " + VReceiptId + " AND ITEMNO=" + OrdersTrans_.ItemNo);
                 int VStockId = StrToInt(fisrow["STOCKID"].ToString());
                 if (dtritem.Rows.Count > 0)
                     if (FieldToFloat(OrdersTrans_.Quantity) >= FieldToFloat(dtritem.Rows[0]["KALAN"]))
                     {
-                        // The line is matched by STOCKID, not by ITEMNO, so every line of this
-                        // receipt with the same stock gets status 3. DQUANTITY is set to this
-                        // delivery's quantity, not added to the earlier amount.
-                        RunCommand_("UPDATE " + masterTransTableName + "ITEM SET STATUS = 3,DQUANTITY =" + OrdersTrans_.Quantity.ToString() + "  WHERE COMPANYID=" + Companyid + " AND CPERIODID=" + Cperiodid + " AND RECEIPTID=" + VReceiptId + " AND STOCKID=" + VStockId, null);
+                        // The line is matched by its order item number and gets status 3. This
+                        // delivery's quantity is added to the earlier DQUANTITY amount.
+                        RunCommand_("UPDATE " + masterTransTableName + "ITEM SET STATUS = 3,DQUANTITY = ISNULL(DQUANTITY,0) +" + OrdersTrans_.Quantity.ToString() + "  WHERE COMPANYID=" + Companyid + " AND CPERIODID=" + Cperiodid + " AND RECEIPTID=" + VReceiptId + " AND ITEMNO=" + OrdersTrans_.ItemNo, null);
 
                         // The header closes only when no line of the receipt is still at status 2.
                         System.Data.DataTable dtmaje = GetDataTable_("SELECT STATUS FROM " + masterTransTableName + "ITEM WHERE STATUS=2 AND COMPANYID =" + Companyid + " AND CPERIODID =" + Cperiodid + " AND RECEIPTID = " + VReceiptId);
@@ -80,7 +79,7 @@ public partial class trexLib
                         // For a partial delivery, the quantity is added to DQUANTITY and the line
                         // stays open at status 2. ISNULL treats a line with no deliveries yet as
                         // 0.
-                        RunCommand_("UPDATE " + masterTransTableName + "ITEM SET DQUANTITY = ISNULL(DQUANTITY,0) +" + OrdersTrans_.Quantity.ToString() + "  WHERE COMPANYID=" + Companyid + " AND CPERIODID=" + Cperiodid + " AND RECEIPTID=" + VReceiptId + " AND STOCKID=" + VStockId, null);
+                        RunCommand_("UPDATE " + masterTransTableName + "ITEM SET DQUANTITY = ISNULL(DQUANTITY,0) +" + OrdersTrans_.Quantity.ToString() + "  WHERE COMPANYID=" + Companyid + " AND CPERIODID=" + Cperiodid + " AND RECEIPTID=" + VReceiptId + " AND ITEMNO=" + OrdersTrans_.ItemNo, null);
                     }
 
 
