@@ -414,8 +414,13 @@ public partial class trexLib
             dsTemp = GetDataTable_("SELECT * FROM " + VTableName + "ITEM WHERE " + CompanyWhere() + " AND RECEIPTID = " + VRootId);
             dataRow = dsTemp.Rows[0];
             obj.CashId = StrToInt(dataRow["CASHID"].ToString());
-            // The same parameter list still carries the header CASHID, so this MAX(ITEMNO) is read
-            // for the first cash box, not for the item's cash box set just above.
+            // The parameter list is rebuilt with the item's cash box, so this MAX(ITEMNO) is read
+            // for the cash box set just above.
+            arrayList = new ArrayList();
+            AddParams_(arrayList, "COMPANYID", Companyid);
+            AddParams_(arrayList, "CPERIODID", Cperiodid);
+            AddParams_(arrayList, "CASHID", obj.CashId);
+            AddParams_(arrayList, "TRANSDATE", obj.TransDate);
             dsTemp = GetDataTableForParams_("SELECT MAX(ITEMNO) ITEMNO FROM CASHTRANS WHERE COMPANYID = @COMPANYID  AND CPERIODID = @CPERIODID  AND CASHID = @CASHID AND TRANSDATE = @TRANSDATE", arrayList);
             obj.ItemNo = StrToInt(dsTemp.Rows[0]["ITEMNO"].ToString()) + 1;
             AddCashTrans(obj);
@@ -435,7 +440,7 @@ public partial class trexLib
         }
 
         double total = 0.0;
-        dsTemp = GetDataTable_("SELECT A.*, B.EXPREVID FROM " + VTableName + " A, " + VTableName + "ITEM B  WHERE A.COMPANYID = B.COMPANYID AND A.CPERIODID = B.CPERIODID AND A.RECEIPTID = B.RECEIPTID  AND A.COMPANYID = " + Companyid + " AND A.CPERIODID = " + Cperiodid + " AND A.TRANSTYPE = " + VRoot + " AND A.RECEIPTID = " + VRootId);
+        dsTemp = GetDataTable_("SELECT A.*, B.EXPREVID, B.TOTAL ITEMTOTAL FROM " + VTableName + " A, " + VTableName + "ITEM B  WHERE A.COMPANYID = B.COMPANYID AND A.CPERIODID = B.CPERIODID AND A.RECEIPTID = B.RECEIPTID  AND A.COMPANYID = " + Companyid + " AND A.CPERIODID = " + Cperiodid + " AND A.TRANSTYPE = " + VRoot + " AND A.RECEIPTID = " + VRootId);
         // Each item row of the document posts its own expense entry. A status "4" or rejected
         // mapping on any row stops the remaining rows, but entries already added stay.
         for (int i = 0; i < dsTemp.Rows.Count; i++)
@@ -446,7 +451,7 @@ public partial class trexLib
                 return;
             }
 
-            total = FieldToFloat(dataRow["TOTAL"]);
+            total = FieldToFloat(dataRow["ITEMTOTAL"]);
             ExprevTrans obj = new ExprevTrans();
             if (!SetTransTypeDebitCredit(VRoot, "EXPREV", ref obj.TransType, ref obj.Debit, ref obj.Credit, total))
             {
