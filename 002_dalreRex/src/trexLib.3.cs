@@ -130,9 +130,9 @@ public partial class trexLib
                                 else
                                     AddParams_(SatisParams, "KARTCEKILEN", FieldToFloat(theDataRow["BANKTOTAL"]));
 
-                                // NAKITALINAN subtracts only the header BANKTOTAL from TOTAL. For
-                                // example, 100.00 - 50.00 gives 50.00.
-                                AddParams_(SatisParams, "NAKITALINAN", FieldToFloat(theDataRow["TOTAL"]) - FieldToFloat(theDataRow["BANKTOTAL"]));
+                                // NAKITALINAN subtracts the header BANKTOTAL and the extra bank
+                                // payments from TOTAL. For example, 100.00 - 50.00 - 30.00 gives 20.00.
+                                AddParams_(SatisParams, "NAKITALINAN", FieldToFloat(theDataRow["TOTAL"]) - FieldToFloat(theDataRow["BANKTOTAL"]) - (KayitVarmi(theDataTable1) ? FieldToFloat(theDataTable1.Rows[0]["TOTAL"]) : 0));
                             }
                         }
                         AddParams_(SatisParams, "KDV", FieldToFloat(theDataRow["VATSUM"]));
@@ -181,6 +181,7 @@ public partial class trexLib
                         {
                             foreach (DataRow theDataRowStock in theDataTableStock.Rows)
                             {
+                                SatisParams.Clear();
                                 AddParams_(SatisParams, "COMPANYID", Companyid);
                                 AddParams_(SatisParams, "YAZARKASASATISID", YazarKasaSatisId);
                                 AddParams_(SatisParams, "ITEMNO", icount);
@@ -206,7 +207,7 @@ public partial class trexLib
                                 // ISK1 is the line discount as a percentage of the line TOTAL,
                                 // rounded to 2 places. For example, a discount of 5.00 on a total
                                 // of 50.00 gives 10.
-                                AddParams_(SatisParams, "ISK1", Math.Round(FieldToFloat(theDataRowStock["DISCOUNTTOTAL"]) / FieldToFloat(theDataRowStock["TOTAL"]) * 100, 2));
+                                AddParams_(SatisParams, "ISK1", FieldToFloat(theDataRowStock["TOTAL"]) != 0 ? Math.Round(FieldToFloat(theDataRowStock["DISCOUNTTOTAL"]) / FieldToFloat(theDataRowStock["TOTAL"]) * 100, 2) : 0);
                                 AddParams_(SatisParams, "ISK2", 0);
                                 AddParams_(SatisParams, "ISK3", 0);
                                 AddParams_(SatisParams, "BARCODE", theDataRowStock["BARCODE"].ToString());
@@ -235,14 +236,14 @@ public partial class trexLib
                             }
                         }
 
-                        // The source mark is committed on the Ce side first, while the outer
-                        // transaction is still open. CommitTransaction follows it.
+                        // The source mark is made on the Ce side while the outer transaction is
+                        // still open, and committed only after CommitTransaction succeeds.
                         CeBeginTransaction();
                         CeRunCommand("UPDATE " + TableName + " SET COMPANYID=-1 WHERE RECEIPTID=" + RECEIPTID + " AND COMPANYID=" + Companyid.ToString(), null);
-                        CeCommitTransaction();
 
 
                         CommitTransaction();
+                        CeCommitTransaction();
                     }
                 }
             }
