@@ -156,7 +156,7 @@ public partial class trexLib
                         // there and the local edits are discarded.
                         if (panelBaslikDosya.Rows[i]["GLBALERTID"].ToString() == "1")
                         {
-                            dsTemp = CeGetDataTable("SELECT NOTENT FROM STOCKTRANSREC  WHERE COMPANYID = " + Companyid + " AND CPERIODID = " + Cperiodid + " AND RECEIPTID = " + panelBaslikDosya.Rows[i]["RECEIPTID"].ToString());
+                            dsTemp = GetDataTable_("SELECT NOTENT FROM STOCKTRANSREC  WHERE COMPANYID = " + Companyid + " AND CPERIODID = " + Cperiodid + " AND RECEIPTID = " + panelBaslikDosya.Rows[i]["RECEIPTID"].ToString());
                             if (dsTemp.Rows.Count > 0)
                                 if (dsTemp.Rows[0]["NOTENT"].ToString() == "False")
                                 {
@@ -598,9 +598,9 @@ public partial class trexLib
     /// </summary>
     public void EntegrasyonSendRecordToServer(bool IslemSon, bool tryhata, bool AutoSend = true, bool OnlyAct = false)
     {
+        if (InEntegrasyonSendRecord) return;
         try
         {
-            if (InEntegrasyonSendRecord) return;
 
             EntegrasyonSendRecordToServerSucces = false;
             InEntegrasyonSendRecord = true;
