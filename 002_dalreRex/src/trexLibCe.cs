@@ -638,10 +638,10 @@ public partial class trexLib
             }
             else
             {
-                fi = new FileInfo(ProgramPath + "LogFiles\\LogFile" + i.ToString() + ".ini");
+                fi = new FileInfo(ProgramPath + "LogFiles\\LogFile" + i.ToString() + "." + filetype);
                 if (fi.Exists)
                 {
-                    fi.MoveTo(ProgramPath + "LogFiles\\LogFile" + (i + 1).ToString() + filetype);
+                    fi.MoveTo(ProgramPath + "LogFiles\\LogFile" + (i + 1).ToString() + "." + filetype);
                 }
             }
         }
@@ -678,10 +678,9 @@ public partial class trexLib
     {
         // Convert Base64 String to byte[]
         byte[] imageBytes = Convert.FromBase64String(base64String);
-        using (var ms = new MemoryStream(imageBytes))
-        {
-            return Image.FromStream(ms);
-        }
+        // The stream stays open for the lifetime of the image, as GDI+ reads from it lazily.
+        var ms = new MemoryStream(imageBytes);
+        return Image.FromStream(ms);
     }
 
     public bool TabloVarmi(string TableName)
