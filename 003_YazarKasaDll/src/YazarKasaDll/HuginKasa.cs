@@ -461,10 +461,20 @@ namespace YazarKasaDll
             try
             {
                 CPResponse response = new CPResponse(Printer.PrintZReport());
+                if (response.ErrorCode != 0)
+                {
+                    Log("Hata: İşlem başarısız.");
+                    return -1;
+                }
                 // Gives the device 5 seconds to finish the Z report before the end-of-day report
                 // is requested.
                 System.Threading.Thread.Sleep(5000);
                 response = new CPResponse(Printer.PrintEndDayReport());
+                if (response.ErrorCode != 0)
+                {
+                    Log("Hata: İşlem başarısız.");
+                    return -1;
+                }
                 return 0;
             }
             catch (Exception e)
@@ -791,7 +801,15 @@ namespace YazarKasaDll
                     // The FPU timeout is set after Open, so it applies to the matching traffic
                     // that follows.
                     Connection.FPUTimeout = 5000;
-                    MatchExDevice(KasaSicilNo, Port);
+                    try
+                    {
+                        MatchExDevice(KasaSicilNo, Port);
+                    }
+                    catch
+                    {
+                        Connection.Close();
+                        throw;
+                    }
                     Log("MatchExDevice çalıştı");
 
                     // MatchExDevice already set this number. The second call leaves the printer
@@ -892,7 +910,10 @@ namespace YazarKasaDll
         {
             try
             {
-                ParseResponse(new CPResponse(Printer.CashIn((decimal)Tutar)));
+                CPResponse response = new CPResponse(Printer.CashIn((decimal)Tutar));
+                ParseResponse(response);
+                if (response.ErrorCode != 0)
+                    return -1;
                 return 0;
             }
             catch (Exception e)
@@ -920,7 +941,10 @@ namespace YazarKasaDll
         {
             try
             {
-                ParseResponse(new CPResponse(Printer.SignInCashier(KasiyerId, password)));
+                CPResponse response = new CPResponse(Printer.SignInCashier(KasiyerId, password));
+                ParseResponse(response);
+                if (response.ErrorCode != 0)
+                    return -1;
                 return 0;
             }
             catch (Exception e)
@@ -991,12 +1015,11 @@ namespace YazarKasaDll
                     Log("Status Code :" + VParamList.StatusCode.ToString());
                     Log("Error Code :" + VParamList.ErrorCode.ToString());
                     // Status 5 is a document left open. It is closed without a copy and the start
-                    // is run again recursively. The recursive result is not returned, so execution
-                    // goes on below.
+                    // is run again recursively. The recursive result is returned.
                     if (VParamList.StatusCode == 5)
                     {
                         Printer.CloseReceipt(false);
-                        YazarKasaBelgeBaslat(BT, BBI);
+                        return YazarKasaBelgeBaslat(BT, BBI);
                     }
                 // Status 2 leads to a void of the current document and a failed start.
                 if (VParamList.StatusCode == 2)
@@ -1200,22 +1223,30 @@ namespace YazarKasaDll
         
         public string YazarKasaJsonItemYazdir()
         {
-            string json = JsonConvert.SerializeObject(jsonRoot);
-            // Writes a copy of the document to "Salest.Json" in the current directory, replacing
-            // the previous one each time.
-            File.WriteAllText("Salest.Json", json);
-            CPResponse response = new CPResponse(Printer.PrintJSONDocumentDeptOnly(json));
-            if (response.ErrorCode == 0)
+            try
             {
-                // The first response parameter is logged as the receipt number. The next one is
-                // returned.
-                Log("Belge Kapat Json Fiş No: " + response.GetNextParam());
-                jsonRoot = null;
-                return response.GetNextParam();
+                string json = JsonConvert.SerializeObject(jsonRoot);
+                // Writes a copy of the document to "Salest.Json" in the current directory, replacing
+                // the previous one each time.
+                File.WriteAllText("Salest.Json", json);
+                CPResponse response = new CPResponse(Printer.PrintJSONDocumentDeptOnly(json));
+                if (response.ErrorCode == 0)
+                {
+                    // The first response parameter is logged as the receipt number. The next one is
+                    // returned.
+                    Log("Belge Kapat Json Fiş No: " + response.GetNextParam());
+                    jsonRoot = null;
+                    return response.GetNextParam();
+                }
+                else
+                {
+                    Log("Belge Kapat Json Hata: " + response.ErrorCode.ToString());
+                    return "-1";
+                }
             }
-            else
+            catch (Exception e)
             {
-                Log("Belge Kapat Json Hata: " + response.ErrorCode.ToString());
+                Log("Hata: " + e.Message);
                 return "-1";
             }
         }
@@ -1312,6 +1343,7 @@ namespace YazarKasaDll
                             RECEIPTNO = YKTP.FisNo,
                             EJNUM = YKTP.EjNo
                         };
+                        YazarKasa.BankPayReturnJson = JsonConvert.SerializeObject(bpr);
                         return "1";
                     }
                     else return "-1";
