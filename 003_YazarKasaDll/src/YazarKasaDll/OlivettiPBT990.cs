@@ -33,18 +33,18 @@ namespace YazarKasaDll
             {
                 // Each entry returned by CheckOpenOperations describes one operation left open on
                 // the device. Only the exact open-fiscal-receipt message triggers the special
-                // cancel and the retry.
+                // cancel and a fresh check.
                 List<string> op = FPUFuctions.Instance.CheckOpenOperations();
                 if(op.Count>0)
                 {
                     if(op[0]== "OPEN FISCAL RECEIPT PLEASE OPEN DEMO APP AFTER CLOSE FISCAL RECEIPT")
                     {
                         FPUFuctions.Instance.SpecilCancelFiscalReceipt();
-                        YazarKasaBaglan(Port, SICILNO);
+                        op = FPUFuctions.Instance.CheckOpenOperations();
                     }
                 }
-                // op is the list read before the cancel, so a count of zero here means nothing was
-                // open at the first check.
+                // op is read again after the special cancel, so a count of zero here means nothing
+                // is left open.
                 if (op.Count == 0)
                     return YazarKasa.HataKod.Calisiyor;
                 else
@@ -319,10 +319,9 @@ namespace YazarKasaDll
                 // between. The quantity is YKSP.Miktar.
                 fr = FPUFuctions.Instance.Registeringsale(YKSP.UrunAdi, "", Convert.ToString(YKSP.PluNo), "", YKSP.Departman, YKSP.Departman, 1, YKSP.Fiyat, 0, YKSP.Miktar);
 
-                // The discount is applied to the line just registered. Its result replaces the
-                // sale result, so only the discount outcome is checked below. A failed sale
-                // followed by a successful discount returns "0".
-                if (discExist<0) fr = FPUFuctions.Instance.PreAndDiscount(sType, (decimal)discExist);
+                // The discount is applied to the line just registered, only if the sale succeeded.
+                // Its result then replaces the sale result.
+                if (fr.ErrorCode == 0 && discExist<0) fr = FPUFuctions.Instance.PreAndDiscount(sType, (decimal)discExist);
 
 
                 if (fr.ErrorCode == 0)
@@ -360,9 +359,13 @@ namespace YazarKasaDll
                 // negative amount, with the "D" type.
                 double subTotal = FPUFuctions.Instance.Subtotal();
                 decimal disTotl = Convert.ToDecimal(DiscountTotal);
-                // The device result is not checked, so this returns "0" even if the device rejects
-                // the discount. Only an exception gives "-1".
-                FPUFuctions.Instance.PreAndDiscount("D", disTotl*-1);
+                // A device error or an exception gives "-1".
+                fr = FPUFuctions.Instance.PreAndDiscount("D", disTotl*-1);
+                if (fr.ErrorCode != 0)
+                {
+                    Log("İndirim Yapılamadı: " + fr.ErrorCode.ToString() + " (" + fr.ErrorMessage.ToString() + ")");
+                    return "-1";
+                }
                 return "0";
             }
             catch (Exception ex)
@@ -527,8 +530,9 @@ namespace YazarKasaDll
 
                 // Keeps retrying the close. Each failed close reads the subtotal, and while it is
                 // still above zero the whole remainder is paid in cash (payment type 0) and the
-                // close is tried again. The loop ends only when a close succeeds or the subtotal
-                // is zero or less.
+                // close is tried again. The loop ends when a close succeeds, the subtotal is zero
+                // or less, or the subtotal did not drop since the previous try.
+                double oncekiAraToplam = double.MaxValue;
                 while (true)
                 {
                     fr = FPUFuctions.Instance.CloseFiscalReceipt();
@@ -538,7 +542,8 @@ namespace YazarKasaDll
                     double suTotl1 = FPUFuctions.Instance.Subtotal();
                     // The negated comparison also ends the loop when Subtotal returns NaN, because
                     // every comparison with NaN is false.
-                    if (!(suTotl1 > 0)) break;
+                    if (!(suTotl1 > 0) || !(suTotl1 < oncekiAraToplam)) break;
+                    oncekiAraToplam = suTotl1;
                     fr = FPUFuctions.Instance.TotalCalculating(0, (decimal)suTotl1);
                 }
 
@@ -556,12 +561,12 @@ namespace YazarKasaDll
         {
             try
             {
-                // On failure this returns before ChangeECRMode(1), so the device stays in the mode
-                // set by SetModeLogin.
+                // Mode 1 is restored on failure too.
                 FPUFuctions.Instance.SetModeLogin("0000");
                 fr = FPUFuctions.Instance.ReadEJSpecificReceiptByNumber(Zno, Fisno);
                 if (fr.ErrorCode != 0)
                 {
+                    FPUFuctions.Instance.ChangeECRMode(1);
                     Log("YazarKasaBelgeKopyaYazdirZNoFisNo: " + fr.ErrorCode.ToString() + " (" + fr.ErrorCode.ToString() + ")");
                     return "-1";
                 }
@@ -580,12 +585,12 @@ namespace YazarKasaDll
         {
             try
             {
-                // As with the Z/receipt-number copy, a failed read returns before mode 1 is
-                // restored.
+                // As with the Z/receipt-number copy, mode 1 is restored on a failed read too.
                 FPUFuctions.Instance.SetModeLogin("0000");
                 fr = FPUFuctions.Instance.ReadEJSpecificReceiptByDatetime(TarihSaat);
                 if (fr.ErrorCode != 0)
                 {
+                    FPUFuctions.Instance.ChangeECRMode(1);
                     Log("YazarKasaBelgeKopyaYazdirZNoFisNo: " + fr.ErrorCode.ToString() + " (" + fr.ErrorCode.ToString() + ")");
                     return "-1";
                 }
