@@ -318,11 +318,11 @@ namespace YazarKasaDll
                 // change nothing.
                 m_xFloppy.eventPaperOut += new EventHandler(FormMain_eventPaperOut);
 
+                // The flag is cleared before the cashier login, so the check below sees a
+                // paper-out event raised during the login.
+                KagitYokUyarisi = "";
                 YazarKasaKasiyerGiris();
 
-                // The flag is cleared right before the check, so the check only sees a paper-out
-                // event raised in between, such as during the cashier login above.
-                KagitYokUyarisi = "";
                 if (!YazarKasaKagitKontrol())
                 {
 
@@ -523,8 +523,8 @@ namespace YazarKasaDll
 
 
 
-                // The cheque part is sent first, as its own payment. If it fails, the method goes
-                // on to the cash or card branch anyway. It returns early only when the cheque
+                // The cheque part is sent first, as its own payment. If it fails, the failure is
+                // logged and "-1" is returned. It also returns early when the cheque
                 // succeeded and there is no remaining Tutar.
                 if (tutar2 > 0)
                 {
@@ -535,6 +535,11 @@ namespace YazarKasaDll
                         if (tutar == 0)
                             return dGeneralTotal.ToString();
 
+                    }
+                    else
+                    {
+                        Log("Ödeme bilgisi gönderme başarısız: " + m_xFloppy.strGetLastResponseDescription());
+                        return "-1";
                     }
 
                 }
