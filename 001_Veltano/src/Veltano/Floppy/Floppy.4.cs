@@ -636,7 +636,7 @@ namespace Veltano.Floppy
             /************ Обработка документ. **************/
             if (m_xFiscalBoardManager.bAmountDiscount(
                 prm_strDocumentGUID,
-                (int)Math.Round((decimal)(prm_decDiscountAmout * 100), 2, MidpointRounding.AwayFromZero), // Отстъпка - стотинки
+                (int)Math.Round((decimal)(prm_decDiscountAmout * 100), 0, MidpointRounding.AwayFromZero), // Отстъпка - стотинки
                 out prm_out_iReceiptNumber,         // Фискален номер на бона.
                 out prm_out_iZNumber,               // Номер на Z отчет.
                 out prm_out_iEJNo,                  // Номер на КЛЕН.

@@ -114,7 +114,7 @@ namespace Veltano.Floppy
             // becomes 1250. Multiplying a Double by 100 can land just off the exact value, which
             // the decimal rounding corrects before the cast. The rounding does not guard against
             // overflow.
-            if (m_xFiscalBoardManager.bPercentDiscountOrSurcharge(prm_strDocumentGUID, (Int32)Math.Round((decimal)(prm_decPercentage * 100), 2, MidpointRounding.AwayFromZero),
+            if (m_xFiscalBoardManager.bPercentDiscountOrSurcharge(prm_strDocumentGUID, (Int32)Math.Round((decimal)(prm_decPercentage * 100), 0, MidpointRounding.AwayFromZero),
                 out prm_out_iReceiptNumber, out prm_out_iZNumber, out prm_out_iEJNo, out iDocumentTotalPrice, out iReceiptTotalPrice, out iReceiptTotalVat) == true)
             {
                 // The board returns amounts in minor units. Dividing by 100.0 gives a floating
@@ -268,7 +268,7 @@ namespace Veltano.Floppy
 
             // The amount is sent in minor units, e.g. 19.99 becomes 1999. Amounts beyond Int32
             // range do not fit the parameter the board takes.
-            if (m_xFiscalBoardManager.bPaymentOld(prm_strDocumentGUID, prm_enumPaymentType, (Int32)Math.Round((decimal)(prm_decPaymentAmount * 100), 2, MidpointRounding.AwayFromZero),
+            if (m_xFiscalBoardManager.bPaymentOld(prm_strDocumentGUID, prm_enumPaymentType, (Int32)Math.Round((decimal)(prm_decPaymentAmount * 100), 0, MidpointRounding.AwayFromZero),
                                                 prm_iCurrencyIndex, prm_iInstallmentCount,
                                                 out prm_out_iReceiptNumber, out prm_out_iZNumber, out prm_out_iEJNo,
                                                 out iReceiptTotalPrice, out iReceiptTotalVat, out iReceiptRemainingPayment) == true)
@@ -343,7 +343,7 @@ namespace Veltano.Floppy
 
             // The amount is sent in minor units, e.g. 19.99 becomes 1999. The order-entry list
             // goes to the board as it is and is not checked here.
-            if (m_xFiscalBoardManager.bPayment(prm_strDocumentGUID, prm_enumPaymentType, (Int32)Math.Round((decimal)(prm_decPaymentAmount * 100), 2, MidpointRounding.AwayFromZero),
+            if (m_xFiscalBoardManager.bPayment(prm_strDocumentGUID, prm_enumPaymentType, (Int32)Math.Round((decimal)(prm_decPaymentAmount * 100), 0, MidpointRounding.AwayFromZero),
                                                 prm_iCurrencyIndex, prm_iInstallmentCount, prm_xListOderEntry,
                                                 out prm_out_iReceiptNumber, out prm_out_iZNumber, out prm_out_iEJNo,
                                                 out iReceiptTotalPrice, out iReceiptTotalVat, out iReceiptRemainingPayment) == true)
