@@ -580,7 +580,7 @@ namespace dalreRex
                         if (!ThreadDevam) return;
 
                         yenilemezaman = 90;
-                        if (dtFisDetay.Rows.Count > 0) { continue; }
+                        if (FisDetaySatirSayisi() > 0) { continue; }
 
                         if (SrvLib.inYazarKasaFisi)
                         {
@@ -595,7 +595,7 @@ namespace dalreRex
                         SrvLibAl.Connectdb();
                         if (SrvLibAl.Online)
                         {
-                            lbl_Connection.Image = IconChar.NetworkWired.ToBitmap(Color.GreenYellow, 30);
+                            lbl_Connection.SafeInvoke(() => lbl_Connection.Image = IconChar.NetworkWired.ToBitmap(Color.GreenYellow, 30));
                             lock (_lock)
                             {
                                 ThreadsBusy = true;
