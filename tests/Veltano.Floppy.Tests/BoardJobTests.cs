@@ -43,6 +43,9 @@ namespace Veltano.Floppy.Tests
             Assert.NotEqual(Guid.Empty, Guid.Parse(strGuid));
             vOk(xBoard.bSaleDepartment(strGuid, 1, 1000, 2000, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
             Assert.Equal(2000, lReceiptTotal);
+            vOk(xBoard.bSaleDepartment(strGuid, 1, 29, 1000, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
+            Assert.Equal(29, lTotal);
+            Assert.Equal(2029, lReceiptTotal);
             vOk(xBoard.bSalePlu(strGuid, new PluEntry { iPluId = 1, decQuantityOfProduct = 1 }, out iReceipt, out iZ, out iEJ, out lTotal, out lReceiptTotal, out lVat));
             vOk(xBoard.bAmountDiscount(strGuid, 100, out iReceipt, out iZ, out iEJ, out lReceiptTotal, out lVat));
             vOk(xBoard.bPercentDiscountOrSurcharge(strGuid, 10, out iReceipt, out iZ, out iEJ, out lAmount, out lReceiptTotal, out lVat));

@@ -162,12 +162,13 @@ namespace dalreRex.Tests
             string deger = "1, " + lib.Cperiodid + ", {0}, '{0}', 2, 'Y.K.', 4, '" + lib.Deviceid + "', " + lib.SubeId + ", " + lib.UserId + ", '" + Bugun(10) + "', '" + Bugun(0) + "'";
             Calistir("INSERT INTO BANK (COMPANYID, BANKID, BANKNAME, CURRCODE) VALUES (1, 1, 'A BANK', 'TL')");
             Calistir("INSERT INTO BANK (COMPANYID, BANKID, BANKNAME, CURRCODE) VALUES (1, 2, 'B BANK', 'TL')");
-            // Cash 100; card 50 on bank A; 80 split 30 cash, 40 bank A, 10 bank B; a cash return of 20.
+            // Cash 100; card 50 on bank A; 80 split 30 cash, 40 bank A, 10 bank B; a cash return of 20; a cash payment out of 15.
             Calistir("INSERT INTO INVOICE (" + ortak + ", TRANSTYPE, PAYMENTTYPE, TOTAL, BANKTOTAL, BANKID) VALUES (" + string.Format(deger, 1) + ", 101, 5001, 100, 0, 0)");
             Calistir("INSERT INTO INVOICE (" + ortak + ", TRANSTYPE, PAYMENTTYPE, TOTAL, BANKTOTAL, BANKID) VALUES (" + string.Format(deger, 2) + ", 101, 5001, 50, 50, 1)");
             Calistir("INSERT INTO INVOICE (" + ortak + ", TRANSTYPE, PAYMENTTYPE, TOTAL, BANKTOTAL, BANKID) VALUES (" + string.Format(deger, 3) + ", 101, 5001, 80, 40, 1)");
             Calistir("INSERT INTO INVOICEPAYMENTBANK (COMPANYID, CPERIODID, RECEIPTID, ITEMNO, BANKID, TOTAL) VALUES (1, " + lib.Cperiodid + ", 3, 2, 2, 10)");
             Calistir("INSERT INTO INVOICE (" + ortak + ", TRANSTYPE, PAYMENTTYPE, TOTAL, BANKTOTAL, BANKID) VALUES (" + string.Format(deger, 4) + ", 104, 5001, 20, 0, 0)");
+            Calistir("INSERT INTO ACTRECEIPT (COMPANYID, CPERIODID, RECEIPTID, TRANSTYPE, TOTAL, STATUS, DESCRIPTION, INSERTUSERID, INSERTDATE, SID) VALUES (1, " + lib.Cperiodid + ", 1, 403, 15, 2, '" + lib.Deviceid + " Nolu Term.', " + lib.UserId + ", '" + Bugun(10) + "', " + lib.SubeId + ")");
             using (frmRaporlar f = new frmRaporlar())
             {
                 f.SrvLib = lib;
@@ -178,7 +179,8 @@ namespace dalreRex.Tests
                 Assert.Equal(130.0.ToString("##0.00"), Ctl<TextBox>(f, "edtSatisNakit").Text);
                 Assert.Equal(100.0.ToString("##0.00"), Ctl<TextBox>(f, "edtSatisKart").Text);
                 Assert.Equal(20.0.ToString("##0.00"), Ctl<TextBox>(f, "edtSatisIadeNakit").Text);
-                Assert.Equal(210.0.ToString("##0.00"), Ctl<TextBox>(f, "edtToplamKasa").Text);
+                Assert.Equal(15.0.ToString("##0.00"), Ctl<TextBox>(f, "edtTediyeNakit").Text);
+                Assert.Equal(195.0.ToString("##0.00"), Ctl<TextBox>(f, "edtToplamKasa").Text);
                 DataTable kart = (DataTable)Ctl<DataGridView>(f, "dgKartSatislari").DataSource;
                 Assert.Equal(2, kart.Rows.Count);
                 Assert.Equal(90.0, Convert.ToDouble(kart.Rows[0]["SATIS"]));
