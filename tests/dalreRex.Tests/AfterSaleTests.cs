@@ -4,7 +4,7 @@ using Xunit;
 
 namespace dalreRex.Tests
 {
-    /// <summary>Issue 23 on the main window: a recalled employee receipt once sold, and the points of a dropped receipt.</summary>
+    /// <summary>On the main window: a recalled employee receipt once sold, and the points of a dropped receipt.</summary>
     public class AfterSaleTests : AnaPencereTesti
     {
         [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace dalreRex.Tests
 {
-    /// <summary>Issue 17: a parked basket read back from the shared folder, and a promotion applied at Ara Toplam.</summary>
+    /// <summary>A parked basket read back from the shared folder, and a promotion applied at Ara Toplam.</summary>
     public class BasketTests : AnaPencereTesti
     {
         public BasketTests()

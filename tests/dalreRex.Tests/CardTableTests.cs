@@ -8,7 +8,7 @@ using Xunit;
 namespace dalreRex.Tests
 {
     /// <summary>
-    /// Issue 18 through the main window: gift cards, points, e-receipt numbers, the card amount,
+    /// Through the main window: gift cards, points, e-receipt numbers, the card amount,
     /// menu parts, tables and the image column.
     /// </summary>
     public class CardTableTests : AnaPencereTesti
