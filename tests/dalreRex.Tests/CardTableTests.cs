@@ -145,6 +145,19 @@ namespace dalreRex.Tests
         }
 
         [Fact]
+        public void Tile_QuantityTypedWithStarBefore_SellsThatMany()
+        {
+            Baslat(",\"AcilistaGrupYukle\":\"Checked\"",
+                "INSERT INTO STOCK (COMPANYID, STOCKID, STOCKNO, STOCKNAME, UNITID, VATSALES, POSDEPARTMAN, SPECCODE10) VALUES (1, 3, 'S3', 'SU', 1, 10, 1, 'İÇECEK')",
+                "INSERT INTO STOCKPRICE (COMPANYID, STOCKID, STOCKPRICETYPEID, GRADEID, PRICE, CURRCODE) VALUES (1, 3, 1, 0, 5, 'TL')",
+                "INSERT INTO SUBECARDS (COMPANYID, SUBEID, ROOT, CARDID) VALUES (1, 1, 301, 3)");
+            Ctl<Button>(frm, "btnGrup1").PerformClick();
+            Ctl<TextBox>(frm, "edtBarkod").Text = "3*";
+            Tikla("pnlStokKisayol_3");
+            Assert.Equal(3, lib.FieldToFloat(frm.dtFisDetay.Rows[0]["QUANTITY"]), 2);
+        }
+
+        [Fact]
         public void Masa_StaysWithItsOwnReceipt()
         {
             Baslat("", "INSERT INTO GLBSPECDEF (COMPANYID, ROOT, ROOTFIELD, CODE, DESCRIPTION) VALUES (1, 'VE_INVOICE', 'GROUPCODE', 'M1', 'MASA 1')",
