@@ -927,7 +927,10 @@ namespace YazarKasaDll
         {
             try
             {
-                ParseResponse(new CPResponse(Printer.CashOut((decimal)Tutar)));
+                CPResponse response = new CPResponse(Printer.CashOut((decimal)Tutar));
+                ParseResponse(response);
+                if (response.ErrorCode != 0)
+                    return -1;
                 return 0;
             }
             catch (Exception e)
