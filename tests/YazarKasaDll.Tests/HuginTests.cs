@@ -142,6 +142,18 @@ public class HuginTests
     }
 
     [Fact]
+    public void CashInAndOut_AreRefusedWhileAReceiptIsOpen()
+    {
+        var yk = Connect();
+        Assert.Equal(0, yk.YazarKasaParaAldi(50));
+        Assert.Equal(0, yk.YazarKasaParaVerdi(20));
+        yk.YazarKasaBelgeBaslat(BelgeTipi.Fis, new BelgeBaslatInfo());
+        Assert.Equal(-1, yk.YazarKasaParaAldi(10));
+        Assert.Equal(-1, yk.YazarKasaParaVerdi(10));
+        yk.YazarKasaBelgeIptal();
+    }
+
+    [Fact]
     public void AbortAndDrawer_AnswerZero()
     {
         var yk = Connect();
