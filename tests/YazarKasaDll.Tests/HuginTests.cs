@@ -154,6 +154,16 @@ public class HuginTests
     }
 
     [Fact]
+    public void ZReport_IsRefusedWhileAReceiptIsOpen()
+    {
+        var yk = Connect();
+        yk.YazarKasaBelgeBaslat(BelgeTipi.Fis, new BelgeBaslatInfo());
+        Assert.Equal(-1, yk.YazarKasaZPrintEJReport(""));
+        yk.YazarKasaBelgeIptal();
+        Assert.Equal(0, yk.YazarKasaZPrintEJReport(""));
+    }
+
+    [Fact]
     public void AbortAndDrawer_AnswerZero()
     {
         var yk = Connect();
