@@ -561,7 +561,7 @@ namespace dalreRex
                     SqliteDataConverter.OnTableComplete -= tableCompleteHandler;
             }
         }
-        public void TheradProcGetData()
+        public void ThreadProcGetData()
         {
             while (ThreadDevam)
             {
@@ -630,7 +630,7 @@ namespace dalreRex
                     }
                     catch (Exception ex)
                     {
-                        SrvLib.WriteLog("TheradProcGetData" + ex.Message, ex);
+                        SrvLib.WriteLog("ThreadProcGetData" + ex.Message, ex);
                     }
                 }
                 finally

@@ -460,7 +460,7 @@ namespace dalreRex
                         try
                         {
 
-                            ThereadDurdur();
+                            ThreadDurdur();
                         }
                         catch { }
                         SrvLib.ScaleControl(FRMSenkronizasyon);
@@ -633,7 +633,7 @@ namespace dalreRex
                 {
                     YAZARKASA.UnblockEcrKeys();
                 }
-                ThereadDurdur();
+                ThreadDurdur();
                 frm.SrvLib = SrvLib;
                 if (frm.ShowDialog() == DialogResult.OK)
                 {

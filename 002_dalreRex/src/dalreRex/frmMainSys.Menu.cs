@@ -398,7 +398,7 @@ namespace dalreRex
                 using (frmSenkronizasyon frmSenkronizasyonx = new frmSenkronizasyon())
                 {
                     tmrZaman.Enabled = false;
-                    ThereadDurdur();
+                    ThreadDurdur();
                     frmSenkronizasyonx.SrvLib = SrvLib;
                     frmSenkronizasyonx.ShowDialog();
                     frmSenkronizasyonx.Dispose();
@@ -466,7 +466,7 @@ namespace dalreRex
                     {
                         frmEvrakSorgulamax.SrvLib = SrvLib;
                         frmEvrakSorgulamax.btnYKasayaYaz.Visible = (YazarKasaModel != YazarKasaModelEnum.YazarKasaYok);
-                        ThereadDurdur();
+                        ThreadDurdur();
                         if (frmEvrakSorgulamax.ShowDialog() == DialogResult.OK)
                         {
                             dtFisBaslik = SrvLib.GetDataTable_("SELECT * FROM INVOICE WITH(NOLOCK) WHERE COMPANYID =" + SrvLib.Companyid.ToString()
@@ -636,7 +636,7 @@ namespace dalreRex
                             }
                         }
                         frmreportv frmReportV = new frmreportv();
-                        ThereadDurdur();
+                        ThreadDurdur();
                         frmReportV.SrvLib = SrvLib;
                         frmReportV.ShowDialog();
                         pnlSplit.Visible = false;

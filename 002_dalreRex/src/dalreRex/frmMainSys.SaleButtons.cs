@@ -450,7 +450,7 @@ namespace dalreRex
                 try
                 {
                     tmrZaman.Enabled = false;
-                    ThereadDurdur();
+                    ThreadDurdur();
                     using (frmIadeFisi frmIadeFis = new frmIadeFisi())
                     {
                         if (SrvLib.GetYetkisiVar(100019))
@@ -509,7 +509,7 @@ namespace dalreRex
                 {
                     try
                     {
-                        ThereadDurdur();
+                        ThreadDurdur();
                     }
                     catch { }
                     SrvLib.ScaleControl(FRMIslemRapor);

@@ -112,7 +112,7 @@ namespace dalreRex
                         // block resumes it. Any failure to pause is ignored.
                         try
                         {
-                            ThereadDurdur();
+                            ThreadDurdur();
                         }
                         catch (Exception)
                         {

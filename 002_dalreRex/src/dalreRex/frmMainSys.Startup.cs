@@ -76,7 +76,7 @@ namespace dalreRex
             th1 = new Thread(ThreadProc);
             th1.IsBackground = true;
             th1.Start();
-            th2 = new Thread(TheradProcGetData);
+            th2 = new Thread(ThreadProcGetData);
             th2.IsBackground = true;
             th2.Start();
 
@@ -216,7 +216,7 @@ namespace dalreRex
             try
             {
                 tmrZaman.Enabled = false;
-                ThereadDurdur();
+                ThreadDurdur();
                 if (!YAZARKASA.ConnectionIsOpen()) YazarKasaBaglan(false);
                 int sonuc = ZRaporu ? YAZARKASA.YazarKasaZPrintEJReport(SrvLib.EmployeeName) : YAZARKASA.YazarKasaXPrintEJReport(SrvLib.EmployeeName);
                 if (sonuc == 0)

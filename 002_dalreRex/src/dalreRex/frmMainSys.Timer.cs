@@ -314,7 +314,7 @@ namespace dalreRex
         }
 
         [Obsolete("Bu Method Suspend de Hata Üretiyor.")]
-        private void ThereadDurdur()
+        private void ThreadDurdur()
         {
             ThreadPause = true;
         }
