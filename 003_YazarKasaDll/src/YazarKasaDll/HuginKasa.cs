@@ -830,9 +830,9 @@ namespace YazarKasaDll
         /// <summary>
         /// Reads the cash-in, cash-out and cashier responses by fixed position: date, time, note,
         /// amount, receipt number, an unlogged field, then authority level. Parsing errors are only
-        /// logged, never passed on.
+        /// logged, never passed on. Returns whether the register accepted the command.
         /// </summary>
-        private void ParseResponse(CPResponse response)
+        private bool ParseResponse(CPResponse response)
         {
             try
             {
@@ -904,17 +904,14 @@ namespace YazarKasaDll
             {
                   Log("Hata: İşlem başarısız.");
             }
+            return response.ErrorCode == 0;
         }
 
         public int YazarKasaParaAldi(double Tutar)
         {
             try
             {
-                CPResponse response = new CPResponse(Printer.CashIn((decimal)Tutar));
-                ParseResponse(response);
-                if (response.ErrorCode != 0)
-                    return -1;
-                return 0;
+                return ParseResponse(new CPResponse(Printer.CashIn((decimal)Tutar))) ? 0 : -1;
             }
             catch (Exception e)
             {
@@ -927,11 +924,7 @@ namespace YazarKasaDll
         {
             try
             {
-                CPResponse response = new CPResponse(Printer.CashOut((decimal)Tutar));
-                ParseResponse(response);
-                if (response.ErrorCode != 0)
-                    return -1;
-                return 0;
+                return ParseResponse(new CPResponse(Printer.CashOut((decimal)Tutar))) ? 0 : -1;
             }
             catch (Exception e)
             {
@@ -944,11 +937,7 @@ namespace YazarKasaDll
         {
             try
             {
-                CPResponse response = new CPResponse(Printer.SignInCashier(KasiyerId, password));
-                ParseResponse(response);
-                if (response.ErrorCode != 0)
-                    return -1;
-                return 0;
+                return ParseResponse(new CPResponse(Printer.SignInCashier(KasiyerId, password))) ? 0 : -1;
             }
             catch (Exception e)
             {
