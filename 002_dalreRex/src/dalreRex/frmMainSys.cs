@@ -60,7 +60,7 @@ namespace dalreRex
                         this.SrvLibGonder.Connectdb();
                         if (this.SrvLibGonder.Online)
                         {
-                            this.BeginInvoke(new Action(() => this.lbl_Connection.Image = FontAwesome.Sharp.IconChar.NetworkWired.ToBitmap(Color.GreenYellow, 30, 0, FontAwesome.Sharp.FlipOrientation.Normal)));
+                            this.lbl_Connection.SafeInvoke(() => this.lbl_Connection.Image = FontAwesome.Sharp.IconChar.NetworkWired.ToBitmap(Color.GreenYellow, 30, 0, FontAwesome.Sharp.FlipOrientation.Normal));
                             // _lock and ThreadsBusy cover the count and the send together, so
                             // other code can tell that a send is in progress.
                             lock (this._lock)
@@ -77,7 +77,7 @@ namespace dalreRex
 
                                     // Purple marks a send in progress; green alone means online
                                     // with nothing pending.
-                                    this.BeginInvoke(new Action(() => this.lbl_Connection.Image = FontAwesome.Sharp.IconChar.NetworkWired.ToBitmap(Color.Purple, 30, 0, FontAwesome.Sharp.FlipOrientation.Normal)));
+                                    this.lbl_Connection.SafeInvoke(() => this.lbl_Connection.Image = FontAwesome.Sharp.IconChar.NetworkWired.ToBitmap(Color.Purple, 30, 0, FontAwesome.Sharp.FlipOrientation.Normal));
                                     this.SrvLibGonder.EntegrasyonSendRecordToServer(true, false, true, false);
                                 }
                                 kalan = SrvLib.CeGetDataTable("SELECT COUNT(RECEIPTID) FROM INVOICE WHERE COMPANYID <> -1").Rows[0][0].ToInt();
@@ -86,7 +86,7 @@ namespace dalreRex
                         else
                         {
                             int kalan = SrvLib.CeGetDataTable("SELECT COUNT(RECEIPTID) FROM INVOICE WHERE COMPANYID <> -1").Rows[0][0].ToInt();
-                            this.BeginInvoke(new Action(() => this.lbl_Connection.Image = FontAwesome.Sharp.IconChar.NetworkWired.ToBitmap(Color.Red, 30, 0, FontAwesome.Sharp.FlipOrientation.Normal)));
+                            this.lbl_Connection.SafeInvoke(() => this.lbl_Connection.Image = FontAwesome.Sharp.IconChar.NetworkWired.ToBitmap(Color.Red, 30, 0, FontAwesome.Sharp.FlipOrientation.Normal));
                         }
                     }
                     catch (Exception ex)
