@@ -11,14 +11,13 @@ namespace dalreRex
     /// </summary>
     public static class TurMobRequest
     {
-        private static readonly System.Threading.AsyncLocal<bool> retryingAfterRefresh = new System.Threading.AsyncLocal<bool>();
 
 
         /// <summary>
         /// The number goes into the query string exactly as given. Any failure, including a failed
         /// token refresh, is rethrown as a plain Exception whose message carries the original one.
         /// </summary>
-        public static async Task<TurMobModel.TurMobUser> GetTurMob(string vknTckn)
+        public static async Task<TurMobModel.TurMobUser> GetTurMob(string vknTckn, bool tokenYenilendi = false)
         {
             try
             {
@@ -34,15 +33,12 @@ namespace dalreRex
                     var response = await client.SendAsync(request);
 
 
-                    // A new token is fetched and the whole lookup repeats. If fetching fails,
+                    // A new token is fetched and the whole lookup repeats, once. If fetching fails,
                     // EnsureSuccessStatusCode below throws for the original status.
                     if (response.StatusCode == HttpStatusCode.Unauthorized || response.StatusCode == HttpStatusCode.Forbidden)
                     {
-                        if (!retryingAfterRefresh.Value && await GetToken())
-                        {
-                            retryingAfterRefresh.Value = true;
-                            return await GetTurMob(vknTckn);
-                        }
+                        if (!tokenYenilendi && await GetToken())
+                            return await GetTurMob(vknTckn, true);
                     }
 
                     response.EnsureSuccessStatusCode();
@@ -67,7 +63,7 @@ namespace dalreRex
         /// Unlike GetTurMob, this never throws. Empty input and any error both return a GibUser
         /// whose status and data are null, so callers must null-check both.
         /// </summary>
-        public static async Task<GibUserModel.GibUser> GetGibUser(string vknTckn)
+        public static async Task<GibUserModel.GibUser> GetGibUser(string vknTckn, bool tokenYenilendi = false)
         {
             try
             {
@@ -86,11 +82,8 @@ namespace dalreRex
                     // result below.
                     if (response.StatusCode == HttpStatusCode.Unauthorized || response.StatusCode == HttpStatusCode.Forbidden)
                     {
-                        if (!retryingAfterRefresh.Value && await GetToken())
-                        {
-                            retryingAfterRefresh.Value = true;
-                            return await GetGibUser(vknTckn);
-                        }
+                        if (!tokenYenilendi && await GetToken())
+                            return await GetGibUser(vknTckn, true);
                     }
 
                     response.EnsureSuccessStatusCode();
