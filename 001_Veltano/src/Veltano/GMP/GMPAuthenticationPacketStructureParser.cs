@@ -157,7 +157,7 @@ namespace Veltano.GMP
                 #endregion GMP3
 
                 // --> Calculate packet length
-                m_iGMPPacketLength = _gmp_temp_buffer[1] * 255 + _gmp_temp_buffer[2] ;
+                m_iGMPPacketLength = _gmp_temp_buffer[1] * 256 + _gmp_temp_buffer[2] ;
 
                 // --> Set Serial Number
                 m_baSerialNumber = new Byte[12];
@@ -272,14 +272,14 @@ namespace Veltano.GMP
                                         .FirstOrDefault();
 
 
-                                    if (_floppyDataTlvNode != null && _externalDataTlvNode != null
+                                    if (_floppyDataTlvNode != null
                                         && _floppyDataTlvNode.strTag == StringEnum
                                             .GetStringValue((Enums.FLOPPY_REQUEST_FIELDS_EXIT_MODE.FLOPPY_DATA_GROUP)))
                                     {
                                         _responseTlvNodes.Add(_floppyDataTlvNode);
 
                                         var _floppyData = _floppyDataTlvNode.baValue;
-                                        var _hashTlvNode = _externalDataTlvNode.xChildren.Where(d =>
+                                        var _hashTlvNode = _externalDataTlvNode?.xChildren?.Where(d =>
                                             Converter.ToHexStr(d.baTag, 0, d.baTag.Length) == "DFEF0F")
                                             .FirstOrDefault();
 
@@ -303,6 +303,11 @@ namespace Veltano.GMP
 
                                     }
                                 }
+                                else
+                                {
+                                    m_strErrorMessage = "PARSE_HASH_ERROR";
+                                    return;
+                                }
                             }
                             catch
                             {
@@ -318,7 +323,8 @@ namespace Veltano.GMP
                     }
                     #endregion V3
 
-                    m_bIsGMPPacketSuccessfullyParsed = true;
+                    if (!prm_bUseEncryption)
+                        m_bIsGMPPacketSuccessfullyParsed = true;
                 #endregion
                 }
                 else
@@ -413,7 +419,8 @@ namespace Veltano.GMP
 
                    #endregion V2
 
-                    m_bIsGMPPacketSuccessfullyParsed = true;
+                    if (!prm_bUseEncryption)
+                        m_bIsGMPPacketSuccessfullyParsed = true;
                 }
             }
             catch (Exception _ex)
