@@ -336,13 +336,10 @@ namespace Veltano.FiscalBoard
                             // Pharmacy totals are accepted here but not stored anywhere in the
                             // record.
                             case FLOPPY_X_REPORT_QUANTITY_PRICE_PROCESS_TYPES.PHARMACY: break;
-                            // Void invoice writes to the same fields as ALL_VOID. Whichever of the
-                            // two arrives later overwrites the other; the two are not added
-                            // together.
                             case FLOPPY_X_REPORT_QUANTITY_PRICE_PROCESS_TYPES.VOID_INVOICE:
                                 {
-                                    prm_out_xDailyMemoryEntry.lAllReceiptVoidsCount = lProcessCount;
-                                    prm_out_xDailyMemoryEntry.lAllReceiptVoidsAmount = lProcessTotal;
+                                    prm_out_xDailyMemoryEntry.lVoidInvoicesCount = lProcessCount;
+                                    prm_out_xDailyMemoryEntry.lVoidInvoicesAmount = lProcessTotal;
                                     break;
 
                                 }

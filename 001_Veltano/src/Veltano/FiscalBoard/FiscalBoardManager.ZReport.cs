@@ -286,11 +286,9 @@ namespace Veltano.FiscalBoard
                             // the record.
                             case FLOPPY_Z_REPORT_QUANTITY_PRICE_PROCESS_TYPES.PHARMACY:
                                 break;
-                            // Invoice voids share their fields with ALL_VOID. If the reply holds
-                            // both, whichever block comes later wins.
                             case FLOPPY_Z_REPORT_QUANTITY_PRICE_PROCESS_TYPES.VOID_INVOICE:
-                                prm_out_xDailyMemoryEntry.lAllReceiptVoidsCount = lProcessQuantity;
-                                prm_out_xDailyMemoryEntry.lAllReceiptVoidsAmount = lProcesPrice;
+                                prm_out_xDailyMemoryEntry.lVoidInvoicesCount = lProcessQuantity;
+                                prm_out_xDailyMemoryEntry.lVoidInvoicesAmount = lProcesPrice;
                                 break;
                             // Pharmacy voids are likewise read but not recorded.
                             case FLOPPY_Z_REPORT_QUANTITY_PRICE_PROCESS_TYPES.VOID_PHARMACY:

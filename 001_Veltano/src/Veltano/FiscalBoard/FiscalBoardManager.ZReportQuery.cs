@@ -315,10 +315,8 @@ namespace Veltano.FiscalBoard
                         case FLOPPY_Z_REPORT_QUANTITY_PRICE_PROCESS_TYPES.PHARMACY: // † Services total quantity / price
                             break;
                         case FLOPPY_Z_REPORT_QUANTITY_PRICE_PROCESS_TYPES.VOID_INVOICE: // * Void all invoices (multi-use)
-                            // This writes the same fields as ALL_VOID. Whichever of the two
-                            // records comes later in the response overwrites the other.
-                            prm_out_xDailyMemoryEntry.lAllReceiptVoidsCount = lCount;
-                            prm_out_xDailyMemoryEntry.lAllReceiptVoidsAmount = lAmount;
+                            prm_out_xDailyMemoryEntry.lVoidInvoicesCount = lCount;
+                            prm_out_xDailyMemoryEntry.lVoidInvoicesAmount = lAmount;
                             break;
                         case FLOPPY_Z_REPORT_QUANTITY_PRICE_PROCESS_TYPES.VOID_PHARMACY: // • Void all services (multi-use)
                             break;
