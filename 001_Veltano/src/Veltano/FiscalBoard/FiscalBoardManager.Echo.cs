@@ -466,8 +466,8 @@ namespace Veltano.FiscalBoard {
                     l_bDepartmentState = item.Value == "01" ? true : false;
             }
 
-            // The return value reflects only the response code.
-            return ResponseMessage.Parse(ref l_strResponseCode);
+            // True when the board answers with success and the department is active.
+            return ResponseMessage.Parse(ref l_strResponseCode) && l_bDepartmentState;
         }
     }
 }
