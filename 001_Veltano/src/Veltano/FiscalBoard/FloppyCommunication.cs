@@ -273,7 +273,7 @@ namespace Veltano.FiscalBoard
                     // call fails even though the reply was acknowledged.
                     if (m_iGMP3Version == (int)ENUM_GMP3_VERSION.VERSION2 && xParserType.m_xResult.Count()>0)
                         prm_xTLVResponseFields = xParserType.m_xResult;
-                    else if (m_iGMP3Version == (int)ENUM_GMP3_VERSION.VERSION3 && xParserType.m_xResult.Count() > 0 && xParserType.m_xResult.First().xChildren.Count() > 0)
+                    else if (m_iGMP3Version == (int)ENUM_GMP3_VERSION.VERSION3 && xParserType.m_xResult.Count() > 0 && xParserType.m_xResult.First().xChildren?.Count() > 0)
                     {
                         // When a GMP3 reply carries both a process group and a data group, the
                         // children of the data group are appended to the list of process-group
@@ -299,12 +299,12 @@ namespace Veltano.FiscalBoard
                         // In GMP2 it is a direct child of the first envelope.
                         if (FloppyKeys.xGetInstance().iGMP3Version == (int)ENUM_GMP3_VERSION.VERSION3)
                         {
-                            if (xParserType.m_xResult.First().xChildren.Find(d => d.strTag == "DF7F") != null &&
+                            if (xParserType.m_xResult.First().xChildren?.Find(d => d.strTag == "DF7F") != null &&
                                 xParserType.m_xResult.First().xChildren.Find(d => d.strTag == "DF7F").xChildren != null)
                                 xSASTLV = xParserType.m_xResult.First().xChildren.Find(d => d.strTag == "DF7F").xChildren.Find(d => d.strTag == "DFC005");
                         }
                         else
-                            xSASTLV = xParserType.m_xResult.First().xChildren.Find(d => d.strTag == "DFC005");
+                            xSASTLV = xParserType.m_xResult.First().xChildren?.Find(d => d.strTag == "DFC005");
                     }
                     // Only a status field equal to "0099" keeps the loop running. Any other value,
                     // or no status field at all, ends the loop and the reply already parsed is
@@ -372,10 +372,9 @@ namespace Veltano.FiscalBoard
                         string strResponseCode = string.Empty;
 
                         TLVDataObject xTLV = prm_xTLVResponseFields.FirstOrDefault(x => x.strTag == FLOPPY_RESPONSE_FIELDS_EJ_MODE.RESPONSE_CODE.GetStringValue());
-                        // This throws when the response list is empty. That can happen after a
-                        // failed GMP3 extraction, since the parser result may be non-empty while
-                        // the list stays empty.
-                        if (xTLV == null && prm_xTLVResponseFields.First().xChildren != null)
+                        // The response list can be empty after a failed GMP3 extraction, since
+                        // the parser result may be non-empty while the list stays empty.
+                        if (xTLV == null && prm_xTLVResponseFields.Count > 0 && prm_xTLVResponseFields.First().xChildren != null)
                             xTLV = prm_xTLVResponseFields.First().xChildren.FirstOrDefault(x => x.strTag == FLOPPY_RESPONSE_FIELDS_EJ_MODE.RESPONSE_CODE.GetStringValue());
 
                         if (xTLV != null)
