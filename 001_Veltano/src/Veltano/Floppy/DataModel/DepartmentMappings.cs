@@ -52,7 +52,7 @@ namespace Veltano.Floppy.DataModel
                 var values = line.Split(';');
                 var deptId = int.Parse(values[0]);
                 var relatedDeptId = int.Parse(values[1]);
-                mappings.Add(new DepartmentMappingsModel(deptId, relatedDeptId));
+                mappings.Add(new DepartmentMappingsModel(relatedDeptId, deptId));
             }
         }
 
