@@ -103,6 +103,20 @@ namespace Veltano.Floppy.Tests
             Assert.Equal(FLOPPY_MESSAGE_TYPES.SET_CASHIER.GetStringValue(), xEnvelope.strTag);
             Assert.Equal("000042", xEnvelope.xChildren[0].strValue);
             Assert.Equal("AYSE", Converter.strHexStringToStr(xEnvelope.xChildren[1].strValue));
+
+            // A frame of more than 255 bytes: the two length bytes are read high byte first.
+            baFrame = baCashierFrame(new string('A', 300));
+            Assert.Equal(baFrame.Length - 6, new GMPAuthenticationPacketStructureParser(baFrame, baFrame.Length).iGMPPacketLength);
+        }
+
+        [Fact]
+        public void DepartmentMappingLinesReadLocalIdThenRelatedId()
+        {
+            string strPath = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllLines(strPath, new[] { "5;12", "6;13" });
+            new DepartmentMappings(strPath);
+            Assert.Equal(5, DepartmentMappings.GetMappingForRelatedDepartmentId(12));
+            System.IO.File.Delete(strPath);
         }
     }
 }
