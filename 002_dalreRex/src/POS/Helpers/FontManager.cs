@@ -148,9 +148,8 @@ namespace POS.Helpers
                 AddFontMemResourceEx(dynamicFontPtr, (uint)fontData.Length, IntPtr.Zero, ref dummy);
 
                 privateFontCollection.AddMemoryFont(dynamicFontPtr, fontData.Length);
-                // The memory is freed right after AddMemoryFont. Families from the collection are
-                // still used later by every call that builds a Font.
-                Marshal.FreeCoTaskMem(dynamicFontPtr);
+                // The memory stays allocated: families from the collection read it whenever a
+                // Font is built, for as long as the process runs.
             }
             catch (Exception ex)
             {
