@@ -201,7 +201,20 @@ namespace dalreRex.Tests
                 f.Show();
                 Application.DoEvents();
                 Ctl<OptimizedIconButton>(f, "btnGider5").PerformClick();
+                // A negative amount, an item row that the database refuses, and an item table
+                // that cannot be read save nothing and keep the form open.
+                f.edtTutar.Text = "-15";
+                f.btnKaydet.PerformClick();
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
                 f.edtTutar.Text = "15";
+                Calistir("CREATE TRIGGER KALEMRED BEFORE INSERT ON EXPREVRECEIPTITEM BEGIN SELECT RAISE(ABORT, 'RED'); END");
+                f.btnKaydet.PerformClick();
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                Calistir("DROP TRIGGER KALEMRED");
+                Calistir("ALTER TABLE EXPREVRECEIPTITEM RENAME TO KALEMYOK");
+                f.btnKaydet.PerformClick();
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+                Calistir("ALTER TABLE KALEMYOK RENAME TO EXPREVRECEIPTITEM");
                 f.btnKaydet.PerformClick();
                 Assert.Equal(DialogResult.OK, f.DialogResult);
             }

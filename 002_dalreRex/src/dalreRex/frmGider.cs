@@ -117,9 +117,9 @@ namespace dalreRex
 
         /// <summary>
         /// Writes one header row and one item row in a single transaction. Any exception inside
-        /// rolls both back and shows the message.
+        /// rolls both back and shows the message. Returns whether the expense was saved.
         /// </summary>
-        private void GiderKaydet()
+        private bool GiderKaydet()
         {
             try
             {
@@ -229,6 +229,7 @@ namespace dalreRex
                     // Commits only after both inserts succeed.
                     this.SrvLib.CeCommitTransaction();
                     this.SrvLib.ShowMesaj((Form)this, this.SrvLib.msg.msg_Islembasarili + "\n\nRef No: " + row1["RECEIPTID"].ToString(), Color.Red, true, POS.Controls.POSLoader.LoaderTheme.Default);
+                    return true;
                 }
                 catch (Exception ex)
                 {
@@ -238,7 +239,9 @@ namespace dalreRex
             }
             catch (Exception ex)
             {
+                this.SrvLib.MsgUyar(this.SrvLib.msg.msg_hataolustu + ex.Message);
             }
+            return false;
         }
 
         private void btnKaydet_Click(object sender, EventArgs e)
@@ -246,12 +249,11 @@ namespace dalreRex
             // An empty amount or description does nothing. Choosing a card fills the description.
             if (this.edtTutar.Text == "" || this.edtCariAdi.Text == "")
                 return;
-            this.GiderKaydet();
-            // A negative amount shows a warning and keeps the form open; otherwise the form closes
-            // with OK.
+            // A negative amount shows a warning and keeps the form open, unsaved; otherwise the
+            // form closes with OK once the expense is saved.
             if ((double)this.SrvLib.StrToFloat(this.edtTutar.Text) < 0.0)
                 this.SrvLib.MsgUyar(this.SrvLib.msg.msg_eksirakamgirilmez);
-            else
+            else if (this.GiderKaydet())
                 this.DialogResult = DialogResult.OK;
         }
 
