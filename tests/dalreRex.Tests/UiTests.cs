@@ -187,9 +187,14 @@ namespace dalreRex.Tests
                 "INSERT INTO STOCKUNIT (COMPANYID, UNITID, UNITNAME) VALUES (1, 1, 'ADET')",
                 "INSERT INTO DEPOT (COMPANYID, DEPOTID, DEPOTNAME) VALUES (1, 1, 'Merkez')",
                 "INSERT INTO STOCKPRICETYPE (COMPANYID, STOCKPRICETYPEID, STOCKPRICETYPENAME) VALUES (1, 1, 'Perakende'), (1, 2, 'Toptan')",
-                "INSERT INTO STOCK (COMPANYID, STOCKID, STOCKNO, STOCKNAME) VALUES (1, 7, 'S7', 'Eski')");
+                "INSERT INTO STOCK (COMPANYID, STOCKID, STOCKNO, STOCKNAME) VALUES (1, 7, 'S7', 'Eski')",
+                "CREATE TRIGGER FIYATRED BEFORE INSERT ON STOCKPRICE BEGIN SELECT RAISE(ABORT, 'RED'); END");
             using (frmStokKartiAc f = new frmStokKartiAc { SrvLib = lib })
+            using (System.Windows.Forms.Timer kapatici = new System.Windows.Forms.Timer { Interval = 300 })
             {
+                // Closes the error message of the first save, which the price table refuses.
+                kapatici.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m != f && m.Visible && m.Modal).ToArray()) m.Close(); };
+                kapatici.Start();
                 DialogResult r = ShowAndDo(f, () =>
                 {
                     // Leaving the barcode box checks that the barcode is new and enables saving.
@@ -198,6 +203,9 @@ namespace dalreRex.Tests
                     f.edtStokAdi.Focus();
                     f.edtStokAdi.Text = "Su 0,5 L";
                     f.edtFiyat.Text = "7,5";
+                    Click(f, "btnKaydet");
+                    // Nothing of the refused save stays, so saving again works.
+                    lib.CeRunCommand("DROP TRIGGER FIYATRED");
                     Click(f, "btnKaydet");
                 });
                 Assert.Equal(DialogResult.OK, r);

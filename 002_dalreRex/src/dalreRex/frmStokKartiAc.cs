@@ -54,6 +54,7 @@ namespace dalreRex
                 int _stokid;
                 System.Collections.ArrayList _kayitlar = new System.Collections.ArrayList();
 
+                SrvLib.CeBeginTransaction();
                 _stokid = SrvLib.CeGetTableMaxValue("STOCK", "STOCKID");
 
                 SrvLib.CeAddParams(_kayitlar, "COMPANYID", SrvLib.Companyid);
@@ -106,15 +107,18 @@ namespace dalreRex
                     SrvLib.CeAddParams(_kayitlar, "PRICE", SrvLib.StrToFloat(edtFiyat.Text));
                     SrvLib.CeInsertTable("STOCKPRICE", _kayitlar);
                 }
+                SrvLib.CeCommitTransaction();
                 this.DialogResult = DialogResult.OK;
                 
             }
             catch (System.Data.SQLite.SQLiteException sqlhata)
             {
+                SrvLib.CeRollBackTransaction();
                 SrvLib.MsgUyar(SrvLib.msg.msg_hataolustu + SrvLib.GetErrors(sqlhata));
             }
             catch (Exception ex)
             {
+                SrvLib.CeRollBackTransaction();
                 SrvLib.MsgUyar(SrvLib.msg.msg_hataolustu + ex.Message);
             }
         }
