@@ -152,6 +152,10 @@ public partial class trexLib
                         stSorc.Price = MalKarmailiyeti / stSorc.QEntry;
                     else
                         stSorc.Price = 0;
+                    stSorc.Debit = stSorc.QEntry * stSorc.Price;
+                    stSorc.Credit = 0;
+                    stSorc.CurrPrice = stSorc.Price;
+                    stSorc.CurrTotal = stSorc.Debit + stSorc.Credit;
                     stSorc.TransType = 3546;
                     AddStockTrans(stSorc);
                 }
@@ -194,7 +198,7 @@ public partial class trexLib
        "  SELECT @SENDERCOMPANYID = " + Companyid + ", " +
        "       @SENDERSTOCKID = " + StockId + ", " +
        "       @SENDERTRANSDATE = CONVERT(DATETIME, '" + TransDate.ToString("dd.MM.yyyy") + "', 104), " +
-       "       @SENDERINSERTDATE = CONVERT(DATETIME, '" + InsertDate.ToString("dd.MM.yyyy") + "', 104) " +
+       "       @SENDERINSERTDATE = CONVERT(DATETIME, '" + InsertDate.ToString("dd.MM.yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "', 104) " +
        " SELECT ROW_NUMBER() OVER (ORDER BY TRANSDATE, INSERTDATE) ROWNO, STOCKID, TRANSDATE, ITEMNO, QENTRY ,QEXIT,PRICE,INSERTDATE, CAST(0 AS FLOAT) AS CIKILAN, CAST(0 AS FLOAT) AS KALAN, CAST(0 AS DECIMAL(18,2)) AS COST INTO #FIFO FROM STOCKTRANS WITH (NOLOCK) " +
        " WHERE COMPANYID = @SENDERCOMPANYID AND STOCKID  =  @SENDERSTOCKID AND TRANSDATE <= @SENDERTRANSDATE" +
        " AND INSERTDATE <= @SENDERINSERTDATE AND ROOT <> 304 ORDER BY TRANSDATE, INSERTDATE " +
