@@ -93,7 +93,8 @@ public class Mx975Tests
 
         yk.YazarKasaBelgeBaslat(BelgeTipi.GPS, new BelgeBaslatInfo());
         Sell(yk, 25);
-        Assert.Equal("0", yk.YazarKasaTahsilat(new YazarKasaTahsilatParam { OdemeTipi = OdemeTipi.Kredi, Tutar = 25, KrediKartiNo = 1, IadeMi = true }));
+        // The refund sends the saved sale's 25, whatever total is passed; the slip closes only when paid.
+        Assert.Equal("0", yk.YazarKasaTahsilat(new YazarKasaTahsilatParam { OdemeTipi = OdemeTipi.Kredi, Tutar = 20, KrediKartiNo = 1, IadeMi = true }));
         Assert.Equal("0", yk.YazarKasaBelgeKapat(new YazarKasaBelgeKapatParam()));
     }
 

@@ -817,10 +817,14 @@ namespace YazarKasaDll
                 TranPrms.reqMem.CurrIndex = "00";
                 // The voucher part is taken off the main amount. For example, Tutar 100 with Cek
                 // 30 sends 70, "000000007000", as cash, then 30, "000000003000", as type "04".
-                if (YKTP.Cek > 0)
-                    TranPrms.reqMem.Amount = ((YKTP.Tutar - YKTP.Cek) * 100).ToString("###").PadLeft(12, '0');
-                else
-                    TranPrms.reqMem.Amount = (YKTP.Tutar * 100).ToString("###").PadLeft(12, '0');
+                // A refund with saved bank data keeps that sale's amount.
+                if (TranPrms.reqMem.ProcessType != "30")
+                {
+                    if (YKTP.Cek > 0)
+                        TranPrms.reqMem.Amount = ((YKTP.Tutar - YKTP.Cek) * 100).ToString("###").PadLeft(12, '0');
+                    else
+                        TranPrms.reqMem.Amount = (YKTP.Tutar * 100).ToString("###").PadLeft(12, '0');
+                }
                 if (nakit)
                 {
                     TranPrms.reqMem.PaymentType = "01";
