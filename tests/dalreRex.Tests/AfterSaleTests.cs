@@ -28,6 +28,29 @@ namespace dalreRex.Tests
         }
 
         [Fact]
+        public void Beklet_AfterRecallingAnother_AddsToTheChosenEmployeesFile()
+        {
+            Baslat("", "INSERT INTO EMPLOYEE (COMPANYID, EMPLOYEEID, EMPLOYEENAME, PASS) VALUES (1, 4, 'AHMET', '')",
+                "INSERT INTO EMPLOYEE (COMPANYID, EMPLOYEEID, EMPLOYEENAME, PASS) VALUES (1, 5, 'VELİ', '')");
+            string ortak = Path.Combine(lib.ProgramPath, "terazi");
+            Directory.CreateDirectory(ortak);
+            lib.XmlDegerYaz("printerSettings.json", "DosyaYoluTerazi", ortak);
+            frm.mainGetSystemIni();
+            string personel = "5";
+            diyalog = f => { if (f is frmPersonelSecimi) Ctl<Button>(f, "btnPersonel" + personel).PerformClick(); };
+            Okut("8690001");
+            Tikla("btndbeklet");
+            personel = "4";
+            Okut("2*8690001");
+            Tikla("btndbeklet");
+            Tikla("btndcagir");
+            personel = "5";
+            Tikla("btndbeklet");
+            Tikla("btndcagir");
+            Assert.Equal(2, frm.dtFisDetay.Rows.Count);
+        }
+
+        [Fact]
         public void FisIptal_AfterAraToplam_LeavesNoPointsForTheNextSale()
         {
             Baslat("", "INSERT INTO ACT (COMPANYID, ACTID, ACTNO, ACTNAME, CURRCODE, STATUS) VALUES (1, 2, 'K2', 'ALİ', 'TL', 1)",

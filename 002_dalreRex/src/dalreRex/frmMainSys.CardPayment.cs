@@ -191,10 +191,10 @@ namespace dalreRex
                         if (FRMPersonelSecimi.ShowDialog() == DialogResult.OK)
                             if (FRMPersonelSecimi.EmployeeId > 0)
                             {
-                                // If no parked sale has been recalled yet, a file already saved
-                                // for this employee is read into the current lines first, so
-                                // parking again adds to it instead of overwriting it.
-                                if (DosyaBekleyenPersonelSet == 0)
+                                // Unless the current lines were recalled from this employee's
+                                // file, a file already saved for them is read into the current
+                                // lines first, so parking adds to it instead of overwriting it.
+                                if (DosyaBekleyenPersonelSet != FRMPersonelSecimi.EmployeeId)
                                 {
                                     if (File.Exists(Path.Combine(DosyaYoluTerazi, FRMPersonelSecimi.EmployeeId + ".xml")))
                                     {
