@@ -325,7 +325,8 @@ namespace dalreRex
 
         /// <summary>
         /// Saves pending return lines as a separate kind-3 invoice, using the sale detail table as
-        /// its working buffer. Does nothing when there are no return lines.
+        /// its working buffer. Does nothing when there are no return lines. A failure is logged and
+        /// passed on, so the caller does not finish the sale as if the return were saved.
         /// </summary>
         private void IadeIslemleriniKaydet(bool KapaliFatura = true)
         {
@@ -363,6 +364,8 @@ namespace dalreRex
             catch (Exception ex)
             {
                 SrvLib.WriteLog("SatirIadeIslemleri : " + ex.Message, ex);
+                SrvLib.HideMesaj(this);
+                throw;
             }
             SrvLib.HideMesaj(this);
         }
