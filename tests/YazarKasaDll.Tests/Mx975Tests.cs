@@ -35,6 +35,7 @@ public class Mx975Tests
         var yk = new YazarKasa();
         yk.SetKasa(YazarKasaModel.OlivettiMx975);
         Assert.Equal(HataKod.GenelHata, yk.YazarKasaBaglan("127.0.0.1", 9100, "SICIL", ""));
+        Assert.Throws<Exception>(() => yk.YazarKasaSeriPortKullan(YazarKasaModel.OlivettiMx975, "COM1", "SICIL", "9600", "", 0));
         yk = Connect();
         var old = yk.OlivettiMx975.EI;
         yk.SetKasa(YazarKasaModel.OlivettiMx975);

@@ -222,6 +222,7 @@ namespace YazarKasaDll
                     EI.COMM_Close();
                     result = EI.COMM_Open(PCPOSOKC.COMMTYPE.COMM_TCP, CM);
                 }
+                if (result != 0) throw new Exception();
                 EI.SetDeviceInfo("VERIFONE", "EXTDEVICEDLL", SICILNO);
                 EI.SetLogStat(false, "Logs");
                 EI.SetEcryptedMsgStat(true);
