@@ -20,6 +20,10 @@ public partial class trexLib
             // on any failure.
             if (dsPdeliverItem.Rows.Count > 0)
             {
+                // The header, lines and order updates are written in one transaction, rolled back
+                // on any failure. A transaction the caller opened is left to it to commit.
+                bool cagiraninIslemi = HasTrans_;
+                BeginTransaction();
                 // A default document type for root 102 in this company overrides the ReceiptType
                 // passed in.
                 using (DataTable dsdoc = GetDataTable_("SELECT DOCUMENTTYPEID FROM DOCUMENTTYPE WHERE ROOT=102 AND DEFAULTDOCUMENTTYPE=1 AND COMPANYID=" + Companyid))
@@ -475,9 +479,11 @@ public partial class trexLib
                 catch (System.Exception ex)
                 {
                     WriteLog("İrsaliyeBaslikHesapla" + ex.Message, ex);
+                    RollBackTransaction();
                     return 0;
                 }
 
+                if (!cagiraninIslemi) CommitTransaction();
                 return maxReceiptId;
             }
 
@@ -486,6 +492,7 @@ public partial class trexLib
         catch (System.Exception ex)
         {
             WriteLog("PaketİrsaliyeOlustur" + ex.Message, ex);
+            RollBackTransaction();
             return 0;
         }
     }
