@@ -7,14 +7,20 @@ namespace dalreRex.Tests
     /// <summary>On the main window: a recalled employee receipt once sold, and the points of a dropped receipt.</summary>
     public class AfterSaleTests : AnaPencereTesti
     {
-        [Fact]
-        public void Cagir_SoldEmployeeReceiptIsGone_AndCannotBeRecalled()
+        string OrtakKlasor()
         {
-            Baslat("", "INSERT INTO EMPLOYEE (COMPANYID, EMPLOYEEID, EMPLOYEENAME, PASS) VALUES (1, 4, 'AHMET', '')");
             string ortak = Path.Combine(lib.ProgramPath, "terazi");
             Directory.CreateDirectory(ortak);
             lib.XmlDegerYaz("printerSettings.json", "DosyaYoluTerazi", ortak);
             frm.mainGetSystemIni();
+            return ortak;
+        }
+
+        [Fact]
+        public void Cagir_SoldEmployeeReceiptIsGone_AndCannotBeRecalled()
+        {
+            Baslat("", "INSERT INTO EMPLOYEE (COMPANYID, EMPLOYEEID, EMPLOYEENAME, PASS) VALUES (1, 4, 'AHMET', '')");
+            string ortak = OrtakKlasor();
             diyalog = f => { if (f is frmPersonelSecimi) Ctl<Button>(f, "btnPersonel4").PerformClick(); };
             Okut("8690001");
             Tikla("btndbeklet");
@@ -32,10 +38,7 @@ namespace dalreRex.Tests
         {
             Baslat("", "INSERT INTO EMPLOYEE (COMPANYID, EMPLOYEEID, EMPLOYEENAME, PASS) VALUES (1, 4, 'AHMET', '')",
                 "INSERT INTO EMPLOYEE (COMPANYID, EMPLOYEEID, EMPLOYEENAME, PASS) VALUES (1, 5, 'VELİ', '')");
-            string ortak = Path.Combine(lib.ProgramPath, "terazi");
-            Directory.CreateDirectory(ortak);
-            lib.XmlDegerYaz("printerSettings.json", "DosyaYoluTerazi", ortak);
-            frm.mainGetSystemIni();
+            OrtakKlasor();
             string personel = "5";
             diyalog = f => { if (f is frmPersonelSecimi) Ctl<Button>(f, "btnPersonel" + personel).PerformClick(); };
             Okut("8690001");
